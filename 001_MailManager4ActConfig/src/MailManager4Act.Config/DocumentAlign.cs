@@ -1,0 +1,9 @@
+namespace MailManager4Act.Config
+{
+	public enum DocumentAlign
+	{
+		Left,
+		Middle,
+		Right
+	}
+}

@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+
+namespace Mailmerge4Act.Plugin
+{
+    [Serializable]
+    public sealed partial class Logger
+    {
+        private LogHandler _LogAdded;
+        public event LogHandler LogAdded
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add
+            {
+                LogHandler variable = _LogAdded;
+                LogHandler oldValue, newValue;
+                do
+                {
+                    oldValue = variable;
+                    newValue = (LogHandler)Delegate.Combine(oldValue, value);
+                    variable = System.Threading.Interlocked.CompareExchange(ref _LogAdded, newValue, oldValue);
+                }
+                while (variable != oldValue);
+            }
+
+            [MethodImpl (MethodImplOptions.NoInlining)]
+            remove
+            {
+                LogHandler variable = _LogAdded;
+                LogHandler oldValue, newValue;
+                do
+                {
+                    oldValue = variable;
+                    newValue = (LogHandler)Delegate.Remove(oldValue, value);
+                    variable = System.Threading.Interlocked.CompareExchange(ref _LogAdded, newValue, oldValue);
+                }
+                while (variable != oldValue);
+            }
+        }
+
+        private static string CAPTION_MailManager4Act = MailManager4Act.Lang.Strings.CAPTION_MailManager4Act;
+        private static int MAX_AGE_OF_LOG_FILES = 14;
+        private static string logFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\MailManager4Act";
+        private static string log_file_path;
+
+        public static Logger GetInstance { get => instance; }
+        private static readonly Logger instance = new Logger();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Logger()
+        {
+            this.RegenLogFile();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string GetLogFolderPath()
+        {
+            return logFolderPath;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RegenLogFile()
+        {
+            string file_path = "";
+            try
+            {
+                if (!System.IO.Directory.Exists(logFolderPath))
+                {
+                    System.IO.Directory.CreateDirectory(logFolderPath);
+                }
+
+                log_file_path = logFolderPath + @"\" + "WormLogFile_" + SetLogFilePath();
+
+                if (!System.IO.File.Exists(log_file_path))
+                {
+                    System.IO.File.Create(log_file_path).Close();
+                    file_path += CAPTION_MailManager4Act;
+                    System.IO.File.WriteAllText(log_file_path, file_path);
+                    ReMakeLogFile();
+                }
+
+                System.IO.File.AppendAllText(log_file_path, Environment.NewLine);
+                this.WriteLog("", LogLevel.INFO);
+            }
+            catch { }
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        private void ReMakeLogFile()
+        {
+            var file_list = Directory.GetFiles(logFolderPath);
+
+            foreach (string temp_file_path in file_list)
+            {
+                var CreationTime = File.GetCreationTime(temp_file_path);
+                string temp_file_name = Path.GetFileName(temp_file_path);
+
+                try
+                {
+                    if (CreationTime < (DateTime.Now - TimeSpan.FromDays(MAX_AGE_OF_LOG_FILES))  &&  temp_file_name.StartsWith(CAPTION_MailManager4Act + "_Log", true, new System.Globalization.CultureInfo("ja-JP")))
+                    {
+                        File.Delete(temp_file_path);
+                    }
+                }
+                catch { }
+            }
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        private string SetLogFilePath()
+        {
+            string log_file_name = "";
+
+            try
+            {
+                var today = DateTime.Now;
+                
+                log_file_name = CAPTION_MailManager4Act + "_Log" + today.Date.Month +"_" + today.Date.Day+ "_" + today.Date.Year + ".txt";
+
+            }
+            catch { }
+
+            return log_file_name;
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        private void WriteLog(string text, LogLevel level)
+        {
+            try
+            {
+                text = text.Replace(System.Environment.NewLine, " ");
+
+                DateTime time;
+                string log;
+
+                time = DateTime.Now;
+                log = "[" + level.ToString() + "]" + "  ";
+
+                string str = "[" + time.ToShortDateString() + " " + time.ToLongTimeString() + "]" + " ";
+
+                System.IO.StreamWriter sr = new System.IO.StreamWriter(log_file_path, true);
+                sr.WriteLine(str + log + text);
+                sr.Close();
+
+                if (level == LogLevel.INFO)
+                {
+                    LogHandler h1 = _LogAdded;
+                    if (h1 != null)
+                        h1(text);
+                }
+                else
+                {
+                    LogHandler h1 = _LogAdded;
+                    if (h1 != null)
+                        h1(log + text);
+                }
+            }
+            catch { }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Log(string text)
+        {
+            this.WriteLog(text, LogLevel.INFO);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Log(string text, LogLevel level)
+        {
+            this.WriteLog(text, level);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void LogAndPrompt(string text, LogLevel level, System.Windows.Forms.MessageBoxIcon icon)
+        {
+            this.WriteLog(text, level);
+
+            System.Windows.Forms.MessageBox.Show(text, CAPTION_MailManager4Act, System.Windows.Forms.MessageBoxButtons.OK, icon);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void LogAndPrompt(string text, LogLevel level)
+        {
+            this.WriteLog(text, level);
+
+            System.Windows.Forms.MessageBox.Show(text, CAPTION_MailManager4Act, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void LogAndPrompt(string text)
+        {
+            this.WriteLog(text, LogLevel.INFO);
+
+            System.Windows.Forms.MessageBox.Show(text, CAPTION_MailManager4Act, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void LogAndPromptError(string text)
+        {
+            this.WriteLog(text, LogLevel.INFO);
+
+            System.Windows.Forms.MessageBox.Show(text, CAPTION_MailManager4Act, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Mailmerge4Act.Plugin
+{
+    public enum LogLevel
+    {
+        DEBUG,
+        INFO,
+        WARNING,
+        ERROR,
+        FATAL
+    }
+}

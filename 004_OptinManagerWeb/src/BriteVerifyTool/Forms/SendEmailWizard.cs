@@ -1,0 +1,341 @@
+using AWAI.Framework;
+using AWAI.Framework.Classes;
+using AWAI.Framework.Classes.Groups;
+using AWAI.Framework.Classes.HistoryType;
+using AWAI.Framework.Filtering;
+using AWAI.Framework.Query;
+using Chilkat;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using MailManager4Act.Config;
+using MailManager4Act.Lang;
+using MailManager4Act.Logger;
+using Mailmerge4Act.Plugin;
+using Newtonsoft.Json;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Net.Http;
+using System.Windows.Forms;
+
+namespace OptinManagerWeb.Forms
+{
+    public partial class SendEmailWizard : DevExpress.XtraBars.Ribbon.RibbonForm
+    {
+        #region () Main Business Methods
+
+        private bool SendEmailToContact(Contact recipient, IEnumerable<Field> fieldsToRemove)
+        {
+            if (IsBriteVerifyForm)
+            {   //iniate contact object
+                var contact = this.Framework.GetContactByID(recipient.ID);
+                this.logger.Log("Sending contact " + contact);
+
+                //get BV status to update
+                var verifyStatusField = this.fields.FirstOrDefault(MatchesDisplayNameToConfiguredName);
+
+                //no record id found and/or emailaddress found; no need to send and just update
+                if (!String.IsNullOrEmpty(contact.EntityRecord.GetFieldValue(verifyStatusField)))
+                {
+                    this.logger.Log("Already processed record", LogLevel.WARNING);
+                    return false;
+                }
+                else if (String.IsNullOrEmpty(contact.EmailAddress))
+                {
+                    this.logger.Log("BV Did not process because no email address is available", LogLevel.WARNING);
+                    return false;
+                }
+
+                //remove fields from contact to prevent contact update SOAP error
+                if (fieldsToRemove != null)
+                    foreach (var f in fieldsToRemove)
+                    {
+                        string name = f.Name.ToLower().Replace("briteverify.com:", "");
+                        if (contact.CustomFields.ContainsKey(name)) contact.CustomFields.Remove(name);
+                    }
+
+                //create the url with the record id
+                string url = String.Format("https://bpi.briteverify.com/emails.json?address={0}&apikey={1}",contact.EmailAddress,new AESHelper().Decrypt(this.config.BVIntegration.APIKey));
+
+                //create the web client to send request and check the status via field helper
+                using (var client = new HttpClient())
+                {
+                    using (HttpResponseMessage response = client.GetAsync(url).Result)
+                    using (HttpContent content = response.Content)
+                    {
+                        var ff = content.ReadAsStringAsync().Result;
+                        if(ff.StartsWith("Error:"))
+                        {
+                            this.logger.Log(ff, LogLevel.ERROR);
+                            return false;
+                        }
+                        else
+                        {
+                            var myResult = JsonConvert.DeserializeObject<OptinManagerWeb.Classes.BVResponse>(ff);
+                            OptinManagerWeb.Classes.BVContactFieldHandler.UpdateBVStatus(contact, verifyStatusField, myResult.Status);
+
+                            contact.RecordManager = null;
+                            this.Framework.UpdateContact(contact.ID, contact);
+                            return true;
+                        }   
+                    }
+                    }
+            }
+            var cs = this.Framework.GetContactByID(recipient.ID);
+
+            Chilkat.MailMan mm = new Chilkat.MailMan();
+            mm.SmtpHost = this.config.EmailSettings.SMTPSettings.ServerAddress;
+            mm.SmtpUsername = this.config.EmailSettings.SMTPSettings.Username;
+            mm.SmtpPassword = new AESHelper().Decrypt(this.config.EmailSettings.SMTPSettings.Password);
+            mm.SmtpPort = (int)this.config.EmailSettings.SMTPSettings.Port;
+            mm.SmtpSsl = this.config.EmailSettings.SMTPSettings.UseSSL;
+            mm.StartTLS = this.config.EmailSettings.SMTPSettings.UseTLS;
+            mm.UnlockComponent("CHILKAT_UNLOCK_CODE");
+
+            mm.VerifySmtpLogin();
+            if (!mm.VerifySmtpConnection() || !mm.VerifySmtpLogin())
+            {
+                this.logger.Log(mm.VerifySmtpConnection() + " Could not login to mail " + mm.SmtpHost + " with account ", LogLevel.ERROR);
+                return false;
+            }
+
+            string template = Classes.TemplateHelper.ReadTemplateFromFile();
+
+            this.logger.Log("Sending contact " + cs);
+            var verifyStatusField2 = this.fields.FirstOrDefault(MatchesDisplayNameToConfiguredValue);
+            if (!String.IsNullOrEmpty(cs.EntityRecord.GetFieldValue(verifyStatusField2)))
+            {
+                this.logger.Log("Omitting contact as it is blacklisted", LogLevel.WARNING);
+                return false;
+            }
+
+            string emailAddress = cs.EmailAddress;
+            string messageBody = Classes.TemplateHelper.GetMessageBody(template, cs, this.config.AccountID, this.config.HyperlinkText, this.fields);
+
+            messageBody = messageBody + "<br><br>" + this.config.ClosingText;
+
+            string subject = this.config.Subject;
+
+            if (string.IsNullOrEmpty(emailAddress))
+            {
+                this.logger.Log("Omitting sending because the contacts email address could not be found", LogLevel.WARNING);
+                return false;
+            }
+
+            Chilkat.Email email = new Chilkat.Email();
+
+            messageBody = messageBody.Replace(System.Environment.NewLine, "<br>");
+
+            email.SetHtmlBody(messageBody);
+
+            email.From = this.config.EmailSettings.DisplayName + " <" + this.config.EmailSettings.EmailAddress + ">";
+            email.Subject = subject;
+            email.AddTo(cs.FullName, emailAddress);
+
+            email.FromAddress = this.config.EmailSettings.EmailAddress;
+
+            var ret = mm.SendEmail(email);
+
+            mm.CloseSmtpConnection();
+            if (!ret)
+            {
+                this.logger.Log("Email send failed: " + mm.LastErrorText);
+            }
+            else
+            {
+                RecordContactHistory(cs);
+                return true;
+            }
+            return false;
+        }
+        private void RecordContactHistory(Contact contact)
+        {
+            try
+            {
+                this.logger.Log("Create history item");
+                string comment = "";
+                comment += GetHistoryEmailSentText();
+                comment += "ID: " + contact.ID + "\r\n";
+                comment += "Email: " + contact.EmailAddress + "\r\n";
+                comment += "Sent: " + DateTime.Now + "\r\n";
+
+                HistoryType historyType = null;
+                historyType = this.Framework.GetSystemHistoryTypeByID(16);
+                History history = new History()
+                {
+                    HistoryTypeID = historyType.ID,
+                    Contacts = new List<ContactLink>() { new ContactLink() { ContactID = contact.ID } },
+                    StartTime = DateTimeOffset.Now,
+                    EndTime = DateTimeOffset.Now,
+                    Regarding = "Opt-in communication",
+                    Details = comment
+                };
+
+                this.Framework.SaveHistory(history);
+            }
+            catch (Exception ex)
+            {
+                this.logger.Log("Could not create history item. Reason: " + ex.Message, LogLevel.ERROR);
+            }
+        }
+        #endregion
+        #region () Events
+        #region __ SetStatusText
+
+        private void SetStatusText(string text)
+        {
+            this.Invoke((MethodInvoker)delegate ()
+            {
+                ucEmailEditor1.HTMLMessage += text;
+            });
+        }
+
+        #endregion
+        #region __ AppendLogMessage
+        private void AppendLogMessage(string message)
+        {
+            DateTime now = DateTime.Now;
+            string prefix = string.Concat(new string[] { "[", now.ToShortDateString(), " ", now.ToLongTimeString(), "] " });
+            this.logMemo.Text = this.logMemo.Text + prefix + message + Environment.NewLine;
+            //set cursor to the end
+            this.logMemo.SelectionStart = this.logMemo.Text.Length;
+            //scroll down
+            this.logMemo.ScrollToCaret();
+            this.logMemo.DeselectAll();
+        }
+        #endregion
+        #region __ LoadGroupContacts
+        private void LoadGroupContacts()
+        {
+            Group group = this.groupComboBox.SelectedItem as Group;
+            this.logger.Log("Group selected: " + group.Name);
+            this.selectedContacts = this.Framework.GetContactsForGroup(group.ID);
+        }
+        #endregion
+        #region __ RefreshRecipients
+        private void RefreshRecipients()
+        {
+            try
+            {
+                this.busyLabel.Visible = true;
+                Application.DoEvents();
+                BindRecipientsGrid();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                this.busyLabel.Visible = false;
+            }
+        }
+        #endregion
+        #region __ SearchContacts
+        private void SearchContacts()
+        {
+            try
+            {
+                this.groupHintLabel.Visible = true;
+                Application.DoEvents();
+                string v = this.searchEdit.Text.Trim();
+                this.logger.Log("Search Selected");
+                if (!string.IsNullOrEmpty(v))
+                {
+                    var filter = new List<FilterCriteria>() {
+                                    new FilterCriteria(){
+                                    FieldToFilterOn = "Last Name",
+                                    Condition = Operator.IsNotEqualTo,
+                                    Value = "'"+v.Replace("'", "''")+"'",
+                                    JoinOperator = AndOr.OR},
+                                    new FilterCriteria(){
+                                    FieldToFilterOn = "First Name",
+                                    Condition = Operator.IsNotEqualTo,
+                                    Value = "'"+v.Replace("'", "''")+"'",
+                                    JoinOperator = AndOr.OR},
+                                    new FilterCriteria(){
+                                    FieldToFilterOn = "Email",
+                                    Condition = Operator.IsNotEqualTo,
+                                    Value = "'"+v.Replace("'", "''")+"'",
+                                    JoinOperator = AndOr.OR}
+                            };
+                    this.contacts = this.Framework.GetContacts(filter, this.contactLimit);
+                }
+                else
+                {
+                    this.contacts = this.Framework.GetContacts(this.contactLimit);
+                }
+                BindContactsGrid();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                this.groupHintLabel.Visible = false;
+            }
+        }
+        private void BindRecipientsGrid()
+        {
+            this.groupContactsGridView.OptionsBehavior.AutoPopulateColumns = false;
+            this.groupContactsGrid.DataSource = null;
+            this.groupContactsGrid.DataSource = this.selectedContacts;
+            if (this.selectedContacts != null)
+            {
+                this.recipientCountLabel.Text = this.selectedContacts.Count.ToString();
+            }
+            else
+            {
+                this.recipientCountLabel.Text = "N/A";
+            }
+        }
+        #endregion
+        #region __ BindContactsGrid
+        private void BindContactsGrid()
+        {
+            this.contactGrid.OptionsBehavior.AutoPopulateColumns = false;
+            this.contactsGrid.DataSource = null;
+            this.contactsGrid.DataSource = this.contacts;
+        }
+        #endregion
+        #region __ BindGroupContactsGrid
+        private void BindGroupContactsGrid()
+        {
+            this.contactsGridView.OptionsBehavior.AutoPopulateColumns = false;
+            this.contactsGrid2.DataSource = null;
+            this.contactsGrid2.DataSource = this.selectedContacts;
+        }
+        #endregion
+        private void ConfigureGridColumns(GridView view)
+        {
+            view.Columns.Clear();
+            AddGridColumn("Last Name", view);
+            AddGridColumn("First Name", view);
+            AddGridColumn("Email", view);
+        }
+        private void AddGridColumn(string fieldName, GridView view)
+        {
+            var f = this.fields.FirstOrDefault(y => y.Name == fieldName);
+            if (f == null)
+                throw new Exception("Could not find field: " + fieldName);
+
+            this.contactsGrid.DataMember = f.Name;
+
+            GridColumn c = new GridColumn();
+            c.FieldName = fieldName;
+            c.Name = fieldName;
+            c.Caption = f.DisplayName;
+            c.Visible = true;
+
+            view.Columns.Add(c);
+        }
+        #endregion
+
+    }
+}
