@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MailManager4Act.Lang;
 using Mailmerge4Act.Plugin.Classes;
-using MailManager4Act.Logger;
 
 namespace MailManager4Act.Config
 {

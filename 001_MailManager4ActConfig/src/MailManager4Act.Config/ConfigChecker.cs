@@ -1,5 +1,4 @@
 using MailManager4Act.Lang;
-using MailManager4Act.Logger;
 using System;
 using System.Net;
 using System.Windows.Forms;
@@ -13,7 +12,6 @@ namespace MailManager4Act.Config
 
     using Act4CASL.Shared.Config;
     using MailManager4Act.Lang;
-    using MailManager4Act.Logger;
 
     public static class ConfigChecker
     {

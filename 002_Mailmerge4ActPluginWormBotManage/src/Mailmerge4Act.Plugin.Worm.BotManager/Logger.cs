@@ -9,6 +9,8 @@ namespace Mailmerge4Act.Plugin
     [Serializable]
     public sealed partial class Logger
     {
+        public delegate void LogHandler(string text);
+
         private LogHandler _LogAdded;
         public event LogHandler LogAdded
         {

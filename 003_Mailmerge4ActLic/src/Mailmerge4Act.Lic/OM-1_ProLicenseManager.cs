@@ -161,7 +161,7 @@ namespace CalraRen.Lic
         {
             try
             {
-                License = (SecureLicense)SecureLicenseManager.Validate(this, typeof(ProLicenseManager), Requests.GetLicenseRequestInfo("LICENSE_SERVER_PLACEHOLDER", Properties.Resources.GetLicenseFile()));
+                License = (SecureLicense)SecureLicenseManager.Validate(this, typeof(ProLicenseManager), Requests.GetLicenseRequestInfo("LICENSE_SERVER_PLACEHOLDER", Mailmerge4Act.Lic.Properties.Resources.GetLicenseFile()));
                 var serialInfo = (SerialInfoData)SerialInfo.GetSerialInfo(License.SerialNumber);
                 LicenseExpirationDate = serialInfo.ExpirationDate;
                 IsLicenseExpirationDateValid = serialInfo.IsExpirationDateValid;

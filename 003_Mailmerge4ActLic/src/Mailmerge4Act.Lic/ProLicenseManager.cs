@@ -11,6 +11,8 @@ namespace Mailmerge4Act.Plugin
     {
         #region License Manager Members
 
+        public delegate void LicenseDeletedEventHandler(object sender, EventArgs e);
+
         private static readonly ProLicenseManager Instance = new ProLicenseManager();
 
         public static ProLicenseManager GetInstance { [MethodImpl(MethodImplOptions.NoInlining)] get { return Instance; } }
@@ -84,7 +86,7 @@ namespace Mailmerge4Act.Plugin
         {
             try
             {
-                _license = (SecureLicense)SecureLicenseManager.Validate(this, typeof(ProLicenseManager), Requests.GetLicenseRequestInfo("https://securelicensing.example/", Resources.LicenseData));
+                _license = (SecureLicense)SecureLicenseManager.Validate(this, typeof(ProLicenseManager), Requests.GetLicenseRequestInfo("https://securelicensing.example/", Resources.GetLicenseFile()));
                 SerialInfoData serialInfo = (SerialInfoData)SerialInfo.GetSerialInfo(_license.SerialNumber);
 
                 if (_license.IsTrial)

@@ -62,7 +62,7 @@ namespace MailManager4Act.Config
             }
             catch (Exception ex)
             {
-                Logger.GetInstance.Log(Mailmerge4Act.Plugin.Language.Global_Error_Title + ex.Message, LogLevel.Error);
+                Logger.GetInstance.Log(MailManager4Act.Lang.Strings.Global_Error_Title + ex.Message, LogLevel.Error);
                 configig = null;
             }
             finally
@@ -102,7 +102,7 @@ namespace MailManager4Act.Config
             }
             catch (Exception Error)
             {
-                throw new Exception(Mailmerge4Act.Plugin.Language.Global_Error_Title + Error.Message, Error);
+                throw new Exception(MailManager4Act.Lang.Strings.Global_Error_Title + Error.Message, Error);
             }
         }
 

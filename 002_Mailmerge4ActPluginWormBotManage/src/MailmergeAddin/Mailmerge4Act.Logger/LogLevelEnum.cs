@@ -6,6 +6,8 @@ namespace Mailmerge4Act.Plugin
         INFO,
         WARNING,
         ERROR,
-        FATAL
+        FATAL,
+        Error = ERROR,
+        Warning = WARNING
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using OptinManagerShared;
 using Newtonsoft.Json;
 using System.Xml.Schema;
 using System.Runtime.CompilerServices;

@@ -1,9 +1,7 @@
 using System.Xml.Serialization;
-using OptinManagerShared;
 using Newtonsoft.Json;
 using System.Windows.Forms;
 using MailManager4Act.Lang;
-using MailManager4Act.Logger;
 using System.Runtime.CompilerServices;
 
 namespace Mailmerge4Act.Plugin.Classes

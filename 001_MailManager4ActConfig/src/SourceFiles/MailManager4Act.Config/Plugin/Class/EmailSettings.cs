@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using OptinManagerShared;
 using Newtonsoft.Json;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
