@@ -1,7 +1,3 @@
-using CALDAVIO.Framework.ApiModels;
-using CALDAVIO.Framework.Classes.Fields;
-using CALDAVIO.Framework.Classes.Fields.Enums;
-using DevExpress.Data.ExpressionEditor;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraWizard;
@@ -98,7 +94,7 @@ namespace OptinManagerWeb.Forms
                 for (int i = 0; i < array.Length; i++)
                 {
                     int rowHandle = array[i];
-                    CALDAVIO.Framework.Classes.Contact field = (CALDAVIO.Framework.Classes.Contact)contactGrid.GetRow(rowHandle);
+                    AWAI.Framework.Classes.Contact field = (AWAI.Framework.Classes.Contact)contactGrid.GetRow(rowHandle);
                     if (!selectedContacts.Contains(field))
                     {
                         selectedContacts.Add(field);
@@ -138,7 +134,7 @@ namespace OptinManagerWeb.Forms
                 Application.DoEvents();
                 try
                 {
-                    List<CALDAVIO.Framework.Classes.Groups.Group> groups = Framework.GetGroups();
+                    List<AWAI.Framework.Classes.Groups.Group> groups = Framework.GetGroups();
                     groupComboBox.Properties.Items.AddRange(groups.ToArray());
                 }
                 catch (Exception exc)
@@ -171,7 +167,7 @@ namespace OptinManagerWeb.Forms
         /// <param name="x"></param>
         private void AddAllContacts(object o, EventArgs x)
         {
-            foreach (CALDAVIO.Framework.Classes.Contact contact in contacts)
+            foreach (AWAI.Framework.Classes.Contact contact in contacts)
             {
                 if (!selectedContacts.Contains(contact))
                 {
@@ -214,10 +210,10 @@ namespace OptinManagerWeb.Forms
         /// <param name="x"></param>
         private void UpdateWizardPages(object o, EventArgs x)
         {
-            EJ45DIRN37.Visible = true;
+            optionsPage.Visible = true;
             if (currentListRadio.Checked || allContactsRadio.Checked || groupRadio.Checked)
             {
-                EJ45DIRN37.Visible = false;
+                optionsPage.Visible = false;
             }
         }
 

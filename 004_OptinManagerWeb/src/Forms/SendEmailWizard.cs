@@ -55,7 +55,7 @@ namespace OptinManagerWeb.Forms
 		private LabelControl instructionLabel;
 		private CompletionWizardPage completionPage;
 		private RadioButton currentListRadio;
-		private WizardPage contactsPage;
+		private WizardPage optionsPage;
 		private SimpleButton actionButton;
 		private LabelControl infoLabel;
 		private TextEdit searchEdit;
@@ -91,7 +91,7 @@ namespace OptinManagerWeb.Forms
 		private LabelControl recipientCountLabel;
 		private LabelControl detailLabel;
 		private LabelControl messageLabel;
-		private Panel waitPanel;
+		private Panel contactsPanel;
 		private LabelControl previewLabel;
 		private WizardPage finishPage;
 		private MemoEdit logMemo;
@@ -170,7 +170,7 @@ namespace OptinManagerWeb.Forms
 		{
 			try
 			{
-				if (args.Page == this.contactsPage && args.Direction == Direction.Forward)
+				if (args.Page == this.optionsPage && args.Direction == Direction.Forward)
 				{
 					if (!this.sendStarted)
 					{
@@ -183,18 +183,18 @@ namespace OptinManagerWeb.Forms
 				}
 				else if (args.Page == this.groupPage && args.Direction == Direction.Forward)
 				{
-					this.waitPanel.Visible = true;
+					this.contactsPanel.Visible = true;
 					this.messageLabel.Text = GetRecipientsListHeader();
 
 					if (this.allContactsRadio.Checked)
 					{
-						this.waitPanel.Visible = false;
+						this.contactsPanel.Visible = false;
 						this.messageLabel.Text = GetAllContactsMessage();
 						this.selectedContacts = new List<Contact>();
 					}
 					else if (this.groupRadio.Checked)
 					{
-						this.waitPanel.Visible = false;
+						this.contactsPanel.Visible = false;
 						this.messageLabel.Text = string.Format(GetGroupContactsMessage(), this.groupComboBox.Text);
 						this.selectedContacts = new List<Contact>();
 					}

@@ -3,9 +3,6 @@ using MailManager4Act.Config;
 using MailManager4Act.Lang;
 using Mailmerge4Act.Plugin;
 using CalraRen.ActPlugin;
-using OptinManager.Shared.BLL.Providers;
-using OptinManager.Shared.BLL.Services;
-using OptinManager.Shared.Interfaces;
 using OptinManagerWeb.Forms;
 using System;
 using System.Windows.Forms;
@@ -15,7 +12,7 @@ namespace OptinManagerWeb
     public partial class MainForm : RibbonForm
     {
         private Logger _logger;
-        private CALDAVIO.Framework.CALDAVIOFramework _caldavioFramework;
+        private AWAI.Framework.AWAIFramework _caldavioFramework;
         private ConfigurationItem _ConfigurationItem;
 
         public MainForm()
@@ -50,7 +47,7 @@ namespace OptinManagerWeb
                     return;
                 }
 
-                _caldavioFramework = new CALDAVIO.Framework.CALDAVIOFramework(_ConfigurationItem.WebAPISettings.APIURL, _ConfigurationItem.WebAPISettings.Database, _ConfigurationItem.WebAPISettings.Username,
+                _caldavioFramework = new AWAI.Framework.AWAIFramework(_ConfigurationItem.WebAPISettings.APIURL, _ConfigurationItem.WebAPISettings.Database, _ConfigurationItem.WebAPISettings.Username,
                     new AESHelper().Decrypt(_ConfigurationItem.WebAPISettings.Password));
             }
             catch (Exception ex)
@@ -58,6 +55,10 @@ namespace OptinManagerWeb
                 MessageBox.Show(ex.Message, Strings.CAPTION_MailManager4Act, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 Application.Exit();
             }
+        }
+
+        private void PrepareForm(Form form)
+        {
         }
 
         private void LogAdded(string text)
@@ -88,7 +89,7 @@ namespace OptinManagerWeb
             {
                 _logger.Log(Strings.INFO_RefreshingAPIConnectionSettings);
 
-                _caldavioFramework = new CALDAVIO.Framework.CALDAVIOFramework(_ConfigurationItem.WebAPISettings.APIURL, _ConfigurationItem.WebAPISettings.Database, _ConfigurationItem.WebAPISettings.Username,
+                _caldavioFramework = new AWAI.Framework.AWAIFramework(_ConfigurationItem.WebAPISettings.APIURL, _ConfigurationItem.WebAPISettings.Database, _ConfigurationItem.WebAPISettings.Username,
                      new AESHelper().Decrypt(_ConfigurationItem.WebAPISettings.Password));
                 _caldavioFramework.LogIn();
 
@@ -134,7 +135,7 @@ namespace OptinManagerWeb
                 {
                     _logger.Log(Strings.INFO_RefreshingAPIConnectionSettings);
 
-                    _caldavioFramework = new CALDAVIO.Framework.CALDAVIOFramework(_ConfigurationItem.WebAPISettings.APIURL, _ConfigurationItem.WebAPISettings.Database, _ConfigurationItem.WebAPISettings.Username,
+                    _caldavioFramework = new AWAI.Framework.AWAIFramework(_ConfigurationItem.WebAPISettings.APIURL, _ConfigurationItem.WebAPISettings.Database, _ConfigurationItem.WebAPISettings.Username,
                          new AESHelper().Decrypt(_ConfigurationItem.WebAPISettings.Password));
                     _caldavioFramework.LogIn();
 

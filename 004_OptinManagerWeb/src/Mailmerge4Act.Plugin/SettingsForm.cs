@@ -6,9 +6,7 @@ using Mailmerge4Act.Plugin.Classes;
 using DevExpress.XtraEditors;
 using MailManager4Act.Lang;
 using MailManager4Act.Config;
-using MailManager4Act.Logger;
 using DevExpress.XtraEditors.Controls;
-using MailManager4Act.Classes;
 using AWAI.Framework.Classes.HistoryType;
 using AWAI.Framework.Classes;
 using MailManager4Act.API;
@@ -224,5 +222,93 @@ namespace Mailmerge4Act.Plugin
         internal static object DownloadText(object o, object x) => ((System.Net.WebClient)o).DownloadString((string)x);
 
         internal static bool LoginToApi(object o) => ((MailManager4Act.API.WebApiHelper)o).Login();
+
+        internal static object ToLowerText(object o) => ((string)o)?.ToLower();
+
+        internal static object GetLookupValue(int o) => StringTable.LoaderMarker.YiUISyvVIO(o);
+
+        internal static object SavePresetPromptMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnSavePreset_Click_Save_the_current_SMTP_settings_as_a_preset_;
+
+        internal static object ClearSmtpFieldsPromptMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnClearSmtp_Click_Clear_the_SMTP_settings_;
+
+        internal static object GetHistoryTypeRequiredMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnSave_Click_Please_select_a_history_type_;
+
+        internal static object GetPermissionFieldRequiredMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnSave_Click_Please_select_or_create_a_permission_field_;
+
+        internal static object GetContactExclusionRequiredMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnSave_Click_Please_enter_the_contact_exclusion_value_;
+
+        internal static object ImapConnectionFailedMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnTestImap_Click_Could_not_connect_to_the_IMAP_server_;
+
+        internal static object ImapLoginFailedMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnTestImap_Click_Could_not_log_in_to_the_IMAP_server_;
+
+        internal static object SmtpConnectionFailedMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnTestSmtp_Click_Could_not_connect_to_the_SMTP_server_;
+
+        internal static object SmtpLoginFailedMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnTestSmtp_Click_Could_not_log_in_to_the_SMTP_server_;
+
+        internal static object SmtpTestSuccessMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnTest_Click_The_settings_were_tested_successfully_;
+
+        internal static object AccountIdValidMessage() => MailManager4Act.Lang.Strings.SettingsForm_lnkValidate_LinkClicked_The_Account_ID_is_valid_;
+
+        internal static void SetImapHost(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapHost = (string)x;
+
+        internal static void SetImapPort(object o, int x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapPort = x;
+
+        internal static void SetImapUseSsl(object o, bool x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapUseSsl = x;
+
+        internal static void SetImapUseTls(object o, bool x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapUseTls = x;
+
+        internal static void SetImapUsername(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapUsername = (string)x;
+
+        internal static void SetImapPassword(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapPassword = (string)x;
+
+        internal static void ReloadImapSettings(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).ReloadImapSettings();
+
+        internal static bool RunImapConnectionTest(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).TestImapConnection();
+
+        internal static bool RunImapCredentialTest(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).TestImapLogin();
+
+        internal static void SetEmailAddress(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).EmailAddress = (string)x;
+
+        internal static void SetSmtpHost(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpHost = (string)x;
+
+        internal static void SetSmtpPort(object o, int x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpPort = x;
+
+        internal static void SetSmtpUseSsl(object o, bool x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpUseSsl = x;
+
+        internal static void SetSmtpUseTls(object o, bool x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpUseTls = x;
+
+        internal static void SetSmtpUsername(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpUsername = (string)x;
+
+        internal static void SetSmtpPassword(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpPassword = (string)x;
+
+        internal static void ReloadSmtpSettings(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).ReloadSmtpSettings();
+
+        internal static bool RunSmtpConnectionTest(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).TestSmtpConnection();
+
+        internal static bool RunSmtpCredentialTest(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).TestSmtpLogin();
+
+        internal static object GetLastError(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).LastError;
+
+        internal static void WriteLog(object o, object x, LogLevel level) => ((Logger)o).Log((string)x, level);
+
+        internal static void StartProcess(object o) => System.Diagnostics.Process.Start((string)o);
+
+        internal static object ConcatStrings(object o, object x) => string.Concat((string)o, (string)x);
+
+        internal static int DecimalToInt(decimal o) => (int)o;
+
+        internal static int GetEmailSettingsCount(object o) => ((List<EmailSettings>)o).Count;
+
+        internal static void RemoveEmailSettingsAt(object o, int x) => ((List<EmailSettings>)o).RemoveAt(x);
+
+        internal static void SetFieldAllowBlank(object o, bool x) => ((AWAI.Framework.Classes.Field)o).AllowBlank = x;
+
+        private void Initialize()
+        {
+        }
+
+        private void RegisterForm(Form form)
+        {
+        }
     }
 }

@@ -32,7 +32,7 @@ namespace Mailmerge4Act.Plugin
 
             SetControlText(EmailAddressEdit, GetServerAddress(GetSmtpSettings(config)));
             SetControlText(DisplayNameEdit, GetUsername(GetSmtpSettings(config)));
-            SetControlText(IUC954Loet, DecryptValue(new AESHelper(), GetPassword(GetSmtpSettings(config))));
+            SetControlText(OutgoingPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetSmtpSettings(config))));
             SetSpinValue(RetryCount, GetPort(GetSmtpSettings(config)));
             SetChecked(EnableLogging, GetUseSsl(GetSmtpSettings(config)));
             SetChecked(DeleteAfterSendCheck, GetUseTls(GetSmtpSettings(config)));
@@ -67,7 +67,7 @@ namespace Mailmerge4Act.Plugin
 
             SetServerAddress(GetSmtpSettings(config), GetControlText(EmailAddressEdit));
             SetUsername(GetSmtpSettings(config), GetControlText(DisplayNameEdit));
-            SetPassword(GetSmtpSettings(config), EncryptValue(new AESHelper(), GetControlText(IUC954Loet)));
+            SetPassword(GetSmtpSettings(config), EncryptValue(new AESHelper(), GetControlText(OutgoingPasswordEdit)));
             SetPort(GetSmtpSettings(config), GetSpinValue(RetryCount));
             SetUseSsl(GetSmtpSettings(config), GetChecked(EnableLogging));
             SetUseTls(GetSmtpSettings(config), GetChecked(DeleteAfterSendCheck));
@@ -131,7 +131,7 @@ namespace Mailmerge4Act.Plugin
 
             SetControlText(EmailAddressEdit, "");
             SetControlText(DisplayNameEdit, "");
-            SetControlText(IUC954Loet, "");
+            SetControlText(OutgoingPasswordEdit, "");
             SetSpinValue(RetryCount, 25);
             SetChecked(EnableLogging, false);
             SetChecked(DeleteAfterSendCheck, false);
@@ -168,7 +168,7 @@ namespace Mailmerge4Act.Plugin
                 SetFieldLength(field, 25);
                 SetFieldAllowBlank(field, true);
                 CreateFrameworkField(Framework, field, RecordType.Contact);
-                RefreshFields();
+                LoadFields();
                 SetControlText(TemplateComboBox, GetLookupValue(976));
                 ShowMessageBox(GetLookupValue(1020));
             }

@@ -3,7 +3,6 @@ using AWAI.Framework.Classes;
 using AWAI.Framework.Classes.Groups;
 using AWAI.Framework.Classes.HistoryType;
 using AWAI.Framework.Filtering;
-using AWAI.Framework.Query;
 using Chilkat;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -11,7 +10,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using MailManager4Act.Config;
 using MailManager4Act.Lang;
-using MailManager4Act.Logger;
 using Mailmerge4Act.Plugin;
 using Newtonsoft.Json;
 using System;
@@ -60,7 +58,7 @@ namespace OptinManagerWeb.Forms
                     }
 
                 //create the url with the record id
-                string url = String.Format("https://bpi.briteverify.com/emails.json?address={0}&apikey={1}",contact.EmailAddress,new AESHelper().Decrypt(this.config.BVIntegration.APIKey));
+                string url = String.Format(System.Configuration.ConfigurationManager.AppSettings["BriteVerifyURL"] + "emails.json?address={0}&apikey={1}",contact.EmailAddress,new AESHelper().Decrypt(this.config.BVIntegration.APIKey));
 
                 //create the web client to send request and check the status via field helper
                 using (var client = new HttpClient())
@@ -77,7 +75,7 @@ namespace OptinManagerWeb.Forms
                         else
                         {
                             var myResult = JsonConvert.DeserializeObject<OptinManagerWeb.Classes.BVResponse>(ff);
-                            OptinManagerWeb.Classes.BVContactFieldHandler.UpdateBVStatus(contact, verifyStatusField, myResult.Status);
+                            ContactMerge.ContactFieldAccessor.SetContactField(contact, verifyStatusField, myResult.Status);
 
                             contact.RecordManager = null;
                             this.Framework.UpdateContact(contact.ID, contact);
@@ -191,7 +189,7 @@ namespace OptinManagerWeb.Forms
         {
             this.Invoke((MethodInvoker)delegate ()
             {
-                ucEmailEditor1.HTMLMessage += text;
+                AppendLogMessage(text);
             });
         }
 

@@ -3,11 +3,12 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CALDAVIO.Framework;
-using CALDAVIO.Framework.Classes;
-using CALDAVIO.Framework.Classes.Groups;
-using CALDAVIO.Framework.Classes.HistoryType;
-using CALDAVIO.Framework.Filtering;
+using AWAI.Framework;
+using AWAI.Framework.Classes;
+using AWAI.Framework.Classes.Groups;
+using AWAI.Framework.Classes.HistoryType;
+using AWAI.Framework.Filtering;
+using MailManager4Act.Config;
 using MailManager4Act.Lang;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -63,27 +64,27 @@ namespace OptinManagerWeb.Forms
             ((Mailmerge4Act.Plugin.Logger)logger).LogAdded += (Mailmerge4Act.Plugin.Logger.LogHandler)handler;
         }
 
-        internal static object GetSelectValidGroupMessage()
+        internal static string GetSelectValidGroupMessage()
         {
             return Strings.SendEmailWizard_wizardControl1_SelectedPageChanging_Please_select_a_valid_group_before_proceeding_;
         }
 
-        internal static object GetAppCaption()
+        internal static string GetAppCaption()
         {
             return Strings.CAPTION_MailManager4Act;
         }
 
-        internal static object GetRecipientsListHeader()
+        internal static string GetRecipientsListHeader()
         {
             return Strings.SendEmailWizard_wizardControl1_SelectedPageChanged_The_emails_will_be_sent_out_to_the_following_Contacts__;
         }
 
-        internal static object GetAllContactsMessage()
+        internal static string GetAllContactsMessage()
         {
             return Strings.SendEmailWizard_wizardControl1_SelectedPageChanged_The_emails_will_be_sent_out_to_all__0__Contacts_in_the_database_;
         }
 
-        internal static object GetGroupContactsMessage()
+        internal static string GetGroupContactsMessage()
         {
             return Strings.SendEmailWizard_wizardControl1_SelectedPageChanged_The_emails_will_be_sent_out_to_the_Contacts_in_the___0___group_;
         }
@@ -334,7 +335,7 @@ namespace OptinManagerWeb.Forms
         #region Framework Entities and History
         internal static void SetRecordsPerPage(object framework, int recordsPerPage)
         {
-            ((CALDAVIOFramework)framework).RecordsPerPage = recordsPerPage;
+            ((AWAIFramework)framework).RecordsPerPage = recordsPerPage;
         }
 
         internal static Guid GetEntityId(object entity)
@@ -384,12 +385,12 @@ namespace OptinManagerWeb.Forms
 
         internal static object FetchHistoryType(object framework, SystemHistoryType historyType)
         {
-            return ((CALDAVIOFramework)framework).GetHistoryTypeById(historyType);
+            return ((AWAIFramework)framework).GetHistoryTypeById(historyType);
         }
 
         internal static int GetHistoryTypeId(object historyType)
         {
-            return ((CALDAVIO.Framework.Classes.HistoryType.HistoryType)historyType).ID;
+            return ((AWAI.Framework.Classes.HistoryType.HistoryType)historyType).ID;
         }
 
         internal static void SetHistoryTypeId(object history, int historyTypeId)
@@ -424,7 +425,7 @@ namespace OptinManagerWeb.Forms
 
         internal static object CreateHistoryRecord(object framework, object history)
         {
-            return ((CALDAVIOFramework)framework).CreateHistory((History)history);
+            return ((AWAIFramework)framework).CreateHistory((History)history);
         }
         #endregion Framework Entities and History
 
@@ -458,6 +459,26 @@ namespace OptinManagerWeb.Forms
         internal static object GetFieldDisplayName(object field)
         {
             return ((Field)field).DisplayName;
+        }
+
+        internal static object GetBVIntegration(object config)
+        {
+            return ((ConfigurationItem)config).BVIntegration;
+        }
+
+        internal static object GetBVIntegrationFieldName(object integration)
+        {
+            return ((BVIntegration)integration).FieldName;
+        }
+
+        internal static object GetConfigFieldName(object config)
+        {
+            return ((ConfigurationItem)config).FieldName;
+        }
+
+        internal static object ToLowerText(object text)
+        {
+            return ((string)text)?.ToLower();
         }
 
         internal static object GetGridBehaviorOptions(object gridView)

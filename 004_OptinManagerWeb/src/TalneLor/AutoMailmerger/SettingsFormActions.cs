@@ -34,7 +34,7 @@ namespace Mailmerge4Act.Plugin {
 
                 SetServerAddress(GetSmtpSettings(GetEmailSettings(Config)), GetControlText(EmailAddressEdit));
                 SetUsername(GetSmtpSettings(GetEmailSettings(Config)), GetControlText(DisplayNameEdit));
-                SetPassword(GetSmtpSettings(GetEmailSettings(Config)), EncryptValue(new MailManager4Act.Config.AESHelper(), GetControlText(SmtpPasswordEdit)));
+                SetPassword(GetSmtpSettings(GetEmailSettings(Config)), EncryptValue(new MailManager4Act.Config.AESHelper(), GetControlText(OutgoingPasswordEdit)));
                 SetPort(GetSmtpSettings(GetEmailSettings(Config)), GetSpinValue(RetryCount));
                 SetUseSsl(GetSmtpSettings(GetEmailSettings(Config)), GetChecked(EnableLogging));
                 SetUseTls(GetSmtpSettings(GetEmailSettings(Config)), GetChecked(DeleteAfterSendCheck));
@@ -56,7 +56,7 @@ namespace Mailmerge4Act.Plugin {
                 if(IsEmptyString(GetControlText(AccountIdInput))) {
                     ShowMessageWithOptions(GetInvalidAccountIdMessage(), GetCaption(), MessageBoxButtons.OK,
                         MessageBoxIcon.Exclamation);
-                    SetSelectedTab(SettingsTabs, GeneralTab);
+                    SetSelectedTab(SettingsTabs, generalTab);
                     return false;
                 }
                 
@@ -70,7 +70,7 @@ namespace Mailmerge4Act.Plugin {
                     }
                 } catch(Exception) {
                     ShowMessageWithOptions(GetInvalidAccountIdMessage(), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    SetSelectedTab(SettingsTabs, GeneralTab);
+                    SetSelectedTab(SettingsTabs, generalTab);
                     return false;
                 }
                 return true;
@@ -84,13 +84,13 @@ namespace Mailmerge4Act.Plugin {
             if(IsEmptyString(GetControlText(ProviderSelector))) {
                 ShowMessageWithOptions(GetPermissionFieldRequiredMessage(), GetCaption(), MessageBoxButtons.OK, 
                     MessageBoxIcon.Exclamation);
-                SetSelectedTab(SettingsTabs, GeneralTab);
+                SetSelectedTab(SettingsTabs, generalTab);
                 return false;
             }
             if(IsEmptyString(GetControlText(PresetNameEdit))) {
                 ShowMessageWithOptions(GetContactExclusionRequiredMessage(), GetCaption(), MessageBoxButtons.OK, 
                     MessageBoxIcon.Exclamation);
-                SetSelectedTab(SettingsTabs, GeneralTab);
+                SetSelectedTab(SettingsTabs, generalTab);
                 return false;
             }
             return true;
@@ -135,7 +135,7 @@ namespace Mailmerge4Act.Plugin {
                 SetSmtpUseSsl(worker, GetChecked(EnableLogging));
                 SetSmtpUseTls(worker, GetChecked(DeleteAfterSendCheck));
                 SetSmtpUsername(worker, GetControlText(DisplayNameEdit));
-                SetSmtpPassword(worker, GetControlText(SmtpPasswordEdit));
+                SetSmtpPassword(worker, GetControlText(OutgoingPasswordEdit));
                 ReloadSmtpSettings(worker);
                 if(!RunSmtpConnectionTest(worker)) {
                     ShowMessageWithOptions(SmtpConnectionFailedMessage(), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
