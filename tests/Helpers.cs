@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -74,16 +75,53 @@ namespace OptinManagerWeb.Tests
         public static string MessageText(Form box) =>
             (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 
-        /// <summary>Answers the next message box with the button whose text is given; returns its text.</summary>
-        public static Func<string> AnswerMessageBox(string button = "OK")
+        /// <summary>Answers the next message boxes, in turn, with the buttons given; keeps the texts they showed.</summary>
+        public static List<string> Answer(params string[] buttons)
         {
-            string text = null;
-            WhenOpen(IsMessageBox, box =>
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (o, e) =>
             {
-                text = MessageText(box);
-                box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-            });
-            return () => text;
+                var box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Visible && IsMessageBox(f));
+                if (box == null)
+                    return;
+                var wanted = buttons[texts.Count];
+                var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == wanted);
+                texts.Add(button == null ? "UNEXPECTED: " + MessageText(box) : MessageText(box));
+                if (texts.Count == buttons.Length)
+                    timer.Stop();
+                (button ?? box.Controls.OfType<Button>().First()).PerformClick();
+            };
+            timer.Start();
+            return texts;
         }
+
+        /// <summary>Clicks a button as a user does: its tab is chosen first.</summary>
+        public static void Click(Button button)
+        {
+            for (Control c = button; c != null; c = c.Parent)
+            {
+                if (c is TabPage page)
+                    ((TabControl)page.Parent).SelectedTab = page;
+            }
+            button.PerformClick();
+        }
+
+        public static void Click(LinkLabel link) =>
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+
+        /// <summary>The stubs/WebServices stand-in, on the port that the tests' App.config names, answering from DataFile.</summary>
+        public static string WebServiceData()
+        {
+            if (webServiceData == null)
+            {
+                webServiceData = Path.Combine(Path.GetTempPath(), "webservices-" + Guid.NewGuid().ToString("N") + ".json");
+                File.Copy(Path.Combine(RepoRoot, "stubs", "data", "WebServices.json"), webServiceData);
+                WebServices.Server.Start(8766, webServiceData);
+            }
+            return webServiceData;
+        }
+
+        private static string webServiceData;
     }
 }

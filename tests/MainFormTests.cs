@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AWAI.Framework;
 using MailManager4Act.Config;
@@ -78,9 +79,9 @@ namespace OptinManagerWeb.Tests
                 var config = Helpers.NewConfig(Helpers.NewDatabaseFolder());
                 config.WebAPISettings.Password = new AESHelper().Encrypt("wrong");
                 Helpers.Set(form, "_ConfigurationItem", config);
-                var message = Helpers.AnswerMessageBox();
+                var messages = Helpers.Answer("OK");
                 Helpers.Get<ToolStripButton>(form, "fixConversionButton").PerformClick();
-                Assert.Contains("password is not valid", message());
+                Assert.Contains("password is not valid", messages.Single());
                 Assert.False(Helpers.Get<AWAIFramework>(form, "_caldavioFramework").IsLoggedIn);
             }
         }

@@ -291,7 +291,7 @@ namespace Mailmerge4Act.Plugin
 
         internal static void WriteLog(object o, object x, LogLevel level) => ((Logger)o).Log((string)x, level);
 
-        internal static void StartProcess(object o) => System.Diagnostics.Process.Start((string)o);
+        internal static void StartProcess(object o) => System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new System.Diagnostics.ProcessStartInfo("xdg-open", (string)o) { UseShellExecute = false } : new System.Diagnostics.ProcessStartInfo((string)o));
 
         internal static object ConcatStrings(object o, object x) => string.Concat((string)o, (string)x);
 

@@ -149,7 +149,7 @@ namespace Mailmerge4Act.Plugin
 
             try
             {
-                if (Fields.FirstOrDefault(x => string.Equals(x.Name, "_AMMailerSendAs")) != null)
+                if (Fields.FirstOrDefault(x => string.Equals(x.Name, GetLookupValue(976))) != null)
                 {
                     if (ShowMessageWithOptions(GetLookupValue(800), GetCaption(), MessageBoxButtons.YesNo,
                             MessageBoxIcon.Question) == DialogResult.Yes)

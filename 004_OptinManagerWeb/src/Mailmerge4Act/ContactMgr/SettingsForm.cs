@@ -151,7 +151,7 @@ namespace Mailmerge4Act.Plugin
 			{
 				try
 				{
-					if (Fields.FirstOrDefault((global::AWAI.Framework.Classes.Field g) => g.RecordType == RecordType.Contact && g.Name == GetLookupValue(168)) != null)
+					if (Fields.FirstOrDefault((global::AWAI.Framework.Classes.Field g) => g.RecordType == RecordType.Contact && AreStringsEqual(g.Name, GetLookupValue(168))) != null)
 					{
 						if (ShowMessageWithOptions(GetLookupValue(0), GetCaption(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 						{
