@@ -110,6 +110,43 @@ namespace OptinManagerWeb.Tests
         public static void Click(LinkLabel link) =>
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
 
+        /// <summary>
+        /// Runs the steps in turn from the message loop, each until it returns true; past the time limit, or when a step
+        /// throws, the open dialogs are closed. Returns a check that all the steps ran.
+        /// </summary>
+        public static Func<bool> Drive(int timeoutMs, params Func<bool>[] steps)
+        {
+            var index = 0;
+            var busy = false;
+            Exception error = null;
+            var started = DateTime.Now;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (o, e) =>
+            {
+                if (busy)
+                    return;
+                busy = true;
+                try
+                {
+                    while (index < steps.Length && steps[index]())
+                        index++;
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                busy = false;
+                if (index == steps.Length || error != null || (DateTime.Now - started).TotalMilliseconds > timeoutMs)
+                {
+                    timer.Stop();
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToArray())
+                        form.Close();
+                }
+            };
+            timer.Start();
+            return () => error == null ? index == steps.Length : throw new Exception("A step failed: " + error.Message, error);
+        }
+
         /// <summary>The stubs/WebServices stand-in, on the port that the tests' App.config names, answering from DataFile.</summary>
         public static string WebServiceData()
         {

@@ -29,8 +29,8 @@ namespace OptinManagerWeb.Tests
         public string Password { get; }
         public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
-        /// <summary>The DATA of each message received (SMTP).</summary>
-        public List<string> Messages { get; } = new List<string>();
+        /// <summary>The messages received (SMTP).</summary>
+        public List<MimeKit.MimeMessage> Messages { get; } = new List<MimeKit.MimeMessage>();
 
         public void Dispose() => listener.Stop();
 
@@ -95,7 +95,7 @@ namespace OptinManagerWeb.Tests
                     while ((line = reader.ReadLine()) != null && line != ".")
                         data.AppendLine(line.StartsWith("..") ? line.Substring(1) : line);
                     lock (Messages)
-                        Messages.Add(data.ToString());
+                        Messages.Add(MimeKit.MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(data.ToString()))));
                     writer.WriteLine("250 OK");
                 }
                 else if (command == "QUIT")

@@ -51,6 +51,7 @@ namespace OptinManagerWeb.Forms
                 if (selectedContacts != null)
                     selectedContacts = null;
                 fields = null;
+                RemoveLogHandler(logger, new Logger.LogHandler(SetStatusText));
             }
             catch (Exception exc)
             {

@@ -248,17 +248,17 @@ namespace OptinManagerWeb.Forms
                     var filter = new List<FilterCriteria>() {
                                     new FilterCriteria(){
                                     FieldToFilterOn = "Last Name",
-                                    Condition = Operator.IsNotEqualTo,
+                                    Condition = Operator.IsEqualTo,
                                     Value = "'"+v.Replace("'", "''")+"'",
                                     JoinOperator = AndOr.OR},
                                     new FilterCriteria(){
                                     FieldToFilterOn = "First Name",
-                                    Condition = Operator.IsNotEqualTo,
+                                    Condition = Operator.IsEqualTo,
                                     Value = "'"+v.Replace("'", "''")+"'",
                                     JoinOperator = AndOr.OR},
                                     new FilterCriteria(){
                                     FieldToFilterOn = "Email",
-                                    Condition = Operator.IsNotEqualTo,
+                                    Condition = Operator.IsEqualTo,
                                     Value = "'"+v.Replace("'", "''")+"'",
                                     JoinOperator = AndOr.OR}
                             };
@@ -319,14 +319,14 @@ namespace OptinManagerWeb.Forms
         }
         private void AddGridColumn(string fieldName, GridView view)
         {
-            var f = this.fields.FirstOrDefault(y => y.Name == fieldName);
+            var f = this.fields.FirstOrDefault(y => y.DisplayName == fieldName);
             if (f == null)
                 throw new Exception("Could not find field: " + fieldName);
 
             this.contactsGrid.DataMember = f.Name;
 
             GridColumn c = new GridColumn();
-            c.FieldName = fieldName;
+            c.FieldName = f.Name;
             c.Name = fieldName;
             c.Caption = f.DisplayName;
             c.Visible = true;

@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AWAI.Framework;
+using AWAI.Framework.Classes;
+using AWAI.Framework.Classes.Database;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraWizard;
+using MailManager4Act.Config;
+using Newtonsoft.Json.Linq;
+using OptinManagerWeb.Classes;
+using OptinManagerWeb.Forms;
+using Xunit;
+
+namespace OptinManagerWeb.Tests
+{
+    public class SendEmailTests : IDisposable
+    {
+        private readonly string folder = Helpers.NewDatabaseFolder();
+        private readonly AWAIFramework framework;
+        private readonly ConfigurationItem config;
+        private readonly MailServer smtp = new MailServer(false);
+        private readonly MainForm main = new MainForm();
+        private SendEmailWizard wizard;
+
+        public SendEmailTests()
+        {
+            Helpers.WebServiceData();
+            framework = new AWAIFramework(folder, "Sample", "admin", "actpass");
+            framework.LogIn();
+            framework.LockDatabase(DatabaseLock.GetGenericLockObject("", 0));
+            var permission = framework.CreateField(new Field { Name = "Email Permission", DisplayName = "Email Permission", Type = FieldType.Character }, RecordType.Contact);
+            var status = framework.CreateField(new Field { Name = "BriteVerify Status", DisplayName = "BriteVerify Status", Type = FieldType.Character }, RecordType.Contact);
+            framework.UnlockDatabase();
+            var ann = Contact("Archer");
+            ann[permission] = "Accepted";
+            ann[status] = "valid";
+            framework.UpdateContact(ann.ID, ann);
+
+            config = Helpers.NewConfig(folder);
+            config.AccountID = "OPTIN-1001";
+            config.FieldName = "Email Permission";
+            config.FieldValue = "Denied";
+            config.Subject = "Please confirm your subscription";
+            config.ClosingText = "Kind regards";
+            config.EmailSettings.DisplayName = "Sender";
+            config.EmailSettings.EmailAddress = "sender@example.com";
+            var server = config.EmailSettings.SMTPSettings;
+            server.ServerAddress = "localhost";
+            server.Port = smtp.Port;
+            server.Username = smtp.Username;
+            server.Password = new AESHelper().Encrypt(smtp.Password);
+            config.BVIntegration.FieldName = "BriteVerify Status";
+            config.BVIntegration.APIKey = new AESHelper().Encrypt("bv-sample-key");
+            new ConfigurationManager().SaveConfig(config);
+            Helpers.Set(main, "_caldavioFramework", framework);
+            Helpers.Set(main, "_ConfigurationItem", config);
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+            smtp.Dispose();
+        }
+
+        private Contact Contact(string lastName) => framework.GetContacts(0).Single(c => c.LastName == lastName);
+
+        private T Control<T>(string name) => Helpers.Get<T>(wizard, name);
+
+        private WizardControl Wizard => Control<WizardControl>("wizard");
+
+        private bool Opened()
+        {
+            wizard = Application.OpenForms.OfType<SendEmailWizard>().FirstOrDefault();
+            return wizard != null && wizard.Visible;
+        }
+
+        private bool Next()
+        {
+            Wizard.NextButton.PerformClick();
+            return true;
+        }
+
+        /// <summary>Searches the contacts grid and moves the found contacts to the recipients.</summary>
+        private bool Pick(string text)
+        {
+            Control<TextEdit>("searchEdit").Text = text;
+            Control<SimpleButton>("actionButton").PerformClick();
+            Control<GridControl>("contactsGrid").Grid.SelectAll();
+            Control<SimpleButton>("moveDownButton").PerformClick();
+            return true;
+        }
+
+        private bool Finished() => Wizard.SelectedPage == Control<CompletionWizardPage>("completionPage");
+
+        private bool Finish()
+        {
+            Wizard.FinishButton.PerformClick();
+            return true;
+        }
+
+        private Func<bool> Run(string menuItem, params Func<bool>[] steps)
+        {
+            var done = Helpers.Drive(60000, steps);
+            Helpers.Get<ToolStripMenuItem>(main, menuItem).PerformClick();
+            return done;
+        }
+
+        private JArray Histories() => (JArray)JObject.Parse(File.ReadAllText(Path.Combine(folder, "Sample.json")))["Histories"];
+
+        [Fact]
+        public void MergeTemplateEditorSavesWhatTheNextSendUses()
+        {
+            var done = Run("templateEditorMenuItem", () =>
+            {
+                var editor = Application.OpenForms.OfType<TemplateEditorForm>().FirstOrDefault();
+                if (editor == null || !editor.Visible)
+                    return false;
+                var template = Helpers.Find<TextBox>(editor, "templateMemo");
+                template.Text = "Hello , please stay with us.";
+                template.SelectionStart = 6;
+                var fields = Helpers.Find<ListBox>(editor, "fieldsList");
+                fields.SelectedItem = "First Name";
+                Helpers.Find<Button>(editor, "insertFieldButton").PerformClick();
+                Helpers.Find<TextBox>(editor, "subjectEdit").Text = "Stay in touch";
+                Helpers.Find<TextBox>(editor, "closingMemo").Text = "Thanks";
+                Helpers.Find<TextBox>(editor, "hyperlinkEdit").Text = "Answer here";
+                Helpers.Find<Button>(editor, "saveButton").PerformClick();
+                return true;
+            });
+            Assert.True(done());
+            Assert.Equal("Hello <First Name>, please stay with us.", TemplateHelper.ReadTemplateFromFile());
+            var saved = new ConfigurationManager().LoadConfig();
+            Assert.Equal("Stay in touch", saved.Subject);
+            Assert.Equal("Thanks", saved.ClosingText);
+            Assert.Equal("Answer here", saved.HyperlinkText);
+
+            var body = TemplateHelper.GetMessageBody(TemplateHelper.ReadTemplateFromFile(), Contact("Baker"), saved.AccountID, saved.HyperlinkText, framework.GetFields());
+            Assert.StartsWith("Hello Ben, please stay with us.<br/><a href='", body);
+            Assert.EndsWith("'>Answer here</a>", body);
+        }
+
+        [Fact]
+        public void SendsOneOptinEmailToEachPickedContactThatNeedsIt()
+        {
+            TemplateHelper.ReadTemplateFromFile();
+            File.WriteAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Mailmerge for Act", "CustomMessageTemplate.txt"), "Dear <First Name> <Last Name>," + Environment.NewLine + "please answer.");
+            string log = null;
+            var done = Run("optionsMenuItem", Opened, Next, () => Pick("Archer"), () => Pick("baker"), () => Pick("Lane"),
+                () => Control<GridControl>("contactsGrid2").Grid.Rows.Count == 3 && Next(),
+                () => Control<LabelControl>("recipientCountLabel").Text == "3" && Next(),
+                () => { log = Control<MemoEdit>("logMemo").Text; return Finished(); }, Finish);
+            Assert.True(done());
+
+            var ben = Contact("Baker");
+            var message = smtp.Messages.Single();
+            Assert.Equal("\"Sender\" <sender@example.com>", message.From.ToString());
+            Assert.Equal("\"Ben Baker\" <ben.baker@example.com>", message.To.ToString());
+            Assert.Equal("Please confirm your subscription", message.Subject);
+            Assert.StartsWith("Dear Ben Baker,<br/>please answer.<br/><a href='http://localhost:8766/LogClick?contactid=" + ben.ID + "&companyid=OPTIN-1001'>Please click here to Accept or Deny</a><br><br>Kind regards", message.HtmlBody);
+            Assert.Contains("Processing email 2 - Leo Lane", log);
+            Assert.Contains("Omitting contact as it is blacklisted", log);
+            Assert.Contains("Omitting sending because the contacts email address could not be found", log);
+            var history = (JObject)Histories().Single();
+            Assert.Equal(2, (int)history["HistoryTypeID"]);
+            Assert.Equal("Opt-in communication", (string)history["Regarding"]);
+            Assert.Equal(ben.ID, (Guid)history["Contacts"][0]["ContactID"]);
+        }
+
+        [Fact]
+        public void PrerequisitesRefuseAnUnknownAccountAndAnUnsetPermissionField()
+        {
+            var messages = Helpers.Answer("OK", "OK");
+            config.AccountID = "NO-SUCH-ACCOUNT";
+            new ConfigurationManager().SaveConfig(config);
+            Helpers.Get<ToolStripMenuItem>(main, "optionsMenuItem").PerformClick();
+            config.AccountID = "OPTIN-1001";
+            config.FieldName = "";
+            new ConfigurationManager().SaveConfig(config);
+            Helpers.Get<ToolStripMenuItem>(main, "optionsMenuItem").PerformClick();
+            Assert.StartsWith("The Account ID doesn't appear to be valid.", messages[0]);
+            Assert.StartsWith("The Permission field is not set up correctly.", messages[1]);
+            Assert.Empty(Application.OpenForms.OfType<SendEmailWizard>());
+        }
+
+        [Fact]
+        public void ContactGridsAddRemoveAddAllClearAndPage()
+        {
+            int found = 0, picked = 0, afterRemove = 0, afterAddAll = 0, afterClear = 0, nextPage = -1, previousPage = 0;
+            var done = Run("optionsMenuItem", Opened, Next, () => Pick("Archer"), () => Pick("Baker"), () =>
+            {
+                var left = Control<GridControl>("contactsGrid").Grid;
+                var right = Control<GridControl>("contactsGrid2").Grid;
+                found = left.Rows.Count;
+                picked = right.Rows.Count;
+                right.ClearSelection();
+                right.Rows[0].Selected = true;
+                Control<SimpleButton>("moveUpButton").PerformClick();
+                afterRemove = right.Rows.Count;
+                Control<TextEdit>("searchEdit").Text = "";
+                Control<SimpleButton>("actionButton").PerformClick();
+                Control<SimpleButton>("removeButton").PerformClick();
+                afterAddAll = right.Rows.Count;
+                Control<SimpleButton>("addButton").PerformClick();
+                afterClear = right.Rows.Count;
+                Control<SimpleButton>("sendButton").PerformClick();
+                nextPage = left.Rows.Count;
+                Control<SimpleButton>("cancelButton").PerformClick();
+                previousPage = left.Rows.Count;
+                wizard.Close();
+                return true;
+            });
+            Assert.True(done());
+            Assert.Equal(new[] { 1, 2, 1, 12, 0, 0, 12 }, new[] { found, picked, afterRemove, afterAddAll, afterClear, nextPage, previousPage });
+        }
+
+        [Fact]
+        public void SendsToAGroupToAllContactsAndToTheCurrentList()
+        {
+            List<string> messages = null;
+            string groupMessage = null;
+            var done = Run("optionsMenuItem", Opened,
+                () => { Control<RadioButton>("groupRadio").Checked = true; messages = Helpers.Answer("OK"); return Next(); },
+                () => messages.Count == 1,
+                () => { Control<ComboBoxEdit>("groupComboBox").SelectedIndex = 0; return Next(); },
+                () => { groupMessage = Control<LabelControl>("messageLabel").Text; return Next(); },
+                Finished, Finish);
+            Assert.True(done());
+            Assert.Equal("Please select a valid group before proceeding.", messages.Single());
+            Assert.Equal("The emails will be sent out to the Contacts in the 'Customers' group.", groupMessage);
+            Assert.Equal(4, smtp.Messages.Count);
+
+            smtp.Messages.Clear();
+            done = Run("optionsMenuItem", Opened, () => { Control<RadioButton>("allContactsRadio").Checked = true; return Next(); }, Next, Finished, Finish);
+            Assert.True(done());
+            Assert.Equal(10, smtp.Messages.Count);
+
+            smtp.Messages.Clear();
+            done = Run("optionsMenuItem", Opened, Next, () => Pick("Baker"), () => Pick("Cole"), () => { Wizard.BackButton.PerformClick(); return true; },
+                () => { Control<RadioButton>("currentListRadio").Checked = true; return Next(); }, Next, Finished, Finish);
+            Assert.True(done());
+            Assert.Equal(2, smtp.Messages.Count);
+        }
+
+        [Fact]
+        public void ProcessLeadSourceWritesTheBriteVerifyStatus()
+        {
+            var blank = Helpers.Answer("OK");
+            var key = config.BVIntegration.APIKey;
+            config.BVIntegration.APIKey = "";
+            Helpers.Get<ToolStripMenuItem>(main, "processLeadSourceMenuItem").PerformClick();
+            Assert.Equal("The BriteVerify field or API key is blank. Please set both in the API Connection Settings.", blank.Single());
+            config.BVIntegration.APIKey = key;
+
+            string log = null;
+            var done = Run("processLeadSourceMenuItem", Opened, Next, () => Pick("Archer"), () => Pick("Evans"), () => Pick("Jones"), () => Pick("Lane"), Next, Next,
+                () => { log = Control<MemoEdit>("logMemo").Text; return Finished(); }, Finish);
+            Assert.True(done());
+            var status = framework.GetFields().Single(f => f.Name == "BriteVerify Status");
+            Assert.Equal("valid", Contact("Evans").EntityRecord.GetFieldValue(status));
+            Assert.Equal("invalid", Contact("Jones").EntityRecord.GetFieldValue(status));
+            Assert.Equal("", Contact("Lane").EntityRecord.GetFieldValue(status));
+            Assert.True(log.Contains("Already processed record"), log);
+            Assert.Contains("BV Did not process because no email address is available", log);
+            Assert.Empty(smtp.Messages);
+
+            config.BVIntegration.APIKey = new AESHelper().Encrypt("unknown-key");
+            done = Run("processLeadSourceMenuItem", Opened, Next, () => Pick("Baker"), Next, Next,
+                () => { log = Control<MemoEdit>("logMemo").Text; return Finished(); }, Finish);
+            Assert.True(done());
+            Assert.Contains("Error: Unknown API key", log);
+            Assert.Equal("", Contact("Baker").EntityRecord.GetFieldValue(status));
+        }
+    }
+}
