@@ -17,7 +17,7 @@ using Xunit;
 
 namespace OptinManagerWeb.Tests
 {
-    public class SendEmailTests : IDisposable
+    public class OptinJobsTests : IDisposable
     {
         private readonly string folder = Helpers.NewDatabaseFolder();
         private readonly AWAIFramework framework;
@@ -26,7 +26,7 @@ namespace OptinManagerWeb.Tests
         private readonly MainForm main = new MainForm();
         private SendEmailWizard wizard;
 
-        public SendEmailTests()
+        public OptinJobsTests()
         {
             Helpers.WebServiceData();
             framework = new AWAIFramework(folder, "Sample", "admin", "actpass");
@@ -273,6 +273,39 @@ namespace OptinManagerWeb.Tests
             Assert.True(done());
             Assert.Contains("Error: Unknown API key", log);
             Assert.Equal("", Contact("Baker").EntityRecord.GetFieldValue(status));
+        }
+
+        [Fact]
+        public void AboutUpdatesTheOptinFieldFromTheWaitingList()
+        {
+            var permission = framework.GetFields().Single(f => f.Name == "Email Permission");
+            string message = null;
+            var progress = 0;
+            Helpers.WhenOpen(Helpers.IsMessageBox, box =>
+            {
+                message = Helpers.MessageText(box);
+                progress = Helpers.Get<ProgressBar>(Application.OpenForms.OfType<CalraRen.ActPlugin.frmUpdate>().Single(), "progressBar").Value;
+                box.Controls.OfType<Button>().First().PerformClick();
+            });
+            Helpers.Get<ToolStripMenuItem>(main, "aboutMenuItem").PerformClick();
+
+            Assert.Equal("Change Opt-In completed\r\n\r\nUpdated: 2\r\n\r\nOptin: 2\r\nOptout : 1", message);
+            Assert.Equal(3, progress);
+            Assert.Equal("Accepted", Contact("Archer").EntityRecord.GetFieldValue(permission));
+            Assert.Equal("Denied", Contact("Baker").EntityRecord.GetFieldValue(permission));
+            Assert.Equal("Accepted", Contact("Cole").EntityRecord.GetFieldValue(permission));
+            var histories = Histories();
+            Assert.Equal(3, histories.Count);
+            Assert.All(histories, h => Assert.Equal("Opt-In Change Reason", (string)h["Regarding"]));
+            Assert.All(histories, h => Assert.Equal(1, (int)h["HistoryTypeID"]));
+            Assert.Contains("Value: Denied", (string)histories.Single(h => (Guid)h["Contacts"][0]["ID"] == Contact("Baker").ID)["Details"]);
+
+            config.AccountID = "OPTIN-2002";
+            new ConfigurationManager().SaveConfig(config);
+            var none = Helpers.Answer("OK");
+            Helpers.Get<ToolStripMenuItem>(main, "aboutMenuItem").PerformClick();
+            Assert.Equal("No results were returned from the server.", none.Single());
+            Assert.Equal(3, Histories().Count);
         }
     }
 }
