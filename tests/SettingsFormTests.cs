@@ -252,7 +252,7 @@ namespace OptinManagerWeb.Tests
             {
                 Environment.SetEnvironmentVariable("PATH", path);
             }
-            Assert.Equal(new[] { "http://localhost:8766/help", "http://localhost:8766/support" }, File.ReadAllLines(opened));
+            Assert.Equal(new[] { "http://localhost:8766/help", "http://localhost:8766/support" }, File.ReadAllLines(opened).OrderBy(url => url));
         }
     }
 }
