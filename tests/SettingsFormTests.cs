@@ -198,29 +198,23 @@ namespace OptinManagerWeb.Tests
                 Logger.LogHandler handler = text => logged = text;
                 Logger.GetInstance.LogAdded += handler;
                 var messages = Helpers.Answer("OK", "OK", "OK", "OK", "OK", "OK");
-                Type("ServerAddressEdit", "localhost");
-                Control<SpinEdit>("PortNumber").Value = imap.Port;
-                Type("SmtpUserName", imap.Username);
-                Type("PasswordEdit", imap.Password);
-                Press("testButton");
-                Type("PasswordEdit", "wrong");
-                Press("testButton");
-                Control<SpinEdit>("PortNumber").Value = closedPort;
-                Press("testButton");
-                Assert.NotNull(logged);
-
-                Type("EmailAddressEdit", "localhost");
-                Control<SpinEdit>("RetryCount").Value = smtp.Port;
-                Type("DisplayNameEdit", smtp.Username);
-                Type("OutgoingPasswordEdit", smtp.Password);
-                Press("refreshButton");
-                Type("OutgoingPasswordEdit", "wrong");
-                Press("refreshButton");
-                logged = null;
-                Control<SpinEdit>("RetryCount").Value = closedPort;
-                Press("refreshButton");
+                void TestAgainst(MailServer server, string host, string port, string user, string password, string button)
+                {
+                    Type(host, "localhost");
+                    Control<SpinEdit>(port).Value = server.Port;
+                    Type(user, server.Username);
+                    Type(password, server.Password);
+                    Press(button);
+                    Type(password, "wrong");
+                    Press(button);
+                    logged = null;
+                    Control<SpinEdit>(port).Value = closedPort;
+                    Press(button);
+                    Assert.NotNull(logged);
+                }
+                TestAgainst(imap, "ServerAddressEdit", "PortNumber", "SmtpUserName", "PasswordEdit", "testButton");
+                TestAgainst(smtp, "EmailAddressEdit", "RetryCount", "DisplayNameEdit", "OutgoingPasswordEdit", "refreshButton");
                 Logger.GetInstance.LogAdded -= handler;
-                Assert.NotNull(logged);
 
                 Assert.Equal(new[]
                 {
