@@ -10,6 +10,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraWizard;
 using MailManager4Act.Config;
+using Mailmerge4Act.Plugin;
 using Newtonsoft.Json.Linq;
 using OptinManagerWeb.Classes;
 using OptinManagerWeb.Forms;
@@ -24,6 +25,7 @@ namespace OptinManagerWeb.Tests
         private readonly ConfigurationItem config;
         private readonly MailServer smtp = new MailServer(false);
         private readonly MainForm main = new MainForm();
+        private readonly Logger.LogHandler statusLog;
         private SendEmailWizard wizard;
 
         public OptinJobsTests()
@@ -58,10 +60,20 @@ namespace OptinManagerWeb.Tests
             new ConfigurationManager().SaveConfig(config);
             Helpers.Set(main, "_caldavioFramework", framework);
             Helpers.Set(main, "_ConfigurationItem", config);
+
+            // Behind the licence check: the main window shown, its status log subscribed as MainForm_Load subscribes it;
+            // a write to a control from a thread that does not own it then fails every time, not by chance.
+            main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "MainForm_Load");
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
+            main.Show();
+            statusLog = (Logger.LogHandler)Delegate.CreateDelegate(typeof(Logger.LogHandler), main, "LogAdded");
+            Logger.GetInstance.LogAdded += statusLog;
         }
 
         public void Dispose()
         {
+            Logger.GetInstance.LogAdded -= statusLog;
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
             main.Dispose();
             smtp.Dispose();
         }
@@ -256,14 +268,17 @@ namespace OptinManagerWeb.Tests
             config.BVIntegration.APIKey = key;
 
             string log = null;
-            var done = Run("processLeadSourceMenuItem", Opened, Next, () => Pick("Archer"), () => Pick("Evans"), () => Pick("Jones"), () => Pick("Lane"), Next, Next,
+            var done = Run("processLeadSourceMenuItem", Opened, Next, () => Pick("Archer"), () => Pick("Dunn"), () => Pick("Evans"), () => Pick("Ford"), () => Pick("Jones"), () => Pick("Lane"), Next, Next,
                 () => { log = Control<MemoEdit>("logMemo").Text; return Finished(); }, Finish);
             Assert.True(done());
             var status = framework.GetFields().Single(f => f.Name == "BriteVerify Status");
             Assert.Equal("valid", Contact("Evans").EntityRecord.GetFieldValue(status));
             Assert.Equal("invalid", Contact("Jones").EntityRecord.GetFieldValue(status));
             Assert.Equal("", Contact("Lane").EntityRecord.GetFieldValue(status));
+            Assert.Equal("valid", Contact("Dunn").EntityRecord.GetFieldValue(status));
+            Assert.Equal("valid", Contact("Ford").EntityRecord.GetFieldValue(status));
             Assert.True(log.Contains("Already processed record"), log);
+            Assert.Contains("BV Did not process because no email address is available", Helpers.Get<MemoEdit>(main, "statusLogMemo").Text);
             Assert.Contains("BV Did not process because no email address is available", log);
             Assert.Empty(smtp.Messages);
 

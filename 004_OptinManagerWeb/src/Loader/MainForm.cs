@@ -63,7 +63,10 @@ namespace OptinManagerWeb
 
         private void LogAdded(string text)
         {
-            LogText(text);
+            if (InvokeRequired)
+                this.Invoke((MethodInvoker)delegate () { LogText(text); });
+            else
+                LogText(text);
         }
 
         private void ExitApplication(object o, EventArgs x)
