@@ -160,26 +160,32 @@ namespace OptinManagerWeb.Tests
         {
             TemplateHelper.ReadTemplateFromFile();
             File.WriteAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Mailmerge for Act", "CustomMessageTemplate.txt"), "Dear <First Name> <Last Name>," + Environment.NewLine + "please answer.");
+            var dan = Contact("Dunn");
+            dan.EmailAddress = "dan at dunn";
+            framework.UpdateContact(dan.ID, dan);
             string log = null;
-            var done = Run("optionsMenuItem", Opened, Next, () => Pick("Archer"), () => Pick("baker"), () => Pick("Lane"),
-                () => Control<GridControl>("contactsGrid2").Grid.Rows.Count == 3 && Next(),
-                () => Control<LabelControl>("recipientCountLabel").Text == "3" && Next(),
+            var done = Run("optionsMenuItem", Opened, Next, () => Pick("Archer"), () => Pick("baker"), () => Pick("Dunn"), () => Pick("Ford"), () => Pick("Lane"),
+                () => Control<GridControl>("contactsGrid2").Grid.Rows.Count == 5 && Next(),
+                () => Control<LabelControl>("recipientCountLabel").Text == "5" && Next(),
                 () => { log = Control<MemoEdit>("logMemo").Text; return Finished(); }, Finish);
             Assert.True(done());
 
             var ben = Contact("Baker");
-            var message = smtp.Messages.Single();
+            Assert.Equal(new[] { "ben.baker@example.com", "finn.ford@example.com" }, smtp.Messages.Select(m => m.To.Mailboxes.Single().Address));
+            var message = smtp.Messages[0];
             Assert.Equal("\"Sender\" <sender@example.com>", message.From.ToString());
             Assert.Equal("\"Ben Baker\" <ben.baker@example.com>", message.To.ToString());
             Assert.Equal("Please confirm your subscription", message.Subject);
             Assert.StartsWith("Dear Ben Baker,<br/>please answer.<br/><a href='http://localhost:8766/LogClick?contactid=" + ben.ID + "&companyid=OPTIN-1001'>Please click here to Accept or Deny</a><br><br>Kind regards", message.HtmlBody);
-            Assert.Contains("Processing email 2 - Leo Lane", log);
+            Assert.Contains("Processing email 4 - Leo Lane", log);
+            Assert.Contains("Email send failed: ", log);
             Assert.Contains("Omitting contact as it is blacklisted", log);
             Assert.Contains("Omitting sending because the contacts email address could not be found", log);
-            var history = (JObject)Histories().Single();
+            var histories = Histories();
+            Assert.Equal(new[] { ben.ID, Contact("Ford").ID }, histories.Select(h => (Guid)h["Contacts"][0]["ContactID"]));
+            var history = (JObject)histories[0];
             Assert.Equal(2, (int)history["HistoryTypeID"]);
             Assert.Equal("Opt-in communication", (string)history["Regarding"]);
-            Assert.Equal(ben.ID, (Guid)history["Contacts"][0]["ContactID"]);
         }
 
         [Fact]

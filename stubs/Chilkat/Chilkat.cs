@@ -12,7 +12,7 @@ namespace Chilkat
     public class Email
     {
         private string htmlBody;
-        private readonly List<MailboxAddress> to = new List<MailboxAddress>();
+        private readonly List<KeyValuePair<string, string>> to = new List<KeyValuePair<string, string>>();
 
         public string From { get; set; }
         public string FromAddress { get; set; }
@@ -20,7 +20,7 @@ namespace Chilkat
 
         public bool AddTo(string name, string address)
         {
-            to.Add(new MailboxAddress(name, address));
+            to.Add(new KeyValuePair<string, string>(name, address));
             return true;
         }
 
@@ -33,7 +33,8 @@ namespace Chilkat
                 from.Address = FromAddress;
             var message = new MimeMessage { Subject = Subject ?? "" };
             message.From.Add(from);
-            message.To.AddRange(to);
+            foreach (var recipient in to)
+                message.To.Add(new MailboxAddress(recipient.Key, recipient.Value));
             message.Body = new TextPart("html") { Text = htmlBody ?? "" };
             return message;
         }
