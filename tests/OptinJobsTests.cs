@@ -132,9 +132,12 @@ namespace OptinManagerWeb.Tests
                 if (editor == null || !editor.Visible)
                     return false;
                 var template = Helpers.Find<TextBox>(editor, "templateMemo");
-                template.Text = "Hello , please stay with us.";
-                template.SelectionStart = 6;
+                template.Text = "Hello , please stay with us ().";
                 var fields = Helpers.Find<ListBox>(editor, "fieldsList");
+                template.SelectionStart = 29;
+                fields.SelectedItem = "BriteVerify Status";
+                Helpers.Find<Button>(editor, "insertFieldButton").PerformClick();
+                template.SelectionStart = 6;
                 fields.SelectedItem = "First Name";
                 Helpers.Find<Button>(editor, "insertFieldButton").PerformClick();
                 Helpers.Find<TextBox>(editor, "subjectEdit").Text = "Stay in touch";
@@ -144,14 +147,14 @@ namespace OptinManagerWeb.Tests
                 return true;
             });
             Assert.True(done());
-            Assert.Equal("Hello <First Name>, please stay with us.", TemplateHelper.ReadTemplateFromFile());
+            Assert.Equal("Hello <First Name>, please stay with us (<BriteVerify Status>).", TemplateHelper.ReadTemplateFromFile());
             var saved = new ConfigurationManager().LoadConfig();
             Assert.Equal("Stay in touch", saved.Subject);
             Assert.Equal("Thanks", saved.ClosingText);
             Assert.Equal("Answer here", saved.HyperlinkText);
 
-            var body = TemplateHelper.GetMessageBody(TemplateHelper.ReadTemplateFromFile(), Contact("Baker"), saved.AccountID, saved.HyperlinkText, framework.GetFields());
-            Assert.StartsWith("Hello Ben, please stay with us.<br/><a href='", body);
+            var body = TemplateHelper.GetMessageBody(TemplateHelper.ReadTemplateFromFile(), Contact("Archer"), saved.AccountID, saved.HyperlinkText, framework.GetFields());
+            Assert.StartsWith("Hello Ann, please stay with us (valid).<br/><a href='", body);
             Assert.EndsWith("'>Answer here</a>", body);
         }
 

@@ -149,6 +149,7 @@ namespace OptinManagerWeb.Tests
             Assert.Equal("Denied", Control<TextEdit>("PresetNameEdit").Text);
             Assert.Equal("Accepted", Control<TextBox>("ProfileNameInput").Text);
             Assert.Equal("BriteVerify Status", Control<ComboBoxEdit>("TemplateComboBox").Text);
+            Assert.Equal(new object[] { "ID", "First Name", "Last Name", "Email", "Email Permission", "BriteVerify Status" }, Control<ComboBoxEdit>("TemplateComboBox").Items.Cast<object>());
             var names = JObject.Parse(File.ReadAllText(Path.Combine(folder, "Sample.json")))["Fields"].Select(f => (string)f["Name"]).ToList();
             Assert.Equal(1, names.Count(n => n == "Email Permission"));
             Assert.Equal(1, names.Count(n => n == "BriteVerify Status"));

@@ -72,7 +72,7 @@ namespace ContactMerge
             }
             foreach (string key in ((System.Collections.Generic.Dictionary<string, object>)(((AWAI.Framework.Classes.Contact)contact).CustomFields)).Keys)
             {
-                if (FieldTypeEquals(ToLowerText(key), propertyName))
+                if (FieldTypeEquals(ToLowerText(key), ToLowerText(propertyName)))
                 {
                     object customValue = ((System.Collections.Generic.Dictionary<string, object>)(((AWAI.Framework.Classes.Contact)contact).CustomFields))[key];
                     if (customValue != null)

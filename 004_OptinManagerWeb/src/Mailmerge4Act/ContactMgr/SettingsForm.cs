@@ -135,6 +135,7 @@ namespace Mailmerge4Act.Plugin
 		{
 			Fields = Framework.GetFields(RecordType.Contact);
 			ClearCollection(GetComboItems(GetComboProperties(ProviderSelector)));
+			ClearCollection(GetComboItems(GetComboProperties(TemplateComboBox)));
 			foreach (global::AWAI.Framework.Classes.Field field in Fields)
 			{
 				if (AreStringsEqual(GetFieldType(field), FieldType.Character) || AreStringsEqual(GetFieldType(field), FieldType.Email) || AreStringsEqual(GetFieldType(field), FieldType.InitialCaps) || AreStringsEqual(GetFieldType(field), FieldType.Lowercase) || AreStringsEqual(GetFieldType(field), FieldType.Memo) || AreStringsEqual(GetFieldType(field), FieldType.Uppercase) || AreStringsEqual(GetFieldType(field), FieldType.Url) || AreStringsEqual(GetFieldType(field), FieldType.YesNo))
