@@ -101,7 +101,7 @@ namespace Mailmerge4Act.Plugin
 
                 try
                 {
-                    if (CreationTime < (DateTime.Now - TimeSpan.FromDays(MAX_AGE_OF_LOG_FILES))  &&  temp_file_name.StartsWith(CAPTION_MailManager4Act + "_Log", true, new System.Globalization.CultureInfo("ja-JP")))
+                    if (CreationTime < (DateTime.Now - TimeSpan.FromDays(MAX_AGE_OF_LOG_FILES))  &&  temp_file_name.StartsWith("WormLogFile_" + CAPTION_MailManager4Act + "_Log", true, new System.Globalization.CultureInfo("ja-JP")))
                     {
                         File.Delete(temp_file_path);
                     }
@@ -142,9 +142,10 @@ namespace Mailmerge4Act.Plugin
 
                 string str = "[" + time.ToShortDateString() + " " + time.ToLongTimeString() + "]" + " ";
 
-                System.IO.StreamWriter sr = new System.IO.StreamWriter(log_file_path, true);
-                sr.WriteLine(str + log + text);
-                sr.Close();
+                using (System.IO.StreamWriter sr = new System.IO.StreamWriter(log_file_path, true))
+                {
+                    sr.WriteLine(str + log + text);
+                }
 
                 if (level == LogLevel.INFO)
                 {
@@ -199,7 +200,7 @@ namespace Mailmerge4Act.Plugin
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void LogAndPromptError(string text)
         {
-            this.WriteLog(text, LogLevel.INFO);
+            this.WriteLog(text, LogLevel.ERROR);
 
             System.Windows.Forms.MessageBox.Show(text, CAPTION_MailManager4Act, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
         }
