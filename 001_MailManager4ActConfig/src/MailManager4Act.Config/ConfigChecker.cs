@@ -23,6 +23,8 @@ namespace MailManager4Act.Config
             try
             {
                 var config = new ConfigurationManager().LoadConfig();
+                if (config == null)
+                    throw new InvalidOperationException(Strings.ConfigChecker_CheckMailMergePrereqs_The_configuration_could_not_be_loaded_);
 
                 try
                 {

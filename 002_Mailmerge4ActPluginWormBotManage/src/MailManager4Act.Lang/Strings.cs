@@ -11,6 +11,7 @@ namespace MailManager4Act.Lang
         public const string Global_Error_Title = "Error: ";
         public const string ConfigChecker_CheckMailMergePrereqs_The_Permission_field_is_not_set_up_correctly__Please_select_or_create_a_valid_permission_field_in_the_MailManager4Act_settings_before_continuing_ = "The Permission field is not set up correctly. Please select or create a valid permission field in the MailManager4Act settings before continuing.";
         public const string ConfigChecker_CheckMailMergePrereqs_Unable_to_verify_MailManager4Act_prerequisites__ = "Unable to verify MailManager4Act prerequisites: ";
+        public const string ConfigChecker_CheckMailMergePrereqs_The_configuration_could_not_be_loaded_ = "The configuration could not be loaded.";
         public const string ConfigurationItem_ConfigurationItem_Dear = "Dear";
         public const string ConfigurationItem_ConfigurationItem_Please_click_here_to_Accept_or_Deny = "Please click here to Accept or Deny";
         public const string ConfigurationItem_ConfigurationItem_smtp_server_address_example_com = "smtp.server-address.example.com";
