@@ -146,6 +146,7 @@ namespace CalraRen.ActPlugin
                     MessageBox.Show("No results were returned from the server.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     _error = true;
                 }));
+                return;
             }
 
             BackgroundWorker worker = sender as BackgroundWorker;
@@ -291,7 +292,7 @@ namespace CalraRen.ActPlugin
 
         private void WorkerUpdateCatID_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             InProgress = false;
-            if (!_error)
+            if (!_error && !e.Cancelled && e.Error == null)
                 this.Invoke(new MethodInvoker(() => {
                     MessageBox.Show(string.Format("Change Opt-In completed\r\n\r\nUpdated: {0}\r\n\r\nOptin: {1}\r\nOptout : {2}", update, catptr, catoptr), "Completion", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }));
