@@ -39,21 +39,23 @@ namespace OptinManagerWeb.Tests
         [Fact]
         public void AdminLoginToolSavesTheConnection()
         {
+            var folder = Helpers.NewDatabaseFolder();
             using (var form = new MainForm())
             {
                 Helpers.Set(form, "_ConfigurationItem", new ConfigurationItem());
                 Helpers.WhenOpen(f => f is Forms.ActAPIConnectionForm, dialog =>
                 {
-                    Helpers.Find<TextBox>(dialog, "apiUrlEdit").Text = "/data/act";
+                    Helpers.Find<TextBox>(dialog, "apiUrlEdit").Text = folder;
                     Helpers.Find<TextBox>(dialog, "databaseEdit").Text = "Sample";
                     Helpers.Find<TextBox>(dialog, "usernameEdit").Text = "admin";
                     Helpers.Find<TextBox>(dialog, "passwordEdit").Text = "actpass";
                     Helpers.Find<Button>(dialog, "saveButton").PerformClick();
                 });
                 Helpers.Get<ToolStripMenuItem>(form, "adminLoginMenuItem").PerformClick();
+                Assert.True(Helpers.Get<AWAIFramework>(form, "_caldavioFramework").IsLoggedIn);
             }
             var saved = new ConfigurationManager().LoadConfig().WebAPISettings;
-            Assert.Equal("/data/act", saved.APIURL);
+            Assert.Equal(folder, saved.APIURL);
             Assert.Equal("Sample", saved.Database);
             Assert.Equal("admin", saved.Username);
             Assert.NotEqual("actpass", saved.Password);

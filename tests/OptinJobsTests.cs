@@ -259,6 +259,20 @@ namespace OptinManagerWeb.Tests
             Assert.True(done());
             Assert.Equal(10, smtp.Messages.Count);
 
+            // Cancelled while sending: the worker stops and the wizard goes back a page.
+            Logger.LogHandler cancel = null;
+            cancel = text =>
+            {
+                if (!text.StartsWith("Sending contact"))
+                    return;
+                Logger.GetInstance.LogAdded -= cancel;
+                wizard.Invoke((MethodInvoker)(() => Helpers.Call(wizard, "HandleWizardCancel", null, new System.ComponentModel.CancelEventArgs())));
+            };
+            Logger.GetInstance.LogAdded += cancel;
+            done = Run("optionsMenuItem", Opened, () => { Control<RadioButton>("allContactsRadio").Checked = true; return Next(); }, Next,
+                () => Wizard.SelectedPage == Control<WizardPage>("groupPage"), () => { wizard.Close(); return true; });
+            Assert.True(done());
+
             smtp.Messages.Clear();
             done = Run("optionsMenuItem", Opened, Next, () => Pick("Baker"), () => Pick("Cole"), () => { Wizard.BackButton.PerformClick(); return true; },
                 () => { Control<RadioButton>("currentListRadio").Checked = true; return Next(); }, Next, Finished, Finish);
@@ -275,6 +289,9 @@ namespace OptinManagerWeb.Tests
             Helpers.Get<ToolStripMenuItem>(main, "processLeadSourceMenuItem").PerformClick();
             Assert.Equal("The BriteVerify field or API key is blank. Please set both in the API Connection Settings.", blank.Single());
             config.BVIntegration.APIKey = key;
+            var eve = Contact("Evans");
+            eve.EmailAddress = "eve+news@example.com";
+            framework.UpdateContact(eve.ID, eve);
 
             string log = null;
             var done = Run("processLeadSourceMenuItem", Opened, Next, () => Pick("Archer"), () => Pick("Dunn"), () => Pick("Evans"), () => Pick("Ford"), () => Pick("Jones"), () => Pick("Lane"), Next, Next,
@@ -297,6 +314,15 @@ namespace OptinManagerWeb.Tests
             Assert.True(done());
             Assert.Contains("Error: Unknown API key", log);
             Assert.Equal("", Contact("Baker").EntityRecord.GetFieldValue(status));
+
+            framework.LockDatabase(DatabaseLock.GetGenericLockObject("", 0));
+            var yesNo = framework.CreateField(new Field { Name = "BV Checked", DisplayName = "BV Checked", Type = FieldType.YesNo }, RecordType.Contact);
+            framework.UnlockDatabase();
+            config.BVIntegration.FieldName = "BV Checked";
+            config.BVIntegration.APIKey = key;
+            done = Run("processLeadSourceMenuItem", Opened, Next, () => Pick("Cole"), Next, Next, Finished, Finish);
+            Assert.True(done());
+            Assert.Equal("valid", Contact("Cole").EntityRecord.GetFieldValue(yesNo));
         }
 
         [Fact]

@@ -165,6 +165,7 @@ namespace OptinManagerWeb.Tests
             Type("DisplayNameEdit", "one");
             Control<SpinEdit>("RetryCount").Value = 2525;
             Type("ServerAddressEdit", "imap.one.example");
+            Control<CheckEdit>("RequiresAuthentication").Checked = true;
             Press("applyButton");
             Assert.Contains("smtp.one.example", presets.Items.Cast<object>());
 
@@ -178,6 +179,7 @@ namespace OptinManagerWeb.Tests
             Assert.Equal("one", Control<TextEdit>("DisplayNameEdit").Text);
             Assert.Equal(2525, Control<SpinEdit>("RetryCount").Value);
             Assert.Equal("imap.one.example", Control<TextEdit>("ServerAddressEdit").Text);
+            Assert.False(Control<CheckEdit>("ReadyCheck").Checked);
             Assert.Equal("smtp.one.example", config.PresetSettings.Single().SMTPSettings.ServerAddress);
 
             Press("removeButton");

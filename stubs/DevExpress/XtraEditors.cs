@@ -185,6 +185,12 @@ namespace DevExpress.XtraEditors.Repository
             set { if (owner != null) owner.ReadOnly = value; }
         }
 
+        public bool UseSystemPasswordChar
+        {
+            get => owner != null && owner.UseSystemPasswordChar;
+            set { if (owner != null) owner.UseSystemPasswordChar = value; }
+        }
+
         public void BeginInit()
         {
         }

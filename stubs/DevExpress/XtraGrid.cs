@@ -1,6 +1,6 @@
 // Stand-in for DevExpress XtraGrid, which no registry here serves.
 // A GridControl shows its MainView's rows in a Windows Forms DataGridView, one column a GridColumn,
-// bound to the item's property named by the column's FieldName.
+// bound to the item's property named by the column's FieldName; DataMember names the list within DataSource.
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -39,7 +39,13 @@ namespace DevExpress.XtraGrid
 
         public ViewCollection ViewCollection { get; } = new ViewCollection();
         public object MenuManager { get; set; }
-        public string DataMember { get; set; }
+        private string dataMember;
+
+        public string DataMember
+        {
+            get => dataMember;
+            set { dataMember = value; ShowRows(); }
+        }
 
         public BaseView MainView
         {
@@ -69,6 +75,7 @@ namespace DevExpress.XtraGrid
                         Grid.Columns.Add(new DataGridViewTextBoxColumn { Name = column.Name, DataPropertyName = column.FieldName, HeaderText = column.Caption });
                 }
             }
+            Grid.DataMember = dataMember ?? "";
             Grid.DataSource = dataSource;
         }
 

@@ -17,7 +17,7 @@ namespace ContactMerge
                 else
                     return value.ToString();
             }
-            return null;
+            return value;
         }
         internal static void SetContactField(object contact, object field, object value)
         {

@@ -272,7 +272,7 @@ namespace OptinManagerWeb.Forms
 
 					while (true)
 					{
-						if (args.Cancel)
+						if (this.backgroundWorker.CancellationPending)
 						{
 							args.Result = "Email";
 							return;

@@ -109,7 +109,8 @@ namespace OptinManagerWeb
             using (ActAPIConnectionForm form = new ActAPIConnectionForm(_caldavioFramework))
             {
                 form.Config = _ConfigurationItem;
-                form.ShowDialog();
+                if (form.ShowDialog() == DialogResult.OK && _caldavioFramework == null)
+                    RefreshConnection(o, x);
             }
         }
 

@@ -207,7 +207,7 @@ namespace Mailmerge4Act.Plugin
             this.ProfilePassword.Location = new System.Drawing.Point(180, 68);
             this.ProfilePassword.Name = "ProfilePassword";
             this.ProfilePassword.Size = new System.Drawing.Size(200, 20);
-            this.ProfilePassword.UseSystemPasswordChar = true;
+            this.ProfilePassword.Properties.UseSystemPasswordChar = true;
             // 
             // typeFieldLabel
             // 
@@ -428,7 +428,7 @@ namespace Mailmerge4Act.Plugin
             this.OutgoingPasswordEdit.Location = new System.Drawing.Point(150, 164);
             this.OutgoingPasswordEdit.Name = "OutgoingPasswordEdit";
             this.OutgoingPasswordEdit.Size = new System.Drawing.Size(170, 20);
-            this.OutgoingPasswordEdit.UseSystemPasswordChar = true;
+            this.OutgoingPasswordEdit.Properties.UseSystemPasswordChar = true;
             // 
             // retryLabel
             // 
@@ -523,7 +523,7 @@ namespace Mailmerge4Act.Plugin
             this.PasswordEdit.Location = new System.Drawing.Point(150, 316);
             this.PasswordEdit.Name = "PasswordEdit";
             this.PasswordEdit.Size = new System.Drawing.Size(170, 20);
-            this.PasswordEdit.UseSystemPasswordChar = true;
+            this.PasswordEdit.Properties.UseSystemPasswordChar = true;
             // 
             // portLabel
             // 

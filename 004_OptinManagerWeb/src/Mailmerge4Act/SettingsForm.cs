@@ -28,7 +28,7 @@ namespace Mailmerge4Act.Plugin
             SetSpinValue(PortNumber, GetPort(GetImapSettings(config)));
             SetChecked(RequiresAuthentication, GetUseSsl(GetImapSettings(config)));
             SetChecked(EnableSsl, GetUseTls(GetImapSettings(config)));
-            SetChecked(ReadyCheck, !GetUseTls(GetImapSettings(config)) && GetUseSsl(GetImapSettings(config)));
+            SetChecked(ReadyCheck, !GetUseTls(GetImapSettings(config)) && !GetUseSsl(GetImapSettings(config)));
 
             SetControlText(EmailAddressEdit, GetServerAddress(GetSmtpSettings(config)));
             SetControlText(DisplayNameEdit, GetUsername(GetSmtpSettings(config)));

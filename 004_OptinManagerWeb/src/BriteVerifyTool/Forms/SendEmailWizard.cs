@@ -58,7 +58,7 @@ namespace OptinManagerWeb.Forms
                     }
 
                 //create the url with the record id
-                string url = String.Format(System.Configuration.ConfigurationManager.AppSettings["BriteVerifyURL"] + "emails.json?address={0}&apikey={1}",contact.EmailAddress,new AESHelper().Decrypt(this.config.BVIntegration.APIKey));
+                string url = String.Format(System.Configuration.ConfigurationManager.AppSettings["BriteVerifyURL"] + "emails.json?address={0}&apikey={1}",Uri.EscapeDataString(contact.EmailAddress),new AESHelper().Decrypt(this.config.BVIntegration.APIKey));
 
                 //create the web client to send request and check the status via field helper
                 using (var client = new HttpClient())
@@ -67,7 +67,7 @@ namespace OptinManagerWeb.Forms
                     using (HttpContent content = response.Content)
                     {
                         var ff = content.ReadAsStringAsync().Result;
-                        if(ff.StartsWith("Error:"))
+                        if(ff.StartsWith("Error:") || !response.IsSuccessStatusCode)
                         {
                             this.logger.Log(ff, LogLevel.ERROR);
                             return false;
@@ -323,7 +323,7 @@ namespace OptinManagerWeb.Forms
             if (f == null)
                 throw new Exception("Could not find field: " + fieldName);
 
-            this.contactsGrid.DataMember = f.Name;
+            this.contactsGrid.DataMember = string.Empty;
 
             GridColumn c = new GridColumn();
             c.FieldName = f.Name;

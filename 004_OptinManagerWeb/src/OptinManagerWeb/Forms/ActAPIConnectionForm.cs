@@ -69,7 +69,7 @@ namespace OptinManagerWeb.Forms
             this.passwordEdit.Location = new System.Drawing.Point(110, 96);
             this.passwordEdit.Name = "passwordEdit";
             this.passwordEdit.Size = new System.Drawing.Size(260, 20);
-            this.passwordEdit.UseSystemPasswordChar = true;
+            this.passwordEdit.Properties.UseSystemPasswordChar = true;
             // 
             // saveButton
             // 
