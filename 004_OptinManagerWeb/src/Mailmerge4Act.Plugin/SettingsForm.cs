@@ -1,314 +1,386 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Mailmerge4Act.Plugin.Classes;
-using DevExpress.XtraEditors;
-using MailManager4Act.Lang;
-using MailManager4Act.Config;
-using DevExpress.XtraEditors.Controls;
-using AWAI.Framework.Classes.HistoryType;
+using AWAI.Framework;
 using AWAI.Framework.Classes;
-using MailManager4Act.API;
-using Newtonsoft.Json;
-using Chilkat;
-using System.Net.Http;
-using AWAI.Framework.Classes.Database;
-using System.Net;
-using Newtonsoft.Json.Linq;
+using AWAI.Framework.Classes.HistoryType;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using MailManager4Act.Config;
 
 namespace Mailmerge4Act.Plugin
 {
-    public partial class SettingsForm : DevExpress.XtraBars.Ribbon.RibbonForm
-    {
-        private bool SameServerAsComboBox(EmailSettings o) => AreStringsEqual(ToLowerText(GetServerAddress(GetSmtpSettings(o))), ToLowerText(GetControlText(PresetComboBox)));
+	public partial class SettingsForm : RibbonForm
+	{
+		private ConfigurationItem Config;
+
+		public SettingsForm(AWAIFramework api, ConfigurationItem config)
+		{
+			Initialize();
+			RegisterForm(this);
+			Framework = api;
+			Config = config;
+			InitializeComponent();
+		}
+
+		private void PaintPanel(object o, PaintEventArgs x)
+		{
+		}
+
+		private void OnFormLoad(object o, EventArgs x)
+		{
+			InitializeLayout();
+			LoadFields();
+			RefreshHistory();
+			LoadConfigToControls();
+		}
+
+		private void InitializeLayout()
+		{
+			try
+			{
+				SetControlText(this, GetCaption());
+			}
+			catch (Exception exception)
+			{
+				ShowLoggedError(GetLogger(), GetExceptionMessage(exception));
+			}
+		}
+
+		private void RefreshHistory()
+		{
+			LoadHistoryTypes();
+		}
+
+		private void LoadHistoryTypes()
+		{
+			ClearCollection(GetComboItems(GetComboProperties(HistoryTypeBox)));
+			object obj = GetComboItems(GetComboProperties(HistoryTypeBox));
+			object[] historyTypes = (object[])ToHistoryTypeArray(Framework.GetHistoryTypes());
+			AddComboItems(obj, historyTypes);
+		}
+
+		private void LoadConfigToControls()
+		{
+			try
+			{
+				UpgradeSchema(Config);
+				RefreshPresetList();
+				SetControlText(ProfileUserName, GetOptinUsername(Config));
+				SetControlText(ProfilePassword, DecryptValue(new AESHelper(), GetOptinPassword(Config)));
+				SetControlText(ProviderSelector, GetConfigFieldName(Config));
+				SetControlText(PresetNameEdit, GetConfigFieldValue(Config));
+				SetControlText(SenderEmail, GetEmailDisplayName(GetEmailSettings(Config)));
+				SetControlText(TemplatePath, GetEmailAddress(GetEmailSettings(Config)));
+				SetChecked(AutoSave, GetRecordSentMessages(GetEmailSettings(Config)));
+				SetSpinValue(DelaySpin, GetNumberOfConnections(GetSmtpSettings(GetEmailSettings(Config))));
+				SetControlText(ProfileNameInput, GetOptinValue(Config));
+				SetControlText(LicenseKeyInput, GetOptOutValue(Config));
+				SetControlText(AccountIdInput, Config.AccountID);
+				SetChecked(IsDefaultProfile, GetDoNotCheckForUpdates(Config));
+				AddMatchingHistoryTypes();
+				SetControlText(ServerAddressEdit, GetServerAddress(GetImapSettings(GetEmailSettings(Config))));
+				SetControlText(SmtpUserName, GetUsername(GetImapSettings(GetEmailSettings(Config))));
+				SetControlText(PasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetImapSettings(GetEmailSettings(Config)))));
+				SetSpinValue(PortNumber, GetPort(GetImapSettings(GetEmailSettings(Config))));
+				SetChecked(RequiresAuthentication, GetUseSsl(GetImapSettings(GetEmailSettings(Config))));
+				SetChecked(EnableSsl, GetUseTls(GetImapSettings(GetEmailSettings(Config))));
+				SetControlText(EmailAddressEdit, GetServerAddress(GetSmtpSettings(GetEmailSettings(Config))));
+				SetControlText(DisplayNameEdit, GetUsername(GetSmtpSettings(GetEmailSettings(Config))));
+				SetControlText(OutgoingPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetSmtpSettings(GetEmailSettings(Config)))));
+				SetSpinValue(RetryCount, GetPort(GetSmtpSettings(GetEmailSettings(Config))));
+				SetChecked(EnableLogging, GetUseSsl(GetSmtpSettings(GetEmailSettings(Config))));
+				SetChecked(DeleteAfterSendCheck, GetUseTls(GetSmtpSettings(GetEmailSettings(Config))));
+				SetSpinValue(DelaySpin, GetNumberOfConnections(GetSmtpSettings(GetEmailSettings(Config))));
+				SetControlText(TemplateComboBox, GetBvFieldName(GetBvIntegration(Config)));
+				SetControlText(ApiSecret, DecryptValue(new AESHelper(), GetApiKey(GetBvIntegration(Config))));
+			}
+			catch (Exception exception)
+			{
+				ShowMessageWithOptions(exception.ToString(), GetCaption(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+		}
+
+		private void AddMatchingHistoryTypes()
+		{
+			IEnumerator enumerator = (IEnumerator)GetCollectionEnumerator(GetComboItems(GetComboProperties(HistoryTypeBox)));
+			try
+			{
+				while (MoveToNext(enumerator))
+				{
+					HistoryType current = (HistoryType)GetCurrentItem(enumerator);
+					if (GetTypeId(current) == GetHistoryTypeId(Config))
+					{
+						SetSelectedItem(HistoryTypeBox, current);
+						return;
+					}
+				}
+			}
+			finally
+			{
+				IDisposable disposable = enumerator as IDisposable;
+				if (disposable != null)
+				{
+					DisposeResource(disposable);
+				}
+			}
+		}
+
+		private void LoadFields()
+		{
+			Fields = Framework.GetFields(RecordType.Contact);
+			ClearCollection(GetComboItems(GetComboProperties(ProviderSelector)));
+			ClearCollection(GetComboItems(GetComboProperties(TemplateComboBox)));
+			foreach (global::AWAI.Framework.Classes.Field field in Fields)
+			{
+				if (AreStringsEqual(GetFieldType(field), FieldType.Character) || AreStringsEqual(GetFieldType(field), FieldType.Email) || AreStringsEqual(GetFieldType(field), FieldType.InitialCaps) || AreStringsEqual(GetFieldType(field), FieldType.Lowercase) || AreStringsEqual(GetFieldType(field), FieldType.Memo) || AreStringsEqual(GetFieldType(field), FieldType.Uppercase) || AreStringsEqual(GetFieldType(field), FieldType.Url) || AreStringsEqual(GetFieldType(field), FieldType.YesNo))
+				{
+					AddComboItem(GetComboItems(GetComboProperties(ProviderSelector)), GetFieldDisplayName(field));
+					AddComboItem(GetComboItems(GetComboProperties(TemplateComboBox)), GetFieldDisplayName(field));
+				}
+			}
+		}
+
+		private void OnResetFieldsClick(object o, EventArgs x)
+		{
+			if (ShowMessageWithOptions(GetCreateFieldPrompt(), GetCaption(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			{
+				try
+				{
+					if (Fields.FirstOrDefault((global::AWAI.Framework.Classes.Field g) => g.RecordType == RecordType.Contact && AreStringsEqual(g.Name, GetLookupValue(168))) != null)
+					{
+						if (ShowMessageWithOptions(GetLookupValue(0), GetCaption(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+						{
+							SetControlText(ProviderSelector, GetLookupValue(168));
+							SetControlText(PresetNameEdit, GetDeniedCaption());
+							SetControlText(ProfileNameInput, GetAcceptedCaption());
+							SetControlText(LicenseKeyInput, GetDeniedCaption());
+						}
+					}
+					else
+					{
+						LockFrameworkDatabase(Framework, GetDatabaseLock("", 0));
+						AWAI.Framework.Classes.Field field = new AWAI.Framework.Classes.Field();
+						SetFieldType(field, FieldType.Character);
+						SetFieldName(field, GetLookupValue(168));
+						SetFieldAliasName(field, GetLookupValue(168));
+						SetFieldDisplayName(field, GetLookupValue(168));
+						SetFieldLength(field, 10);
+						CreateFrameworkField(Framework, field, RecordType.Contact);
+						LoadFields();
+						SetControlText(ProviderSelector, GetEmailPermissionFieldName());
+						SetControlText(PresetNameEdit, GetDeniedCaption());
+						SetControlText(ProfileNameInput, GetAcceptedCaption());
+						SetControlText(LicenseKeyInput, GetDeniedCaption());
+						ShowMessageBox(GetFieldCreatedMessage());
+					}
+				}
+				catch (Exception ex)
+				{
+					ShowMessageWithOptions(ex.ToString(), GetCaption(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				}
+				finally
+				{
+					try
+					{
+						UnlockFrameworkDatabase(Framework);
+					}
+					catch
+					{
+					}
+				}
+			}
+		}
 
-        private bool SameServerAsTextBox(EmailSettings o) => AreStringsEqual(ToLowerText(GetServerAddress(GetSmtpSettings(o))), ToLowerText(GetControlText(EmailAddressEdit)));
+		private readonly AWAIFramework Framework;
 
-        internal static object GetCaption() => MailManager4Act.Lang.Strings.CAPTION_MailManager4Act;
+		private List<global::AWAI.Framework.Classes.Field> Fields;
 
-        internal static void SetControlText(object o, object x) => ((System.Windows.Forms.Control)o).Text = (string)x;
+		private IContainer Components;
 
-        internal static object GetLogger() => Logger.GetInstance;
+		private FormAssistant assistant;
 
-        internal static object GetExceptionMessage(object o) => ((System.Exception)o).Message;
+		private RibbonPage mainPage;
 
-        internal static void ShowLoggedError(object o, object x) => ((Logger)o).LogAndPromptError((string)x);
+		private RibbonControl ribbon;
 
-        internal static object GetComboProperties(object o) => ((DevExpress.XtraEditors.ComboBoxEdit)o).Properties;
+		private GroupControl settingsGroup;
 
-        internal static object GetComboItems(object o) => ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)o).Items;
+		private SimpleButton saveButton;
 
-        internal static void ClearCollection(object o) => ((System.Collections.CollectionBase)o).Clear();
+		private SimpleButton cancelButton;
 
-        internal static object ToHistoryTypeArray(object o) => ((List<AWAI.Framework.Classes.HistoryType.HistoryType>)o).ToArray();
+		private TabControl SettingsTabs;
 
-        internal static void AddComboItems(object o, object x) => ((DevExpress.XtraEditors.Controls.ComboBoxItemCollection)o).AddRange((object[])x);
+		private TabPage generalTab;
 
-        internal static void UpgradeSchema(object o) => ((MailManager4Act.Config.ConfigurationItem)o).SchemaUpgrade();
+		private TabPage mailTab;
 
-        internal static object GetOptinUsername(object o) => ((MailManager4Act.Config.ConfigurationItem)o).OptinUsername;
+		private XtraTabControl optionTabs;
 
-        internal static object GetOptinPassword(object o) => ((MailManager4Act.Config.ConfigurationItem)o).OptinPassword;
+		private XtraTabPage accountTab;
 
-        internal static object DecryptValue(object o, object x) => ((MailManager4Act.Config.AESHelper)o).Decrypt((string)x);
+		private XtraTabPage serverTab;
 
-        internal static object GetConfigFieldName(object o) => ((MailManager4Act.Config.ConfigurationItem)o).FieldName;
+		private TextEdit ServerAddressEdit;
 
-        internal static object GetConfigFieldValue(object o) => ((MailManager4Act.Config.ConfigurationItem)o).FieldValue;
+		private LabelControl hostLabel;
 
-        internal static object GetEmailSettings(object o) => ((MailManager4Act.Config.ConfigurationItem)o).EmailSettings;
+		private TextEdit PasswordEdit;
 
-        internal static object GetEmailDisplayName(object o) => ((EmailSettings)o).DisplayName;
+		private LabelControl passwordLabel;
 
-        internal static object GetEmailAddress(object o) => ((EmailSettings)o).EmailAddress;
+		private TextEdit SmtpUserName;
 
-        internal static bool GetRecordSentMessages(object o) => ((EmailSettings)o).RecordSentMessages;
+		private LabelControl portLabel;
 
-        internal static void SetChecked(object o, bool x) => ((DevExpress.XtraEditors.CheckEdit)o).Checked = x;
+		private TextEdit SenderEmail;
 
-        internal static object GetSmtpSettings(object o) => ((EmailSettings)o).SMTPSettings;
+		private LabelControl userLabel;
 
-        internal static decimal GetNumberOfConnections(object o) => ((EmailServerSettings)o).NumberOfConnections;
+		private TextEdit TemplatePath;
 
-        internal static void SetSpinValue(object o, decimal x) => ((DevExpress.XtraEditors.SpinEdit)o).Value = x;
+		private LabelControl domainLabel;
 
-        internal static object GetOptinValue(object o) => ((MailManager4Act.Config.ConfigurationItem)o).OptinValue;
+		private SpinEdit PortNumber;
 
-        internal static object GetOptOutValue(object o) => ((MailManager4Act.Config.ConfigurationItem)o).OptOutValue;
+		private CheckEdit EnableSsl;
 
-        internal static bool GetDoNotCheckForUpdates(object o) => ((MailManager4Act.Config.ConfigurationItem)o).DoNotCheckForUpdates;
+		private CheckEdit RequiresAuthentication;
 
-        internal static object GetImapSettings(object o) => ((EmailSettings)o).IMAPSettings;
+		private CheckEdit ReadyCheck;
 
-        internal static object GetServerAddress(object o) => ((EmailServerSettings)o).ServerAddress;
+		private LabelControl intervalLabel;
 
-        internal static object GetUsername(object o) => ((EmailServerSettings)o).Username;
+		private LabelControl retryLabel;
 
-        internal static object GetPassword(object o) => ((EmailServerSettings)o).Password;
+		private LabelControl noteLabel;
 
-        internal static decimal GetPort(object o) => ((EmailServerSettings)o).Port;
+		private CheckEdit DeleteAfterSendCheck;
 
-        internal static bool GetUseSsl(object o) => ((EmailServerSettings)o).UseSSL;
+		private CheckEdit EnableLogging;
 
-        internal static bool GetUseTls(object o) => ((EmailServerSettings)o).UseTLS;
+		private CheckEdit SaveCopyCheck;
 
-        internal static object GetBvIntegration(object o) => ((MailManager4Act.Config.ConfigurationItem)o).BVIntegration;
+		private SpinEdit RetryCount;
 
-        internal static object GetBvFieldName(object o) => ((MailManager4Act.Config.BVIntegration)o).FieldName;
+		private TextEdit OutgoingPasswordEdit;
 
-        internal static object GetApiKey(object o) => ((MailManager4Act.Config.BVIntegration)o).APIKey;
+		private LabelControl secretLabel;
 
-        internal static DialogResult ShowMessageWithOptions(object o, object x, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show((string)o, (string)x, buttons, icon);
+		private LabelControl keyLabel;
 
-        internal static object GetCollectionEnumerator(object o) => ((System.Collections.CollectionBase)o).GetEnumerator();
+		private TextEdit DisplayNameEdit;
 
-        internal static object GetCurrentItem(object o) => ((System.Collections.IEnumerator)o).Current;
+		private LabelControl batchLabel;
 
-        internal static int GetTypeId(object o) => ((AWAI.Framework.Classes.HistoryType.HistoryType)o).ID;
+		private TextEdit EmailAddressEdit;
 
-        internal static int GetHistoryTypeId(object o) => ((MailManager4Act.Config.ConfigurationItem)o).HistoryTypeId;
+		private LabelControl suffixLabel;
 
-        internal static void SetSelectedItem(object o, object x) => ((DevExpress.XtraEditors.ComboBoxEdit)o).SelectedItem = x;
+		private LabelControl limitLabel;
 
-        internal static bool MoveToNext(object o) => ((System.Collections.IEnumerator)o).MoveNext();
+		private CheckEdit AutoSave;
 
-        internal static void DisposeResource(object o) => ((IDisposable)o).Dispose();
+		private SimpleButton testButton;
 
-        internal static object GetFieldType(object o) => ((AWAI.Framework.Classes.Field)o).Type;
+		private SimpleButton closeButton;
 
-        internal static bool AreStringsEqual(object o, object x) => (string)o == (string)x;
+		private GroupControl historyGroup;
 
-        internal static object GetFieldDisplayName(object o) => ((AWAI.Framework.Classes.Field)o).DisplayName;
+		private Label linkHintLabel;
 
-        internal static int AddComboItem(object o, object x) => ((DevExpress.XtraEditors.Controls.ComboBoxItemCollection)o).Add(x);
+		private Label versionLabel;
 
-        internal static object GetCreateFieldPrompt() => MailManager4Act.Lang.Strings.SettingsForm_btnCreateField_Click_MailManager4Act_will_now_create_a_new_field_called__Email_Permission__for_your_database__Do_you_wish_to_lock_the_database_temporarily_and_create_this_field_;
+		private LinkLabel helpLink;
 
-        internal static object GetDeniedCaption() => MailManager4Act.Lang.Strings.CAPTION_Denied;
+		private LinkLabel supportLink;
 
-        internal static object GetAcceptedCaption() => MailManager4Act.Lang.Strings.CAPTION_Accepted;
+		private LinkLabel websiteLink;
 
-        internal static object GetDatabaseLock(object o, int x) => AWAI.Framework.Classes.Database.DatabaseLock.GetGenericLockObject((string)o, x);
+		private TextBox AccountIdInput;
 
-        internal static object LockFrameworkDatabase(object o, object x) => ((AWAI.Framework.AWAIFramework)o).LockDatabase((AWAI.Framework.Classes.Database.DatabaseLock)x);
+		private Label accountIdLabel;
 
-        internal static void SetFieldType(object o, object x) => ((AWAI.Framework.Classes.Field)o).Type = (string)x;
+		private GroupControl fieldsGroup;
 
-        internal static void SetFieldName(object o, object x) => ((AWAI.Framework.Classes.Field)o).Name = (string)x;
+		private TextBox LicenseKeyInput;
 
-        internal static void SetFieldAliasName(object o, object x) => ((AWAI.Framework.Classes.Field)o).AliasName = (string)x;
+		private TextBox ProfileNameInput;
 
-        internal static void SetFieldDisplayName(object o, object x) => ((AWAI.Framework.Classes.Field)o).DisplayName = (string)x;
+		private Label valueLabel;
 
-        internal static void SetFieldLength(object o, int x) => ((AWAI.Framework.Classes.Field)o).Length = x;
+		private Label nameLabel;
 
-        internal static object CreateFrameworkField(object o, object x, object name) => ((AWAI.Framework.AWAIFramework)o).CreateField((AWAI.Framework.Classes.Field)x, (string)name);
+		private Label typeLabel;
 
-        internal static object GetEmailPermissionFieldName() => MailManager4Act.Lang.Strings.SettingsForm_btnCreateField_Click_Email_Permission;
+		private SimpleButton addFieldButton;
 
-        internal static object GetFieldCreatedMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnCreateField_Click__Email_Permission__field_has_been_created_successfully__Please_add_this_field_to_your_Contact_layout_;
+		private ComboBoxEdit PresetComboBox;
 
-        internal static DialogResult ShowMessageBox(object o) => MessageBox.Show((string)o);
+		private LabelControl fieldLabel;
 
-        internal static void UnlockFrameworkDatabase(object o) => ((AWAI.Framework.AWAIFramework)o).UnlockDatabase();
+		private SimpleButton removeButton;
 
-        internal static object GetControlText(object o) => ((System.Windows.Forms.Control)o).Text;
+		private HyperlinkLabelControl docsLink;
 
-        internal static void SetOptinUsername(object o, object x) => ((MailManager4Act.Config.ConfigurationItem)o).OptinUsername = (string)x;
+		private SpinEdit DelaySpin;
 
-        internal static object EncryptValue(object o, object x) => ((MailManager4Act.Config.AESHelper)o).Encrypt((string)x);
+		private LabelControl maxLabel;
 
-        internal static void SetOptinPassword(object o, object x) => ((MailManager4Act.Config.ConfigurationItem)o).OptinPassword = (string)x;
+		private HyperlinkLabelControl learnMoreLink;
 
-        internal static void SetConfigFieldName(object o, object x) => ((MailManager4Act.Config.ConfigurationItem)o).FieldName = (string)x;
+		private TabPage AdvancedTab;
 
-        internal static void SetConfigFieldValue(object o, object x) => ((MailManager4Act.Config.ConfigurationItem)o).FieldValue = (string)x;
+		private SimpleButton browseButton;
 
-        internal static decimal GetSpinValue(object o) => ((DevExpress.XtraEditors.SpinEdit)o).Value;
+		private ComboBoxEdit HistoryTypeBox;
 
-        internal static void SetNumberOfConnections(object o, decimal x) => ((EmailServerSettings)o).NumberOfConnections = x;
+		private LabelControl historyTypeLabel;
 
-        internal static void SetOptinValue(object o, object x) => ((MailManager4Act.Config.ConfigurationItem)o).OptinValue = (string)x;
+		private SimpleButton refreshButton;
 
-        internal static void SetOptOutValue(object o, object x) => ((MailManager4Act.Config.ConfigurationItem)o).OptOutValue = (string)x;
+		private TextEdit PresetNameEdit;
 
-        internal static object GetSelectedItem(object o) => ((DevExpress.XtraEditors.ComboBoxEdit)o).SelectedItem;
+		private LabelControl defaultValueLabel;
 
-        internal static void SetHistoryTypeId(object o, int x) => ((MailManager4Act.Config.ConfigurationItem)o).HistoryTypeId = x;
+		private LabelControl defaultLabel;
 
-        internal static bool GetChecked(object o) => ((DevExpress.XtraEditors.CheckEdit)o).Checked;
+		private LabelControl typeFieldLabel;
 
-        internal static void SetDoNotCheckForUpdates(object o, bool x) => ((MailManager4Act.Config.ConfigurationItem)o).DoNotCheckForUpdates = x;
+		private ComboBoxEdit ProviderSelector;
 
-        internal static void SetEmailDisplayName(object o, object x) => ((EmailSettings)o).DisplayName = (string)x;
+		private LabelControl comboLabel;
 
-        internal static void SetEmailAddress2(object o, object x) => ((EmailSettings)o).EmailAddress = (string)x;
+		private LabelControl captionLabel;
 
-        internal static void SetRecordSentMessages(object o, bool x) => ((EmailSettings)o).RecordSentMessages = x;
+		private TextEdit ProfilePassword;
 
-        internal static void SetServerAddress(object o, object x) => ((EmailServerSettings)o).ServerAddress = (string)x;
+		private TextEdit ProfileUserName;
 
-        internal static void SetUsername(object o, object x) => ((EmailServerSettings)o).Username = (string)x;
+		private SimpleButton applyButton;
 
-        internal static void SetPassword(object o, object x) => ((EmailServerSettings)o).Password = (string)x;
+		private TabPage scheduleTab;
 
-        internal static void SetPort(object o, decimal x) => ((EmailServerSettings)o).Port = x;
+		private CheckEdit IsDefaultProfile;
 
-        internal static void SetUseSsl(object o, bool x) => ((EmailServerSettings)o).UseSSL = x;
+		private TabPage logTab;
 
-        internal static void SetUseTls(object o, bool x) => ((EmailServerSettings)o).UseTLS = x;
+		private LabelControl logLabel;
 
-        internal static void SetBvFieldName(object o, object x) => ((MailManager4Act.Config.BVIntegration)o).FieldName = (string)x;
+		private SimpleButton clearLogButton;
 
-        internal static void SetApiKey(object o, object x) => ((MailManager4Act.Config.BVIntegration)o).APIKey = (string)x;
+		private LabelControl scheduleLabel;
 
-        internal static bool SaveConfiguration(object o, object x) => ((MailManager4Act.Config.ConfigurationManager)o).SaveConfig((MailManager4Act.Config.ConfigurationItem)x);
+		private ComboBoxEdit TemplateComboBox;
 
-        internal static void LogMessage(object o, object x) => ((Logger)o).Log((string)x);
+		private TextBox ApiSecret;
 
-        internal static void CloseForm(object o) => ((Form)o).Close();
-
-        internal static bool IsEmptyString(object o) => string.IsNullOrEmpty((string)o);
-
-        internal static object GetInvalidAccountIdMessage() => MailManager4Act.Lang.Strings.SettingsForm_lnkValidate_LinkClicked_The_Account_ID_doesn_t_appear_to_be_valid__Please_try_again_;
-
-        internal static void SetSelectedTab(object o, object x) => ((TabControl)o).SelectedTab = (TabPage)x;
-
-        internal static void SetBaseAddress(object o, object x) => ((System.Net.WebClient)o).BaseAddress = (string)x;
-
-        internal static object FormatString(object o, object x, object y) => string.Format((string)o, x, y);
-
-        internal static object DownloadText(object o, object x) => ((System.Net.WebClient)o).DownloadString((string)x);
-
-        internal static bool LoginToApi(object o) => ((MailManager4Act.API.WebApiHelper)o).Login();
-
-        internal static object ToLowerText(object o) => ((string)o)?.ToLower();
-
-        internal static object GetLookupValue(int o) => StringTable.LoaderMarker.YiUISyvVIO(o);
-
-        internal static object SavePresetPromptMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnSavePreset_Click_Save_the_current_SMTP_settings_as_a_preset_;
-
-        internal static object ClearSmtpFieldsPromptMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnClearSmtp_Click_Clear_the_SMTP_settings_;
-
-        internal static object GetHistoryTypeRequiredMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnSave_Click_Please_select_a_history_type_;
-
-        internal static object GetPermissionFieldRequiredMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnSave_Click_Please_select_or_create_a_permission_field_;
-
-        internal static object GetContactExclusionRequiredMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnSave_Click_Please_enter_the_contact_exclusion_value_;
-
-        internal static object ImapConnectionFailedMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnTestImap_Click_Could_not_connect_to_the_IMAP_server_;
-
-        internal static object ImapLoginFailedMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnTestImap_Click_Could_not_log_in_to_the_IMAP_server_;
-
-        internal static object SmtpConnectionFailedMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnTestSmtp_Click_Could_not_connect_to_the_SMTP_server_;
-
-        internal static object SmtpLoginFailedMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnTestSmtp_Click_Could_not_log_in_to_the_SMTP_server_;
-
-        internal static object SmtpTestSuccessMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnTest_Click_The_settings_were_tested_successfully_;
-
-        internal static object AccountIdValidMessage() => MailManager4Act.Lang.Strings.SettingsForm_lnkValidate_LinkClicked_The_Account_ID_is_valid_;
-
-        internal static void SetImapHost(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapHost = (string)x;
-
-        internal static void SetImapPort(object o, int x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapPort = x;
-
-        internal static void SetImapUseSsl(object o, bool x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapUseSsl = x;
-
-        internal static void SetImapUseTls(object o, bool x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapUseTls = x;
-
-        internal static void SetImapUsername(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapUsername = (string)x;
-
-        internal static void SetImapPassword(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).ImapPassword = (string)x;
-
-        internal static void ReloadImapSettings(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).ReloadImapSettings();
-
-        internal static bool RunImapConnectionTest(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).TestImapConnection();
-
-        internal static bool RunImapCredentialTest(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).TestImapLogin();
-
-        internal static void SetEmailAddress(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).EmailAddress = (string)x;
-
-        internal static void SetSmtpHost(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpHost = (string)x;
-
-        internal static void SetSmtpPort(object o, int x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpPort = x;
-
-        internal static void SetSmtpUseSsl(object o, bool x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpUseSsl = x;
-
-        internal static void SetSmtpUseTls(object o, bool x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpUseTls = x;
-
-        internal static void SetSmtpUsername(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpUsername = (string)x;
-
-        internal static void SetSmtpPassword(object o, object x) => ((Mailmerge4Act.Merge.EmailEngine)o).SmtpPassword = (string)x;
-
-        internal static void ReloadSmtpSettings(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).ReloadSmtpSettings();
-
-        internal static bool RunSmtpConnectionTest(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).TestSmtpConnection();
-
-        internal static bool RunSmtpCredentialTest(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).TestSmtpLogin();
-
-        internal static object GetLastError(object o) => ((Mailmerge4Act.Merge.EmailEngine)o).LastError;
-
-        internal static void WriteLog(object o, object x, LogLevel level) => ((Logger)o).Log((string)x, level);
-
-        internal static void StartProcess(object o) => System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new System.Diagnostics.ProcessStartInfo("xdg-open", (string)o) { UseShellExecute = false } : new System.Diagnostics.ProcessStartInfo((string)o));
-
-        internal static object ConcatStrings(object o, object x) => string.Concat((string)o, (string)x);
-
-        internal static int DecimalToInt(decimal o) => (int)o;
-
-        internal static int GetEmailSettingsCount(object o) => ((List<EmailSettings>)o).Count;
-
-        internal static void RemoveEmailSettingsAt(object o, int x) => ((List<EmailSettings>)o).RemoveAt(x);
-
-        internal static void SetFieldAllowBlank(object o, bool x) => ((AWAI.Framework.Classes.Field)o).AllowBlank = x;
-
-        private void Initialize()
-        {
-        }
-
-        private void RegisterForm(Form form)
-        {
-        }
-    }
+		private LabelControl apiSecretLabel;
+	}
 }
