@@ -27,7 +27,7 @@ namespace Launcher
             instanceMutex = new Mutex(true, sGuid, out createdNew);
             if (createdNew == false)
             {
-                MessageBox.Show(LoaderMarker.YiUISyvVIO(10316), Constants.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringResources.GetString(10316), Constants.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -35,7 +35,7 @@ namespace Launcher
             Application.SetCompatibleTextRenderingDefault(false);
             DevExpress.XtraEditors.WindowsFormsSettings.ForceDirectXPaint();
             DevExpress.XtraEditors.WindowsFormsSettings.SetDPIAware();
-            UserLookAndFeel.Default.SkinName = LoaderMarker.YiUISyvVIO(10458);
+            UserLookAndFeel.Default.SkinName = StringResources.GetString(10458);
 
             Application.Run(new MainForm());
         }

@@ -96,7 +96,7 @@ namespace ContactMerge
 
         internal static object GetLookupText(int index)
         {
-            return StringTable.LoaderMarker.YiUISyvVIO(index);
+            return StringTable.StringResources.GetString(index);
         }
 
         internal static bool StringContains(object text, object value)

@@ -225,7 +225,7 @@ namespace Mailmerge4Act.Plugin
 
         internal static object ToLowerText(object o) => ((string)o)?.ToLower();
 
-        internal static object GetLookupValue(int o) => StringTable.LoaderMarker.YiUISyvVIO(o);
+        internal static object GetLookupValue(int o) => StringTable.StringResources.GetString(o);
 
         internal static object SavePresetPromptMessage() => MailManager4Act.Lang.Strings.SettingsForm_btnSavePreset_Click_Save_the_current_SMTP_settings_as_a_preset_;
 

@@ -30,7 +30,7 @@ namespace OptinManagerWeb
 
         internal static object GetResourceValue(int id)
         {
-            return StringTable.LoaderMarker.YiUISyvVIO(id);
+            return StringTable.StringResources.GetString(id);
         }
 
         internal static bool IsEnabled()

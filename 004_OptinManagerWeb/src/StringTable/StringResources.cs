@@ -5,9 +5,9 @@ namespace StringTable
     /// <summary>
     /// The program's string table, by id.
     /// </summary>
-    public static class LoaderMarker
+    public static class StringResources
     {
-        public static string YiUISyvVIO(int id)
+        public static string GetString(int id)
         {
             switch (id)
             {
