@@ -25,8 +25,8 @@ namespace CalraRen.ActPlugin
         private bool _error;
 
         int update = 0;
-        int catptr = 0;
-        int catoptr = 0;
+        int optinCount = 0;
+        int optoutCount = 0;
 
         public bool InProgress { get; private set; }
         public bool IsBackground { get; set; }
@@ -44,11 +44,11 @@ namespace CalraRen.ActPlugin
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ProgressBar progressBar;
-        private System.ComponentModel.BackgroundWorker workerUpdateCatID;
+        private System.ComponentModel.BackgroundWorker updateWorker;
         
         private void InitializeComponent() {
             this.progressBar = new System.Windows.Forms.ProgressBar();
-            this.workerUpdateCatID = new System.ComponentModel.BackgroundWorker();
+            this.updateWorker = new System.ComponentModel.BackgroundWorker();
             this.SuspendLayout();
             // 
             // progressBar
@@ -58,13 +58,13 @@ namespace CalraRen.ActPlugin
             this.progressBar.Size = new System.Drawing.Size(260, 23);
             this.progressBar.TabIndex = 0;
             // 
-            // workerUpdateCatID
+            // updateWorker
             // 
-            this.workerUpdateCatID.WorkerReportsProgress = true;
-            this.workerUpdateCatID.WorkerSupportsCancellation = true;
-            this.workerUpdateCatID.DoWork += new System.ComponentModel.DoWorkEventHandler(this.WorkerUpdateCatID_DoWork);
-            this.workerUpdateCatID.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.WorkerUpdate_ProgressChanged);
-            this.workerUpdateCatID.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.WorkerUpdateCatID_RunWorkerCompleted);
+            this.updateWorker.WorkerReportsProgress = true;
+            this.updateWorker.WorkerSupportsCancellation = true;
+            this.updateWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.UpdateWorker_DoWork);
+            this.updateWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.UpdateWorker_ProgressChanged);
+            this.updateWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.UpdateWorker_RunWorkerCompleted);
             // 
             // frmUpdate
             // 
@@ -87,17 +87,17 @@ namespace CalraRen.ActPlugin
         private void frmUpdate_Load(object o, EventArgs x)
         {
             Rectangle rect = Screen.PrimaryScreen.WorkingArea;
-            int unusedX = rect.Width - this.Width;
-            int unusedY = rect.Height - this.Height;
-            this.Location = new Point(unusedX, unusedY);
-            if (!workerUpdateCatID.IsBusy)
+            int left = rect.Width - this.Width;
+            int top = rect.Height - this.Height;
+            this.Location = new Point(left, top);
+            if (!updateWorker.IsBusy)
             {
-                workerUpdateCatID.RunWorkerAsync();
+                updateWorker.RunWorkerAsync();
             }
             optinField = _api.GetFields().FirstOrDefault(f => f.DisplayName.ToLower() == _config.FieldName.ToLower());
         }
 
-        private Guid[] GetAPIResults(string optinfield)
+        private Guid[] GetAPIResults(string accountId)
         {
             Guid[] results = null;
             try
@@ -111,7 +111,7 @@ namespace CalraRen.ActPlugin
                         client.BaseAddress = new Uri(WebServiceConstants.BaseURL);
                         client.DefaultRequestHeaders.Accept.Clear();
                         client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                        HttpResponseMessage response = client.GetAsync("waitinglist/" + optinfield).Result;
+                        HttpResponseMessage response = client.GetAsync("waitinglist/" + accountId).Result;
                         if (response.IsSuccessStatusCode)
                         {
                             results = JsonConvert.DeserializeObject<Wrapper>(response.Content.ReadAsStringAsync().Result).RecordIDs;
@@ -131,14 +131,14 @@ namespace CalraRen.ActPlugin
             return results;
         }
 
-        private void WorkerUpdateCatID_DoWork(object sender, DoWorkEventArgs e)
+        private void UpdateWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             Guid[] results;
 
             InProgress = true;
-            string optinfield = _config.AccountID;
+            string accountId = _config.AccountID;
 
-            results = GetAPIResults(optinfield);
+            results = GetAPIResults(accountId);
 
             if (results == null || results.Length == 0)
             {
@@ -178,7 +178,7 @@ namespace CalraRen.ActPlugin
             }
         }
 
-        private void UpdateContactOptin(Guid id, string optinfield)
+        private void UpdateContactOptin(Guid id, string accountId)
         {
             try
             {
@@ -189,7 +189,7 @@ namespace CalraRen.ActPlugin
                     client.BaseAddress = new Uri(WebServiceConstants.BaseURL);
                     client.DefaultRequestHeaders.Accept.Clear();
                     client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                    HttpResponseMessage response = client.GetAsync("waitinglist/" + optinfield + "/" + id.ToString()).Result;
+                    HttpResponseMessage response = client.GetAsync("waitinglist/" + accountId + "/" + id.ToString()).Result;
                     if (response.IsSuccessStatusCode)
                     {
                         item = JsonConvert.DeserializeObject<Act4CASL.Shared.APIResponse>(response.Content.ReadAsStringAsync().Result);
@@ -204,14 +204,13 @@ namespace CalraRen.ActPlugin
                         {new AWAI.Framework.Filtering.FieldSelection("*")},
                         {new AWAI.Framework.Filtering.FieldSelection(optinField.Name)}
                     };
-                var c = (Contact)_api.GetContactByID(id);
-                if (c == null)
+                var myContact = _api.GetContactByID(id);
+                if (myContact == null)
                 {
                     _log.Log("Found no contact for GUID " + id, LogLevel.Warning);
                     return;
                 }
 
-                Contact myContact = c;
                 var optin = "";
                 var prevVal = (string)myContact[optinField];
                 myContact.RecordManager = null;
@@ -219,12 +218,12 @@ namespace CalraRen.ActPlugin
                 if (item.Accepted) //accepted = optin
                 {
                     optin = _config.OptinValue;
-                    catptr++;
+                    optinCount++;
                 }
                 else //rejected = optout
                 {
                     optin = _config.OptOutValue;
-                    catoptr++;
+                    optoutCount++;
                 }
 
                 if (!string.IsNullOrEmpty(prevVal))
@@ -266,18 +265,18 @@ namespace CalraRen.ActPlugin
 
                 var historyType = _api.GetHistoryTypeById(SystemHistoryType.StatusChange);
 
-                var dotoa = new History();
+                var history = new History();
 
                 //History API stuff
-                dotoa.HistoryTypeID = historyType.ID;
-                dotoa.Contacts = new List<ContactLink> { new ContactLink { ID = myContact.ID } };
+                history.HistoryTypeID = historyType.ID;
+                history.Contacts = new List<ContactLink> { new ContactLink { ID = myContact.ID } };
 
-                dotoa.StartTime = DateTimeOffset.Now;
-                dotoa.EndTime = DateTimeOffset.Now;
-                dotoa.Regarding = "Opt-In Change Reason";
-                dotoa.Details = details;
+                history.StartTime = DateTimeOffset.Now;
+                history.EndTime = DateTimeOffset.Now;
+                history.Regarding = "Opt-In Change Reason";
+                history.Details = details;
 
-                _api.CreateHistory(dotoa);
+                _api.CreateHistory(history);
             }
             catch (Exception exc)
             {
@@ -285,24 +284,24 @@ namespace CalraRen.ActPlugin
             }
         }
 
-        private void WorkerUpdate_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void UpdateWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            progressBar.Value = int.Parse(e.ProgressPercentage.ToString());
+            progressBar.Value = e.ProgressPercentage;
         }
 
-        private void WorkerUpdateCatID_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+        private void UpdateWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             InProgress = false;
             if (!_error && !e.Cancelled && e.Error == null)
                 this.Invoke(new MethodInvoker(() => {
-                    MessageBox.Show(string.Format("Change Opt-In completed\r\n\r\nUpdated: {0}\r\n\r\nOptin: {1}\r\nOptout : {2}", update, catptr, catoptr), "Completion", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(string.Format("Change Opt-In completed\r\n\r\nUpdated: {0}\r\n\r\nOptin: {1}\r\nOptout : {2}", update, optinCount, optoutCount), "Completion", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }));
             Close();
         }
 
         private void frmUpdate_FormClosing(object o, FormClosingEventArgs x) {
-            if (workerUpdateCatID.IsBusy)
+            if (updateWorker.IsBusy)
             {
-                workerUpdateCatID.CancelAsync();
+                updateWorker.CancelAsync();
             }
         }
 
