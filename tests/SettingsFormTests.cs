@@ -54,12 +54,12 @@ namespace OptinManagerWeb.Tests
                 Helpers.WhenOpen(f => f is SettingsForm, f =>
                 {
                     account = Helpers.Get<TextBox>(f, "AccountIdInput").Text;
-                    var fieldList = Helpers.Get<ComboBoxEdit>(f, "ProviderSelector");
+                    var fieldList = Helpers.Get<ComboBoxEdit>(f, "PermissionFieldCombo");
                     field = fieldList.Text;
                     fields = fieldList.Items.Cast<object>().ToArray();
-                    smtp = Helpers.Get<TextEdit>(f, "EmailAddressEdit").Text;
-                    port = Helpers.Get<SpinEdit>(f, "RetryCount").Value;
-                    password = Helpers.Get<TextEdit>(f, "OutgoingPasswordEdit").Text;
+                    smtp = Helpers.Get<TextEdit>(f, "SmtpServerEdit").Text;
+                    port = Helpers.Get<SpinEdit>(f, "SmtpPortSpin").Value;
+                    password = Helpers.Get<TextEdit>(f, "SmtpPasswordEdit").Text;
                     history = Helpers.Get<ComboBoxEdit>(f, "HistoryTypeBox").SelectedItem?.ToString();
                     f.Close();
                 });
@@ -84,15 +84,15 @@ namespace OptinManagerWeb.Tests
             Assert.Equal(Control<TabPage>("AdvancedTab"), Control<TabControl>("SettingsTabs").SelectedTab);
             Control<ComboBoxEdit>("HistoryTypeBox").SelectedIndex = 2;
             Press("saveButton");
-            Type("ProviderSelector", "Email");
+            Type("PermissionFieldCombo", "Email");
             Press("saveButton");
             Assert.Equal(Control<TabPage>("generalTab"), Control<TabControl>("SettingsTabs").SelectedTab);
             Assert.Equal(new[] { "Please select a history type.", "Please select or create a permission field.", "Please enter the contact exclusion value." }, messages);
 
-            Type("PresetNameEdit", "Denied");
-            Type("ProfilePassword", "optinpass");
-            Type("OutgoingPasswordEdit", "smtp-secret");
-            Type("EmailAddressEdit", "smtp.example.com");
+            Type("ExclusionValueEdit", "Denied");
+            Type("OptinPasswordEdit", "optinpass");
+            Type("SmtpPasswordEdit", "smtp-secret");
+            Type("SmtpServerEdit", "smtp.example.com");
             Type("ApiSecret", "bv-sample-key");
             Press("saveButton");
 
@@ -113,17 +113,17 @@ namespace OptinManagerWeb.Tests
         {
             Helpers.WebServiceData();
             form.Show();
-            var link = Control<LinkLabel>("websiteLink");
+            var link = Control<LinkLabel>("validateAccountLink");
             var messages = Helpers.Answer("OK", "OK", "OK", "OK");
             Type("AccountIdInput", "");
             Helpers.Click(link);
             Type("AccountIdInput", "NO-SUCH-ACCOUNT");
             Helpers.Click(link);
             Type("AccountIdInput", "OPTIN-1001");
-            Type("ProfileUserName", "optin");
-            Type("ProfilePassword", "wrong");
+            Type("OptinUserNameEdit", "optin");
+            Type("OptinPasswordEdit", "wrong");
             Helpers.Click(link);
-            Type("ProfilePassword", "optinpass");
+            Type("OptinPasswordEdit", "optinpass");
             Helpers.Click(link);
             var invalid = "The Account ID doesn't appear to be valid. Please try again.";
             Assert.Equal(new[] { invalid, invalid, invalid, "The Account ID is valid." }, messages);
@@ -135,21 +135,21 @@ namespace OptinManagerWeb.Tests
             form.Show();
             var messages = Helpers.Answer("Yes", "OK", "Yes", "Yes", "Yes", "OK", "Yes", "Yes");
             Press("addFieldButton");
-            Type("ProviderSelector", "");
+            Type("PermissionFieldCombo", "");
             Press("addFieldButton");
-            Press("browseButton");
-            Type("TemplateComboBox", "");
-            Press("browseButton");
+            Press("createBriteVerifyFieldButton");
+            Type("BriteVerifyFieldCombo", "");
+            Press("createBriteVerifyFieldButton");
 
             Assert.Contains("'Email Permission' field has been created", messages[1]);
             Assert.Equal("The 'Email Permission' field already exists. Do you want to use it?", messages[3]);
             Assert.Contains("'BriteVerify Status' field has been created", messages[5]);
             Assert.Equal("The 'BriteVerify Status' field already exists. Do you want to use it?", messages[7]);
-            Assert.Equal("Email Permission", Control<ComboBoxEdit>("ProviderSelector").Text);
-            Assert.Equal("Denied", Control<TextEdit>("PresetNameEdit").Text);
-            Assert.Equal("Accepted", Control<TextBox>("ProfileNameInput").Text);
-            Assert.Equal("BriteVerify Status", Control<ComboBoxEdit>("TemplateComboBox").Text);
-            Assert.Equal(new object[] { "ID", "First Name", "Last Name", "Email", "Email Permission", "BriteVerify Status" }, Control<ComboBoxEdit>("TemplateComboBox").Items.Cast<object>());
+            Assert.Equal("Email Permission", Control<ComboBoxEdit>("PermissionFieldCombo").Text);
+            Assert.Equal("Denied", Control<TextEdit>("ExclusionValueEdit").Text);
+            Assert.Equal("Accepted", Control<TextBox>("OptinValueInput").Text);
+            Assert.Equal("BriteVerify Status", Control<ComboBoxEdit>("BriteVerifyFieldCombo").Text);
+            Assert.Equal(new object[] { "ID", "First Name", "Last Name", "Email", "Email Permission", "BriteVerify Status" }, Control<ComboBoxEdit>("BriteVerifyFieldCombo").Items.Cast<object>());
             var names = JObject.Parse(File.ReadAllText(Path.Combine(folder, "Sample.json")))["Fields"].Select(f => (string)f["Name"]).ToList();
             Assert.Equal(1, names.Count(n => n == "Email Permission"));
             Assert.Equal(1, names.Count(n => n == "BriteVerify Status"));
@@ -161,25 +161,25 @@ namespace OptinManagerWeb.Tests
             form.Show();
             var presets = Control<ComboBoxEdit>("PresetComboBox");
             Helpers.Answer("Yes", "Yes");
-            Type("EmailAddressEdit", "smtp.one.example");
-            Type("DisplayNameEdit", "one");
-            Control<SpinEdit>("RetryCount").Value = 2525;
-            Type("ServerAddressEdit", "imap.one.example");
-            Control<CheckEdit>("RequiresAuthentication").Checked = true;
-            Press("applyButton");
+            Type("SmtpServerEdit", "smtp.one.example");
+            Type("SmtpUserNameEdit", "one");
+            Control<SpinEdit>("SmtpPortSpin").Value = 2525;
+            Type("ImapServerEdit", "imap.one.example");
+            Control<CheckEdit>("ImapSslCheck").Checked = true;
+            Press("savePresetButton");
             Assert.Contains("smtp.one.example", presets.Items.Cast<object>());
 
-            Press("clearLogButton");
-            Assert.Equal("", Control<TextEdit>("EmailAddressEdit").Text);
-            Assert.Equal(25, Control<SpinEdit>("RetryCount").Value);
+            Press("clearSmtpButton");
+            Assert.Equal("", Control<TextEdit>("SmtpServerEdit").Text);
+            Assert.Equal(25, Control<SpinEdit>("SmtpPortSpin").Value);
 
             presets.SelectedItem = "";
             presets.SelectedItem = "smtp.one.example";
-            Assert.Equal("smtp.one.example", Control<TextEdit>("EmailAddressEdit").Text);
-            Assert.Equal("one", Control<TextEdit>("DisplayNameEdit").Text);
-            Assert.Equal(2525, Control<SpinEdit>("RetryCount").Value);
-            Assert.Equal("imap.one.example", Control<TextEdit>("ServerAddressEdit").Text);
-            Assert.False(Control<CheckEdit>("ReadyCheck").Checked);
+            Assert.Equal("smtp.one.example", Control<TextEdit>("SmtpServerEdit").Text);
+            Assert.Equal("one", Control<TextEdit>("SmtpUserNameEdit").Text);
+            Assert.Equal(2525, Control<SpinEdit>("SmtpPortSpin").Value);
+            Assert.Equal("imap.one.example", Control<TextEdit>("ImapServerEdit").Text);
+            Assert.False(Control<CheckEdit>("ImapNoEncryptionCheck").Checked);
             Assert.Equal("smtp.one.example", config.PresetSettings.Single().SMTPSettings.ServerAddress);
 
             Press("removeButton");
@@ -215,8 +215,8 @@ namespace OptinManagerWeb.Tests
                     Press(button);
                     Assert.NotNull(logged);
                 }
-                TestAgainst(imap, "ServerAddressEdit", "PortNumber", "SmtpUserName", "PasswordEdit", "testButton");
-                TestAgainst(smtp, "EmailAddressEdit", "RetryCount", "DisplayNameEdit", "OutgoingPasswordEdit", "refreshButton");
+                TestAgainst(imap, "ImapServerEdit", "ImapPortSpin", "ImapUserNameEdit", "ImapPasswordEdit", "testImapButton");
+                TestAgainst(smtp, "SmtpServerEdit", "SmtpPortSpin", "SmtpUserNameEdit", "SmtpPasswordEdit", "testSmtpButton");
                 Logger.GetInstance.LogAdded -= handler;
 
                 Assert.Equal(new[]

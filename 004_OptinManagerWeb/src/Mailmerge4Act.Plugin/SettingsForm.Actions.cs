@@ -6,42 +6,42 @@ using DevExpress.XtraBars.Ribbon;
 namespace Mailmerge4Act.Plugin {
     public partial class SettingsForm:RibbonForm {
 
-        private void SaveSettings2(object sender, EventArgs e) {
+        private void SaveSettings(object sender, EventArgs e) {
             try {
                 if(!ValidateSettings(false))
                     return;
 
-                SetOptinUsername(Config, GetControlText(ProfileUserName));
-                SetOptinPassword(Config, EncryptValue(new MailManager4Act.Config.AESHelper(), GetControlText(ProfilePassword)));
-                SetConfigFieldName(Config, GetControlText(ProviderSelector));
-                SetConfigFieldValue(Config, GetControlText(PresetNameEdit));
-                SetNumberOfConnections(GetSmtpSettings(GetEmailSettings(Config)), GetSpinValue(DelaySpin));
-                SetOptinValue(Config, GetControlText(ProfileNameInput));
-                SetOptOutValue(Config, GetControlText(LicenseKeyInput));
+                SetOptinUsername(Config, GetControlText(OptinUserNameEdit));
+                SetOptinPassword(Config, EncryptValue(new MailManager4Act.Config.AESHelper(), GetControlText(OptinPasswordEdit)));
+                SetConfigFieldName(Config, GetControlText(PermissionFieldCombo));
+                SetConfigFieldValue(Config, GetControlText(ExclusionValueEdit));
+                SetNumberOfConnections(GetSmtpSettings(GetEmailSettings(Config)), GetSpinValue(SmtpConnectionsSpin));
+                SetOptinValue(Config, GetControlText(OptinValueInput));
+                SetOptOutValue(Config, GetControlText(OptOutValueInput));
                 Config.AccountID = (string)GetControlText(AccountIdInput);
                 SetHistoryTypeId(Config, GetTypeId((AWAI.Framework.Classes.HistoryType.HistoryType)GetSelectedItem(HistoryTypeBox)));
-                SetDoNotCheckForUpdates(Config, GetChecked(IsDefaultProfile));
-                SetEmailDisplayName(GetEmailSettings(Config), GetControlText(SenderEmail));
-                SetEmailAddress2(GetEmailSettings(Config), GetControlText(TemplatePath));
-                SetRecordSentMessages(GetEmailSettings(Config), GetChecked(AutoSave));
+                SetDoNotCheckForUpdates(Config, GetChecked(DoNotCheckForUpdatesCheck));
+                SetEmailDisplayName(GetEmailSettings(Config), GetControlText(SenderNameEdit));
+                SetEmailSettingsAddress(GetEmailSettings(Config), GetControlText(SenderEmailEdit));
+                SetRecordSentMessages(GetEmailSettings(Config), GetChecked(RecordSentMessagesCheck));
 
-                SetServerAddress(GetImapSettings(GetEmailSettings(Config)), GetControlText(ServerAddressEdit));
-                SetUsername(GetImapSettings(GetEmailSettings(Config)), GetControlText(SmtpUserName));
-                SetPassword(GetImapSettings(GetEmailSettings(Config)), EncryptValue(new MailManager4Act.Config.AESHelper(), GetControlText(PasswordEdit)));
-                SetPort(GetImapSettings(GetEmailSettings(Config)), GetSpinValue(PortNumber));
-                SetUseSsl(GetImapSettings(GetEmailSettings(Config)), GetChecked(RequiresAuthentication));
-                SetUseTls(GetImapSettings(GetEmailSettings(Config)), GetChecked(EnableSsl));
+                SetServerAddress(GetImapSettings(GetEmailSettings(Config)), GetControlText(ImapServerEdit));
+                SetUsername(GetImapSettings(GetEmailSettings(Config)), GetControlText(ImapUserNameEdit));
+                SetPassword(GetImapSettings(GetEmailSettings(Config)), EncryptValue(new MailManager4Act.Config.AESHelper(), GetControlText(ImapPasswordEdit)));
+                SetPort(GetImapSettings(GetEmailSettings(Config)), GetSpinValue(ImapPortSpin));
+                SetUseSsl(GetImapSettings(GetEmailSettings(Config)), GetChecked(ImapSslCheck));
+                SetUseTls(GetImapSettings(GetEmailSettings(Config)), GetChecked(ImapTlsCheck));
 
-                SetServerAddress(GetSmtpSettings(GetEmailSettings(Config)), GetControlText(EmailAddressEdit));
-                SetUsername(GetSmtpSettings(GetEmailSettings(Config)), GetControlText(DisplayNameEdit));
-                SetPassword(GetSmtpSettings(GetEmailSettings(Config)), EncryptValue(new MailManager4Act.Config.AESHelper(), GetControlText(OutgoingPasswordEdit)));
-                SetPort(GetSmtpSettings(GetEmailSettings(Config)), GetSpinValue(RetryCount));
-                SetUseSsl(GetSmtpSettings(GetEmailSettings(Config)), GetChecked(EnableLogging));
-                SetUseTls(GetSmtpSettings(GetEmailSettings(Config)), GetChecked(DeleteAfterSendCheck));
+                SetServerAddress(GetSmtpSettings(GetEmailSettings(Config)), GetControlText(SmtpServerEdit));
+                SetUsername(GetSmtpSettings(GetEmailSettings(Config)), GetControlText(SmtpUserNameEdit));
+                SetPassword(GetSmtpSettings(GetEmailSettings(Config)), EncryptValue(new MailManager4Act.Config.AESHelper(), GetControlText(SmtpPasswordEdit)));
+                SetPort(GetSmtpSettings(GetEmailSettings(Config)), GetSpinValue(SmtpPortSpin));
+                SetUseSsl(GetSmtpSettings(GetEmailSettings(Config)), GetChecked(SmtpSslCheck));
+                SetUseTls(GetSmtpSettings(GetEmailSettings(Config)), GetChecked(SmtpTlsCheck));
 
                 Config.PresetSettings = Config.PresetSettings;
                 
-                SetBvFieldName(GetBvIntegration(Config), GetControlText(TemplateComboBox));
+                SetBvFieldName(GetBvIntegration(Config), GetControlText(BriteVerifyFieldCombo));
                 SetApiKey(GetBvIntegration(Config), EncryptValue(new MailManager4Act.Config.AESHelper(), GetControlText(ApiSecret)));
                 SaveConfiguration(new MailManager4Act.Config.ConfigurationManager(), Config);
                 LogMessage(GetLogger(), GetLookupValue(204));
@@ -65,7 +65,7 @@ namespace Mailmerge4Act.Plugin {
                         SetBaseAddress(client, Act4CASL.Shared.Config.WebServiceConstants.BaseURL);
                         DownloadText(client, FormatString(GetLookupValue(264), Guid.Empty.ToString(), GetControlText(AccountIdInput)));
                         if(!LoginToApi(new MailManager4Act.API.WebApiHelper((string)GetControlText(AccountIdInput),
-                            (string)GetControlText(ProfileUserName), (string)GetControlText(ProfilePassword))))
+                            (string)GetControlText(OptinUserNameEdit), (string)GetControlText(OptinPasswordEdit))))
                             throw new Exception((string)GetLookupValue(326));
                     }
                 } catch(Exception) {
@@ -81,13 +81,13 @@ namespace Mailmerge4Act.Plugin {
                 SetSelectedTab(SettingsTabs, AdvancedTab);
                 return false;
             }
-            if(IsEmptyString(GetControlText(ProviderSelector))) {
+            if(IsEmptyString(GetControlText(PermissionFieldCombo))) {
                 ShowMessageWithOptions(GetPermissionFieldRequiredMessage(), GetCaption(), MessageBoxButtons.OK, 
                     MessageBoxIcon.Exclamation);
                 SetSelectedTab(SettingsTabs, generalTab);
                 return false;
             }
-            if(IsEmptyString(GetControlText(PresetNameEdit))) {
+            if(IsEmptyString(GetControlText(ExclusionValueEdit))) {
                 ShowMessageWithOptions(GetContactExclusionRequiredMessage(), GetCaption(), MessageBoxButtons.OK, 
                     MessageBoxIcon.Exclamation);
                 SetSelectedTab(SettingsTabs, generalTab);
@@ -101,24 +101,24 @@ namespace Mailmerge4Act.Plugin {
         private void OnNoOpClicked(object sender,EventArgs e) {
         
         }
-        private void TestEmailConnection(object sender,EventArgs e) {
+        private void TestImapSettings(object sender,EventArgs e) {
             try {
-                var worker = new Mailmerge4Act.Merge.EmailEngine();
-                SetImapHost(worker, GetControlText(ServerAddressEdit));
-                SetImapPort(worker, DecimalToInt(GetSpinValue(PortNumber)));
-                SetImapUseSsl(worker, GetChecked(RequiresAuthentication));
-                SetImapUseTls(worker, GetChecked(EnableSsl));
-                SetImapUsername(worker, GetControlText(SmtpUserName));
-                SetImapPassword(worker, GetControlText(PasswordEdit));
-                ReloadImapSettings(worker);
-                if(!RunImapConnectionTest(worker)) {
+                var engine = new Mailmerge4Act.Merge.EmailEngine();
+                SetImapHost(engine, GetControlText(ImapServerEdit));
+                SetImapPort(engine, DecimalToInt(GetSpinValue(ImapPortSpin)));
+                SetImapUseSsl(engine, GetChecked(ImapSslCheck));
+                SetImapUseTls(engine, GetChecked(ImapTlsCheck));
+                SetImapUsername(engine, GetControlText(ImapUserNameEdit));
+                SetImapPassword(engine, GetControlText(ImapPasswordEdit));
+                ReloadImapSettings(engine);
+                if(!RunImapConnectionTest(engine)) {
                     ShowMessageWithOptions(ImapConnectionFailedMessage(), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    WriteLog(GetLogger(), GetLastError(worker), LogLevel.Error);
+                    WriteLog(GetLogger(), GetLastError(engine), LogLevel.Error);
                     return;
                 }
-                if(!RunImapCredentialTest(worker)) {
+                if(!RunImapCredentialTest(engine)) {
                     ShowMessageWithOptions(ImapLoginFailedMessage(), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    WriteLog(GetLogger(), GetLastError(worker), LogLevel.Error);
+                    WriteLog(GetLogger(), GetLastError(engine), LogLevel.Error);
                     return;
                 }
                 ShowMessageWithOptions(SmtpTestSuccessMessage(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -126,25 +126,25 @@ namespace Mailmerge4Act.Plugin {
                 ShowMessageWithOptions(GetExceptionMessage(ex), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
-        private void SendTestEmail(object sender, EventArgs e) {
+        private void TestSmtpSettings(object sender, EventArgs e) {
             try {
-                var worker = new Mailmerge4Act.Merge.EmailEngine();
-                SetEmailAddress(worker, GetControlText(TemplatePath));
-                SetSmtpHost(worker, GetControlText(EmailAddressEdit));
-                SetSmtpPort(worker, DecimalToInt(GetSpinValue(RetryCount)));
-                SetSmtpUseSsl(worker, GetChecked(EnableLogging));
-                SetSmtpUseTls(worker, GetChecked(DeleteAfterSendCheck));
-                SetSmtpUsername(worker, GetControlText(DisplayNameEdit));
-                SetSmtpPassword(worker, GetControlText(OutgoingPasswordEdit));
-                ReloadSmtpSettings(worker);
-                if(!RunSmtpConnectionTest(worker)) {
+                var engine = new Mailmerge4Act.Merge.EmailEngine();
+                SetEmailAddress(engine, GetControlText(SenderEmailEdit));
+                SetSmtpHost(engine, GetControlText(SmtpServerEdit));
+                SetSmtpPort(engine, DecimalToInt(GetSpinValue(SmtpPortSpin)));
+                SetSmtpUseSsl(engine, GetChecked(SmtpSslCheck));
+                SetSmtpUseTls(engine, GetChecked(SmtpTlsCheck));
+                SetSmtpUsername(engine, GetControlText(SmtpUserNameEdit));
+                SetSmtpPassword(engine, GetControlText(SmtpPasswordEdit));
+                ReloadSmtpSettings(engine);
+                if(!RunSmtpConnectionTest(engine)) {
                     ShowMessageWithOptions(SmtpConnectionFailedMessage(), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    WriteLog(GetLogger(), GetLastError(worker), LogLevel.Error);
+                    WriteLog(GetLogger(), GetLastError(engine), LogLevel.Error);
                     return;
                 }
-                if(!RunSmtpCredentialTest(worker)) {
+                if(!RunSmtpCredentialTest(engine)) {
                     ShowMessageWithOptions(SmtpLoginFailedMessage(), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    WriteLog(GetLogger(), GetLastError(worker), LogLevel.Error);
+                    WriteLog(GetLogger(), GetLastError(engine), LogLevel.Error);
                     return;
                 }
                 ShowMessageWithOptions(SmtpTestSuccessMessage(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

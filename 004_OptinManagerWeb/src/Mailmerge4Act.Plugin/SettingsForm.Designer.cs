@@ -10,66 +10,66 @@ namespace Mailmerge4Act.Plugin
             this.AdvancedTab = new System.Windows.Forms.TabPage();
             this.accountIdLabel = new System.Windows.Forms.Label();
             this.AccountIdInput = new System.Windows.Forms.TextBox();
-            this.websiteLink = new System.Windows.Forms.LinkLabel();
-            this.captionLabel = new DevExpress.XtraEditors.LabelControl();
-            this.ProfileUserName = new DevExpress.XtraEditors.TextEdit();
-            this.comboLabel = new DevExpress.XtraEditors.LabelControl();
-            this.ProfilePassword = new DevExpress.XtraEditors.TextEdit();
-            this.typeFieldLabel = new DevExpress.XtraEditors.LabelControl();
-            this.ProviderSelector = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.validateAccountLink = new System.Windows.Forms.LinkLabel();
+            this.optinUserNameLabel = new DevExpress.XtraEditors.LabelControl();
+            this.OptinUserNameEdit = new DevExpress.XtraEditors.TextEdit();
+            this.optinPasswordLabel = new DevExpress.XtraEditors.LabelControl();
+            this.OptinPasswordEdit = new DevExpress.XtraEditors.TextEdit();
+            this.permissionFieldLabel = new DevExpress.XtraEditors.LabelControl();
+            this.PermissionFieldCombo = new DevExpress.XtraEditors.ComboBoxEdit();
             this.addFieldButton = new DevExpress.XtraEditors.SimpleButton();
-            this.defaultValueLabel = new DevExpress.XtraEditors.LabelControl();
-            this.PresetNameEdit = new DevExpress.XtraEditors.TextEdit();
-            this.nameLabel = new System.Windows.Forms.Label();
-            this.ProfileNameInput = new System.Windows.Forms.TextBox();
-            this.valueLabel = new System.Windows.Forms.Label();
-            this.LicenseKeyInput = new System.Windows.Forms.TextBox();
-            this.apiSecretLabel = new DevExpress.XtraEditors.LabelControl();
-            this.TemplateComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.browseButton = new DevExpress.XtraEditors.SimpleButton();
-            this.keyLabel = new DevExpress.XtraEditors.LabelControl();
+            this.exclusionValueLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ExclusionValueEdit = new DevExpress.XtraEditors.TextEdit();
+            this.optinValueLabel = new System.Windows.Forms.Label();
+            this.OptinValueInput = new System.Windows.Forms.TextBox();
+            this.optOutValueLabel = new System.Windows.Forms.Label();
+            this.OptOutValueInput = new System.Windows.Forms.TextBox();
+            this.briteVerifyFieldLabel = new DevExpress.XtraEditors.LabelControl();
+            this.BriteVerifyFieldCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.createBriteVerifyFieldButton = new DevExpress.XtraEditors.SimpleButton();
+            this.apiKeyLabel = new DevExpress.XtraEditors.LabelControl();
             this.ApiSecret = new System.Windows.Forms.TextBox();
             this.helpLink = new System.Windows.Forms.LinkLabel();
             this.supportLink = new System.Windows.Forms.LinkLabel();
-            this.userLabel = new DevExpress.XtraEditors.LabelControl();
-            this.SenderEmail = new DevExpress.XtraEditors.TextEdit();
-            this.domainLabel = new DevExpress.XtraEditors.LabelControl();
-            this.TemplatePath = new DevExpress.XtraEditors.TextEdit();
-            this.AutoSave = new DevExpress.XtraEditors.CheckEdit();
-            this.fieldLabel = new DevExpress.XtraEditors.LabelControl();
+            this.senderNameLabel = new DevExpress.XtraEditors.LabelControl();
+            this.SenderNameEdit = new DevExpress.XtraEditors.TextEdit();
+            this.senderEmailLabel = new DevExpress.XtraEditors.LabelControl();
+            this.SenderEmailEdit = new DevExpress.XtraEditors.TextEdit();
+            this.RecordSentMessagesCheck = new DevExpress.XtraEditors.CheckEdit();
+            this.presetLabel = new DevExpress.XtraEditors.LabelControl();
             this.PresetComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.applyButton = new DevExpress.XtraEditors.SimpleButton();
+            this.savePresetButton = new DevExpress.XtraEditors.SimpleButton();
             this.removeButton = new DevExpress.XtraEditors.SimpleButton();
-            this.clearLogButton = new DevExpress.XtraEditors.SimpleButton();
-            this.suffixLabel = new DevExpress.XtraEditors.LabelControl();
-            this.EmailAddressEdit = new DevExpress.XtraEditors.TextEdit();
-            this.batchLabel = new DevExpress.XtraEditors.LabelControl();
-            this.DisplayNameEdit = new DevExpress.XtraEditors.TextEdit();
-            this.secretLabel = new DevExpress.XtraEditors.LabelControl();
-            this.OutgoingPasswordEdit = new DevExpress.XtraEditors.TextEdit();
-            this.retryLabel = new DevExpress.XtraEditors.LabelControl();
-            this.RetryCount = new DevExpress.XtraEditors.SpinEdit();
-            this.limitLabel = new DevExpress.XtraEditors.LabelControl();
-            this.DelaySpin = new DevExpress.XtraEditors.SpinEdit();
-            this.EnableLogging = new DevExpress.XtraEditors.CheckEdit();
-            this.DeleteAfterSendCheck = new DevExpress.XtraEditors.CheckEdit();
-            this.SaveCopyCheck = new DevExpress.XtraEditors.CheckEdit();
-            this.refreshButton = new DevExpress.XtraEditors.SimpleButton();
-            this.hostLabel = new DevExpress.XtraEditors.LabelControl();
-            this.ServerAddressEdit = new DevExpress.XtraEditors.TextEdit();
-            this.noteLabel = new DevExpress.XtraEditors.LabelControl();
-            this.SmtpUserName = new DevExpress.XtraEditors.TextEdit();
-            this.passwordLabel = new DevExpress.XtraEditors.LabelControl();
-            this.PasswordEdit = new DevExpress.XtraEditors.TextEdit();
-            this.portLabel = new DevExpress.XtraEditors.LabelControl();
-            this.PortNumber = new DevExpress.XtraEditors.SpinEdit();
-            this.RequiresAuthentication = new DevExpress.XtraEditors.CheckEdit();
-            this.EnableSsl = new DevExpress.XtraEditors.CheckEdit();
-            this.ReadyCheck = new DevExpress.XtraEditors.CheckEdit();
-            this.testButton = new DevExpress.XtraEditors.SimpleButton();
+            this.clearSmtpButton = new DevExpress.XtraEditors.SimpleButton();
+            this.smtpServerLabel = new DevExpress.XtraEditors.LabelControl();
+            this.SmtpServerEdit = new DevExpress.XtraEditors.TextEdit();
+            this.smtpUserNameLabel = new DevExpress.XtraEditors.LabelControl();
+            this.SmtpUserNameEdit = new DevExpress.XtraEditors.TextEdit();
+            this.smtpPasswordLabel = new DevExpress.XtraEditors.LabelControl();
+            this.SmtpPasswordEdit = new DevExpress.XtraEditors.TextEdit();
+            this.smtpPortLabel = new DevExpress.XtraEditors.LabelControl();
+            this.SmtpPortSpin = new DevExpress.XtraEditors.SpinEdit();
+            this.smtpConnectionsLabel = new DevExpress.XtraEditors.LabelControl();
+            this.SmtpConnectionsSpin = new DevExpress.XtraEditors.SpinEdit();
+            this.SmtpSslCheck = new DevExpress.XtraEditors.CheckEdit();
+            this.SmtpTlsCheck = new DevExpress.XtraEditors.CheckEdit();
+            this.SmtpNoEncryptionCheck = new DevExpress.XtraEditors.CheckEdit();
+            this.testSmtpButton = new DevExpress.XtraEditors.SimpleButton();
+            this.imapServerLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ImapServerEdit = new DevExpress.XtraEditors.TextEdit();
+            this.imapUserNameLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ImapUserNameEdit = new DevExpress.XtraEditors.TextEdit();
+            this.imapPasswordLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ImapPasswordEdit = new DevExpress.XtraEditors.TextEdit();
+            this.imapPortLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ImapPortSpin = new DevExpress.XtraEditors.SpinEdit();
+            this.ImapSslCheck = new DevExpress.XtraEditors.CheckEdit();
+            this.ImapTlsCheck = new DevExpress.XtraEditors.CheckEdit();
+            this.ImapNoEncryptionCheck = new DevExpress.XtraEditors.CheckEdit();
+            this.testImapButton = new DevExpress.XtraEditors.SimpleButton();
             this.historyTypeLabel = new DevExpress.XtraEditors.LabelControl();
             this.HistoryTypeBox = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.IsDefaultProfile = new DevExpress.XtraEditors.CheckEdit();
+            this.DoNotCheckForUpdatesCheck = new DevExpress.XtraEditors.CheckEdit();
             this.saveButton = new DevExpress.XtraEditors.SimpleButton();
             this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
             this.SettingsTabs.SuspendLayout();
@@ -88,24 +88,24 @@ namespace Mailmerge4Act.Plugin
             // 
             this.generalTab.Controls.Add(this.accountIdLabel);
             this.generalTab.Controls.Add(this.AccountIdInput);
-            this.generalTab.Controls.Add(this.websiteLink);
-            this.generalTab.Controls.Add(this.captionLabel);
-            this.generalTab.Controls.Add(this.ProfileUserName);
-            this.generalTab.Controls.Add(this.comboLabel);
-            this.generalTab.Controls.Add(this.ProfilePassword);
-            this.generalTab.Controls.Add(this.typeFieldLabel);
-            this.generalTab.Controls.Add(this.ProviderSelector);
+            this.generalTab.Controls.Add(this.validateAccountLink);
+            this.generalTab.Controls.Add(this.optinUserNameLabel);
+            this.generalTab.Controls.Add(this.OptinUserNameEdit);
+            this.generalTab.Controls.Add(this.optinPasswordLabel);
+            this.generalTab.Controls.Add(this.OptinPasswordEdit);
+            this.generalTab.Controls.Add(this.permissionFieldLabel);
+            this.generalTab.Controls.Add(this.PermissionFieldCombo);
             this.generalTab.Controls.Add(this.addFieldButton);
-            this.generalTab.Controls.Add(this.defaultValueLabel);
-            this.generalTab.Controls.Add(this.PresetNameEdit);
-            this.generalTab.Controls.Add(this.nameLabel);
-            this.generalTab.Controls.Add(this.ProfileNameInput);
-            this.generalTab.Controls.Add(this.valueLabel);
-            this.generalTab.Controls.Add(this.LicenseKeyInput);
-            this.generalTab.Controls.Add(this.apiSecretLabel);
-            this.generalTab.Controls.Add(this.TemplateComboBox);
-            this.generalTab.Controls.Add(this.browseButton);
-            this.generalTab.Controls.Add(this.keyLabel);
+            this.generalTab.Controls.Add(this.exclusionValueLabel);
+            this.generalTab.Controls.Add(this.ExclusionValueEdit);
+            this.generalTab.Controls.Add(this.optinValueLabel);
+            this.generalTab.Controls.Add(this.OptinValueInput);
+            this.generalTab.Controls.Add(this.optOutValueLabel);
+            this.generalTab.Controls.Add(this.OptOutValueInput);
+            this.generalTab.Controls.Add(this.briteVerifyFieldLabel);
+            this.generalTab.Controls.Add(this.BriteVerifyFieldCombo);
+            this.generalTab.Controls.Add(this.createBriteVerifyFieldButton);
+            this.generalTab.Controls.Add(this.apiKeyLabel);
             this.generalTab.Controls.Add(this.ApiSecret);
             this.generalTab.Controls.Add(this.helpLink);
             this.generalTab.Controls.Add(this.supportLink);
@@ -114,42 +114,42 @@ namespace Mailmerge4Act.Plugin
             // 
             // mailTab
             // 
-            this.mailTab.Controls.Add(this.userLabel);
-            this.mailTab.Controls.Add(this.SenderEmail);
-            this.mailTab.Controls.Add(this.domainLabel);
-            this.mailTab.Controls.Add(this.TemplatePath);
-            this.mailTab.Controls.Add(this.AutoSave);
-            this.mailTab.Controls.Add(this.fieldLabel);
+            this.mailTab.Controls.Add(this.senderNameLabel);
+            this.mailTab.Controls.Add(this.SenderNameEdit);
+            this.mailTab.Controls.Add(this.senderEmailLabel);
+            this.mailTab.Controls.Add(this.SenderEmailEdit);
+            this.mailTab.Controls.Add(this.RecordSentMessagesCheck);
+            this.mailTab.Controls.Add(this.presetLabel);
             this.mailTab.Controls.Add(this.PresetComboBox);
-            this.mailTab.Controls.Add(this.applyButton);
+            this.mailTab.Controls.Add(this.savePresetButton);
             this.mailTab.Controls.Add(this.removeButton);
-            this.mailTab.Controls.Add(this.clearLogButton);
-            this.mailTab.Controls.Add(this.suffixLabel);
-            this.mailTab.Controls.Add(this.EmailAddressEdit);
-            this.mailTab.Controls.Add(this.batchLabel);
-            this.mailTab.Controls.Add(this.DisplayNameEdit);
-            this.mailTab.Controls.Add(this.secretLabel);
-            this.mailTab.Controls.Add(this.OutgoingPasswordEdit);
-            this.mailTab.Controls.Add(this.retryLabel);
-            this.mailTab.Controls.Add(this.RetryCount);
-            this.mailTab.Controls.Add(this.limitLabel);
-            this.mailTab.Controls.Add(this.DelaySpin);
-            this.mailTab.Controls.Add(this.EnableLogging);
-            this.mailTab.Controls.Add(this.DeleteAfterSendCheck);
-            this.mailTab.Controls.Add(this.SaveCopyCheck);
-            this.mailTab.Controls.Add(this.refreshButton);
-            this.mailTab.Controls.Add(this.hostLabel);
-            this.mailTab.Controls.Add(this.ServerAddressEdit);
-            this.mailTab.Controls.Add(this.noteLabel);
-            this.mailTab.Controls.Add(this.SmtpUserName);
-            this.mailTab.Controls.Add(this.passwordLabel);
-            this.mailTab.Controls.Add(this.PasswordEdit);
-            this.mailTab.Controls.Add(this.portLabel);
-            this.mailTab.Controls.Add(this.PortNumber);
-            this.mailTab.Controls.Add(this.RequiresAuthentication);
-            this.mailTab.Controls.Add(this.EnableSsl);
-            this.mailTab.Controls.Add(this.ReadyCheck);
-            this.mailTab.Controls.Add(this.testButton);
+            this.mailTab.Controls.Add(this.clearSmtpButton);
+            this.mailTab.Controls.Add(this.smtpServerLabel);
+            this.mailTab.Controls.Add(this.SmtpServerEdit);
+            this.mailTab.Controls.Add(this.smtpUserNameLabel);
+            this.mailTab.Controls.Add(this.SmtpUserNameEdit);
+            this.mailTab.Controls.Add(this.smtpPasswordLabel);
+            this.mailTab.Controls.Add(this.SmtpPasswordEdit);
+            this.mailTab.Controls.Add(this.smtpPortLabel);
+            this.mailTab.Controls.Add(this.SmtpPortSpin);
+            this.mailTab.Controls.Add(this.smtpConnectionsLabel);
+            this.mailTab.Controls.Add(this.SmtpConnectionsSpin);
+            this.mailTab.Controls.Add(this.SmtpSslCheck);
+            this.mailTab.Controls.Add(this.SmtpTlsCheck);
+            this.mailTab.Controls.Add(this.SmtpNoEncryptionCheck);
+            this.mailTab.Controls.Add(this.testSmtpButton);
+            this.mailTab.Controls.Add(this.imapServerLabel);
+            this.mailTab.Controls.Add(this.ImapServerEdit);
+            this.mailTab.Controls.Add(this.imapUserNameLabel);
+            this.mailTab.Controls.Add(this.ImapUserNameEdit);
+            this.mailTab.Controls.Add(this.imapPasswordLabel);
+            this.mailTab.Controls.Add(this.ImapPasswordEdit);
+            this.mailTab.Controls.Add(this.imapPortLabel);
+            this.mailTab.Controls.Add(this.ImapPortSpin);
+            this.mailTab.Controls.Add(this.ImapSslCheck);
+            this.mailTab.Controls.Add(this.ImapTlsCheck);
+            this.mailTab.Controls.Add(this.ImapNoEncryptionCheck);
+            this.mailTab.Controls.Add(this.testImapButton);
             this.mailTab.Name = "mailTab";
             this.mailTab.Text = "E-mail";
             // 
@@ -157,7 +157,7 @@ namespace Mailmerge4Act.Plugin
             // 
             this.AdvancedTab.Controls.Add(this.historyTypeLabel);
             this.AdvancedTab.Controls.Add(this.HistoryTypeBox);
-            this.AdvancedTab.Controls.Add(this.IsDefaultProfile);
+            this.AdvancedTab.Controls.Add(this.DoNotCheckForUpdatesCheck);
             this.AdvancedTab.Name = "AdvancedTab";
             this.AdvancedTab.Text = "Advanced";
             // 
@@ -174,53 +174,53 @@ namespace Mailmerge4Act.Plugin
             this.AccountIdInput.Name = "AccountIdInput";
             this.AccountIdInput.Size = new System.Drawing.Size(200, 20);
             // 
-            // websiteLink
+            // validateAccountLink
             // 
-            this.websiteLink.Location = new System.Drawing.Point(390, 15);
-            this.websiteLink.Name = "websiteLink";
-            this.websiteLink.AutoSize = true;
-            this.websiteLink.Text = "Validate Account ID";
-            this.websiteLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnCheckAccountClicked);
+            this.validateAccountLink.Location = new System.Drawing.Point(390, 15);
+            this.validateAccountLink.Name = "validateAccountLink";
+            this.validateAccountLink.AutoSize = true;
+            this.validateAccountLink.Text = "Validate Account ID";
+            this.validateAccountLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnCheckAccountClicked);
             // 
-            // captionLabel
+            // optinUserNameLabel
             // 
-            this.captionLabel.Location = new System.Drawing.Point(12, 43);
-            this.captionLabel.Name = "captionLabel";
-            this.captionLabel.AutoSize = true;
-            this.captionLabel.Text = "Optin user name:";
+            this.optinUserNameLabel.Location = new System.Drawing.Point(12, 43);
+            this.optinUserNameLabel.Name = "optinUserNameLabel";
+            this.optinUserNameLabel.AutoSize = true;
+            this.optinUserNameLabel.Text = "Optin user name:";
             // 
-            // ProfileUserName
+            // OptinUserNameEdit
             // 
-            this.ProfileUserName.Location = new System.Drawing.Point(180, 40);
-            this.ProfileUserName.Name = "ProfileUserName";
-            this.ProfileUserName.Size = new System.Drawing.Size(200, 20);
+            this.OptinUserNameEdit.Location = new System.Drawing.Point(180, 40);
+            this.OptinUserNameEdit.Name = "OptinUserNameEdit";
+            this.OptinUserNameEdit.Size = new System.Drawing.Size(200, 20);
             // 
-            // comboLabel
+            // optinPasswordLabel
             // 
-            this.comboLabel.Location = new System.Drawing.Point(12, 71);
-            this.comboLabel.Name = "comboLabel";
-            this.comboLabel.AutoSize = true;
-            this.comboLabel.Text = "Optin password:";
+            this.optinPasswordLabel.Location = new System.Drawing.Point(12, 71);
+            this.optinPasswordLabel.Name = "optinPasswordLabel";
+            this.optinPasswordLabel.AutoSize = true;
+            this.optinPasswordLabel.Text = "Optin password:";
             // 
-            // ProfilePassword
+            // OptinPasswordEdit
             // 
-            this.ProfilePassword.Location = new System.Drawing.Point(180, 68);
-            this.ProfilePassword.Name = "ProfilePassword";
-            this.ProfilePassword.Size = new System.Drawing.Size(200, 20);
-            this.ProfilePassword.Properties.UseSystemPasswordChar = true;
+            this.OptinPasswordEdit.Location = new System.Drawing.Point(180, 68);
+            this.OptinPasswordEdit.Name = "OptinPasswordEdit";
+            this.OptinPasswordEdit.Size = new System.Drawing.Size(200, 20);
+            this.OptinPasswordEdit.Properties.UseSystemPasswordChar = true;
             // 
-            // typeFieldLabel
+            // permissionFieldLabel
             // 
-            this.typeFieldLabel.Location = new System.Drawing.Point(12, 99);
-            this.typeFieldLabel.Name = "typeFieldLabel";
-            this.typeFieldLabel.AutoSize = true;
-            this.typeFieldLabel.Text = "Permission field:";
+            this.permissionFieldLabel.Location = new System.Drawing.Point(12, 99);
+            this.permissionFieldLabel.Name = "permissionFieldLabel";
+            this.permissionFieldLabel.AutoSize = true;
+            this.permissionFieldLabel.Text = "Permission field:";
             // 
-            // ProviderSelector
+            // PermissionFieldCombo
             // 
-            this.ProviderSelector.Location = new System.Drawing.Point(180, 96);
-            this.ProviderSelector.Name = "ProviderSelector";
-            this.ProviderSelector.Size = new System.Drawing.Size(200, 20);
+            this.PermissionFieldCombo.Location = new System.Drawing.Point(180, 96);
+            this.PermissionFieldCombo.Name = "PermissionFieldCombo";
+            this.PermissionFieldCombo.Size = new System.Drawing.Size(200, 20);
             // 
             // addFieldButton
             // 
@@ -228,74 +228,74 @@ namespace Mailmerge4Act.Plugin
             this.addFieldButton.Name = "addFieldButton";
             this.addFieldButton.Size = new System.Drawing.Size(190, 23);
             this.addFieldButton.Text = "Create Email Permission field";
-            this.addFieldButton.Click += new System.EventHandler(this.OnResetFieldsClick);
+            this.addFieldButton.Click += new System.EventHandler(this.CreatePermissionField);
             // 
-            // defaultValueLabel
+            // exclusionValueLabel
             // 
-            this.defaultValueLabel.Location = new System.Drawing.Point(12, 127);
-            this.defaultValueLabel.Name = "defaultValueLabel";
-            this.defaultValueLabel.AutoSize = true;
-            this.defaultValueLabel.Text = "Contact exclusion value:";
+            this.exclusionValueLabel.Location = new System.Drawing.Point(12, 127);
+            this.exclusionValueLabel.Name = "exclusionValueLabel";
+            this.exclusionValueLabel.AutoSize = true;
+            this.exclusionValueLabel.Text = "Contact exclusion value:";
             // 
-            // PresetNameEdit
+            // ExclusionValueEdit
             // 
-            this.PresetNameEdit.Location = new System.Drawing.Point(180, 124);
-            this.PresetNameEdit.Name = "PresetNameEdit";
-            this.PresetNameEdit.Size = new System.Drawing.Size(200, 20);
+            this.ExclusionValueEdit.Location = new System.Drawing.Point(180, 124);
+            this.ExclusionValueEdit.Name = "ExclusionValueEdit";
+            this.ExclusionValueEdit.Size = new System.Drawing.Size(200, 20);
             // 
-            // nameLabel
+            // optinValueLabel
             // 
-            this.nameLabel.Location = new System.Drawing.Point(12, 155);
-            this.nameLabel.Name = "nameLabel";
-            this.nameLabel.AutoSize = true;
-            this.nameLabel.Text = "Opt-in value:";
+            this.optinValueLabel.Location = new System.Drawing.Point(12, 155);
+            this.optinValueLabel.Name = "optinValueLabel";
+            this.optinValueLabel.AutoSize = true;
+            this.optinValueLabel.Text = "Opt-in value:";
             // 
-            // ProfileNameInput
+            // OptinValueInput
             // 
-            this.ProfileNameInput.Location = new System.Drawing.Point(180, 152);
-            this.ProfileNameInput.Name = "ProfileNameInput";
-            this.ProfileNameInput.Size = new System.Drawing.Size(200, 20);
+            this.OptinValueInput.Location = new System.Drawing.Point(180, 152);
+            this.OptinValueInput.Name = "OptinValueInput";
+            this.OptinValueInput.Size = new System.Drawing.Size(200, 20);
             // 
-            // valueLabel
+            // optOutValueLabel
             // 
-            this.valueLabel.Location = new System.Drawing.Point(12, 183);
-            this.valueLabel.Name = "valueLabel";
-            this.valueLabel.AutoSize = true;
-            this.valueLabel.Text = "Opt-out value:";
+            this.optOutValueLabel.Location = new System.Drawing.Point(12, 183);
+            this.optOutValueLabel.Name = "optOutValueLabel";
+            this.optOutValueLabel.AutoSize = true;
+            this.optOutValueLabel.Text = "Opt-out value:";
             // 
-            // LicenseKeyInput
+            // OptOutValueInput
             // 
-            this.LicenseKeyInput.Location = new System.Drawing.Point(180, 180);
-            this.LicenseKeyInput.Name = "LicenseKeyInput";
-            this.LicenseKeyInput.Size = new System.Drawing.Size(200, 20);
+            this.OptOutValueInput.Location = new System.Drawing.Point(180, 180);
+            this.OptOutValueInput.Name = "OptOutValueInput";
+            this.OptOutValueInput.Size = new System.Drawing.Size(200, 20);
             // 
-            // apiSecretLabel
+            // briteVerifyFieldLabel
             // 
-            this.apiSecretLabel.Location = new System.Drawing.Point(12, 211);
-            this.apiSecretLabel.Name = "apiSecretLabel";
-            this.apiSecretLabel.AutoSize = true;
-            this.apiSecretLabel.Text = "BriteVerify field:";
+            this.briteVerifyFieldLabel.Location = new System.Drawing.Point(12, 211);
+            this.briteVerifyFieldLabel.Name = "briteVerifyFieldLabel";
+            this.briteVerifyFieldLabel.AutoSize = true;
+            this.briteVerifyFieldLabel.Text = "BriteVerify field:";
             // 
-            // TemplateComboBox
+            // BriteVerifyFieldCombo
             // 
-            this.TemplateComboBox.Location = new System.Drawing.Point(180, 208);
-            this.TemplateComboBox.Name = "TemplateComboBox";
-            this.TemplateComboBox.Size = new System.Drawing.Size(200, 20);
+            this.BriteVerifyFieldCombo.Location = new System.Drawing.Point(180, 208);
+            this.BriteVerifyFieldCombo.Name = "BriteVerifyFieldCombo";
+            this.BriteVerifyFieldCombo.Size = new System.Drawing.Size(200, 20);
             // 
-            // browseButton
+            // createBriteVerifyFieldButton
             // 
-            this.browseButton.Location = new System.Drawing.Point(390, 207);
-            this.browseButton.Name = "browseButton";
-            this.browseButton.Size = new System.Drawing.Size(190, 23);
-            this.browseButton.Text = "Create BriteVerify field";
-            this.browseButton.Click += new System.EventHandler(this.CreatePreset);
+            this.createBriteVerifyFieldButton.Location = new System.Drawing.Point(390, 207);
+            this.createBriteVerifyFieldButton.Name = "createBriteVerifyFieldButton";
+            this.createBriteVerifyFieldButton.Size = new System.Drawing.Size(190, 23);
+            this.createBriteVerifyFieldButton.Text = "Create BriteVerify field";
+            this.createBriteVerifyFieldButton.Click += new System.EventHandler(this.CreateBriteVerifyField);
             // 
-            // keyLabel
+            // apiKeyLabel
             // 
-            this.keyLabel.Location = new System.Drawing.Point(12, 239);
-            this.keyLabel.Name = "keyLabel";
-            this.keyLabel.AutoSize = true;
-            this.keyLabel.Text = "BriteVerify API key:";
+            this.apiKeyLabel.Location = new System.Drawing.Point(12, 239);
+            this.apiKeyLabel.Name = "apiKeyLabel";
+            this.apiKeyLabel.AutoSize = true;
+            this.apiKeyLabel.Text = "BriteVerify API key:";
             // 
             // ApiSecret
             // 
@@ -319,60 +319,60 @@ namespace Mailmerge4Act.Plugin
             this.supportLink.Text = "Support";
             this.supportLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenSupportLink);
             // 
-            // userLabel
+            // senderNameLabel
             // 
-            this.userLabel.Location = new System.Drawing.Point(12, 15);
-            this.userLabel.Name = "userLabel";
-            this.userLabel.AutoSize = true;
-            this.userLabel.Text = "Sender name:";
+            this.senderNameLabel.Location = new System.Drawing.Point(12, 15);
+            this.senderNameLabel.Name = "senderNameLabel";
+            this.senderNameLabel.AutoSize = true;
+            this.senderNameLabel.Text = "Sender name:";
             // 
-            // SenderEmail
+            // SenderNameEdit
             // 
-            this.SenderEmail.Location = new System.Drawing.Point(150, 12);
-            this.SenderEmail.Name = "SenderEmail";
-            this.SenderEmail.Size = new System.Drawing.Size(170, 20);
+            this.SenderNameEdit.Location = new System.Drawing.Point(150, 12);
+            this.SenderNameEdit.Name = "SenderNameEdit";
+            this.SenderNameEdit.Size = new System.Drawing.Size(170, 20);
             // 
-            // domainLabel
+            // senderEmailLabel
             // 
-            this.domainLabel.Location = new System.Drawing.Point(12, 43);
-            this.domainLabel.Name = "domainLabel";
-            this.domainLabel.AutoSize = true;
-            this.domainLabel.Text = "Sender e-mail address:";
+            this.senderEmailLabel.Location = new System.Drawing.Point(12, 43);
+            this.senderEmailLabel.Name = "senderEmailLabel";
+            this.senderEmailLabel.AutoSize = true;
+            this.senderEmailLabel.Text = "Sender e-mail address:";
             // 
-            // TemplatePath
+            // SenderEmailEdit
             // 
-            this.TemplatePath.Location = new System.Drawing.Point(150, 40);
-            this.TemplatePath.Name = "TemplatePath";
-            this.TemplatePath.Size = new System.Drawing.Size(170, 20);
+            this.SenderEmailEdit.Location = new System.Drawing.Point(150, 40);
+            this.SenderEmailEdit.Name = "SenderEmailEdit";
+            this.SenderEmailEdit.Size = new System.Drawing.Size(170, 20);
             // 
-            // AutoSave
+            // RecordSentMessagesCheck
             // 
-            this.AutoSave.Location = new System.Drawing.Point(340, 40);
-            this.AutoSave.Name = "AutoSave";
-            this.AutoSave.Size = new System.Drawing.Size(200, 20);
-            this.AutoSave.Text = "Record sent messages";
+            this.RecordSentMessagesCheck.Location = new System.Drawing.Point(340, 40);
+            this.RecordSentMessagesCheck.Name = "RecordSentMessagesCheck";
+            this.RecordSentMessagesCheck.Size = new System.Drawing.Size(200, 20);
+            this.RecordSentMessagesCheck.Text = "Record sent messages";
             // 
-            // fieldLabel
+            // presetLabel
             // 
-            this.fieldLabel.Location = new System.Drawing.Point(12, 75);
-            this.fieldLabel.Name = "fieldLabel";
-            this.fieldLabel.AutoSize = true;
-            this.fieldLabel.Text = "SMTP presets:";
+            this.presetLabel.Location = new System.Drawing.Point(12, 75);
+            this.presetLabel.Name = "presetLabel";
+            this.presetLabel.AutoSize = true;
+            this.presetLabel.Text = "SMTP presets:";
             // 
             // PresetComboBox
             // 
             this.PresetComboBox.Location = new System.Drawing.Point(150, 72);
             this.PresetComboBox.Name = "PresetComboBox";
             this.PresetComboBox.Size = new System.Drawing.Size(170, 20);
-            this.PresetComboBox.SelectedIndexChanged += new System.EventHandler(this.LoadSettingsToControls);
+            this.PresetComboBox.SelectedIndexChanged += new System.EventHandler(this.LoadPresetToControls);
             // 
-            // applyButton
+            // savePresetButton
             // 
-            this.applyButton.Location = new System.Drawing.Point(330, 71);
-            this.applyButton.Name = "applyButton";
-            this.applyButton.Size = new System.Drawing.Size(80, 23);
-            this.applyButton.Text = "Save preset";
-            this.applyButton.Click += new System.EventHandler(this.SaveSettings);
+            this.savePresetButton.Location = new System.Drawing.Point(330, 71);
+            this.savePresetButton.Name = "savePresetButton";
+            this.savePresetButton.Size = new System.Drawing.Size(80, 23);
+            this.savePresetButton.Text = "Save preset";
+            this.savePresetButton.Click += new System.EventHandler(this.SavePreset);
             // 
             // removeButton
             // 
@@ -382,190 +382,190 @@ namespace Mailmerge4Act.Plugin
             this.removeButton.Text = "Remove preset";
             this.removeButton.Click += new System.EventHandler(this.RemoveSelectedPreset);
             // 
-            // clearLogButton
+            // clearSmtpButton
             // 
-            this.clearLogButton.Location = new System.Drawing.Point(510, 71);
-            this.clearLogButton.Name = "clearLogButton";
-            this.clearLogButton.Size = new System.Drawing.Size(70, 23);
-            this.clearLogButton.Text = "Clear SMTP";
-            this.clearLogButton.Click += new System.EventHandler(this.ResetToDefaults);
+            this.clearSmtpButton.Location = new System.Drawing.Point(510, 71);
+            this.clearSmtpButton.Name = "clearSmtpButton";
+            this.clearSmtpButton.Size = new System.Drawing.Size(70, 23);
+            this.clearSmtpButton.Text = "Clear SMTP";
+            this.clearSmtpButton.Click += new System.EventHandler(this.ClearSmtpSettings);
             // 
-            // suffixLabel
+            // smtpServerLabel
             // 
-            this.suffixLabel.Location = new System.Drawing.Point(12, 111);
-            this.suffixLabel.Name = "suffixLabel";
-            this.suffixLabel.AutoSize = true;
-            this.suffixLabel.Text = "SMTP server:";
+            this.smtpServerLabel.Location = new System.Drawing.Point(12, 111);
+            this.smtpServerLabel.Name = "smtpServerLabel";
+            this.smtpServerLabel.AutoSize = true;
+            this.smtpServerLabel.Text = "SMTP server:";
             // 
-            // EmailAddressEdit
+            // SmtpServerEdit
             // 
-            this.EmailAddressEdit.Location = new System.Drawing.Point(150, 108);
-            this.EmailAddressEdit.Name = "EmailAddressEdit";
-            this.EmailAddressEdit.Size = new System.Drawing.Size(170, 20);
+            this.SmtpServerEdit.Location = new System.Drawing.Point(150, 108);
+            this.SmtpServerEdit.Name = "SmtpServerEdit";
+            this.SmtpServerEdit.Size = new System.Drawing.Size(170, 20);
             // 
-            // batchLabel
+            // smtpUserNameLabel
             // 
-            this.batchLabel.Location = new System.Drawing.Point(12, 139);
-            this.batchLabel.Name = "batchLabel";
-            this.batchLabel.AutoSize = true;
-            this.batchLabel.Text = "SMTP user name:";
+            this.smtpUserNameLabel.Location = new System.Drawing.Point(12, 139);
+            this.smtpUserNameLabel.Name = "smtpUserNameLabel";
+            this.smtpUserNameLabel.AutoSize = true;
+            this.smtpUserNameLabel.Text = "SMTP user name:";
             // 
-            // DisplayNameEdit
+            // SmtpUserNameEdit
             // 
-            this.DisplayNameEdit.Location = new System.Drawing.Point(150, 136);
-            this.DisplayNameEdit.Name = "DisplayNameEdit";
-            this.DisplayNameEdit.Size = new System.Drawing.Size(170, 20);
+            this.SmtpUserNameEdit.Location = new System.Drawing.Point(150, 136);
+            this.SmtpUserNameEdit.Name = "SmtpUserNameEdit";
+            this.SmtpUserNameEdit.Size = new System.Drawing.Size(170, 20);
             // 
-            // secretLabel
+            // smtpPasswordLabel
             // 
-            this.secretLabel.Location = new System.Drawing.Point(12, 167);
-            this.secretLabel.Name = "secretLabel";
-            this.secretLabel.AutoSize = true;
-            this.secretLabel.Text = "SMTP password:";
+            this.smtpPasswordLabel.Location = new System.Drawing.Point(12, 167);
+            this.smtpPasswordLabel.Name = "smtpPasswordLabel";
+            this.smtpPasswordLabel.AutoSize = true;
+            this.smtpPasswordLabel.Text = "SMTP password:";
             // 
-            // OutgoingPasswordEdit
+            // SmtpPasswordEdit
             // 
-            this.OutgoingPasswordEdit.Location = new System.Drawing.Point(150, 164);
-            this.OutgoingPasswordEdit.Name = "OutgoingPasswordEdit";
-            this.OutgoingPasswordEdit.Size = new System.Drawing.Size(170, 20);
-            this.OutgoingPasswordEdit.Properties.UseSystemPasswordChar = true;
+            this.SmtpPasswordEdit.Location = new System.Drawing.Point(150, 164);
+            this.SmtpPasswordEdit.Name = "SmtpPasswordEdit";
+            this.SmtpPasswordEdit.Size = new System.Drawing.Size(170, 20);
+            this.SmtpPasswordEdit.Properties.UseSystemPasswordChar = true;
             // 
-            // retryLabel
+            // smtpPortLabel
             // 
-            this.retryLabel.Location = new System.Drawing.Point(12, 195);
-            this.retryLabel.Name = "retryLabel";
-            this.retryLabel.AutoSize = true;
-            this.retryLabel.Text = "SMTP port:";
+            this.smtpPortLabel.Location = new System.Drawing.Point(12, 195);
+            this.smtpPortLabel.Name = "smtpPortLabel";
+            this.smtpPortLabel.AutoSize = true;
+            this.smtpPortLabel.Text = "SMTP port:";
             // 
-            // RetryCount
+            // SmtpPortSpin
             // 
-            this.RetryCount.Location = new System.Drawing.Point(150, 192);
-            this.RetryCount.Name = "RetryCount";
-            this.RetryCount.Size = new System.Drawing.Size(80, 20);
+            this.SmtpPortSpin.Location = new System.Drawing.Point(150, 192);
+            this.SmtpPortSpin.Name = "SmtpPortSpin";
+            this.SmtpPortSpin.Size = new System.Drawing.Size(80, 20);
             // 
-            // limitLabel
+            // smtpConnectionsLabel
             // 
-            this.limitLabel.Location = new System.Drawing.Point(12, 223);
-            this.limitLabel.Name = "limitLabel";
-            this.limitLabel.AutoSize = true;
-            this.limitLabel.Text = "SMTP connections:";
+            this.smtpConnectionsLabel.Location = new System.Drawing.Point(12, 223);
+            this.smtpConnectionsLabel.Name = "smtpConnectionsLabel";
+            this.smtpConnectionsLabel.AutoSize = true;
+            this.smtpConnectionsLabel.Text = "SMTP connections:";
             // 
-            // DelaySpin
+            // SmtpConnectionsSpin
             // 
-            this.DelaySpin.Location = new System.Drawing.Point(150, 220);
-            this.DelaySpin.Name = "DelaySpin";
-            this.DelaySpin.Size = new System.Drawing.Size(80, 20);
+            this.SmtpConnectionsSpin.Location = new System.Drawing.Point(150, 220);
+            this.SmtpConnectionsSpin.Name = "SmtpConnectionsSpin";
+            this.SmtpConnectionsSpin.Size = new System.Drawing.Size(80, 20);
             // 
-            // EnableLogging
+            // SmtpSslCheck
             // 
-            this.EnableLogging.Location = new System.Drawing.Point(340, 108);
-            this.EnableLogging.Name = "EnableLogging";
-            this.EnableLogging.Size = new System.Drawing.Size(200, 20);
-            this.EnableLogging.Text = "SMTP uses SSL";
+            this.SmtpSslCheck.Location = new System.Drawing.Point(340, 108);
+            this.SmtpSslCheck.Name = "SmtpSslCheck";
+            this.SmtpSslCheck.Size = new System.Drawing.Size(200, 20);
+            this.SmtpSslCheck.Text = "SMTP uses SSL";
             // 
-            // DeleteAfterSendCheck
+            // SmtpTlsCheck
             // 
-            this.DeleteAfterSendCheck.Location = new System.Drawing.Point(340, 136);
-            this.DeleteAfterSendCheck.Name = "DeleteAfterSendCheck";
-            this.DeleteAfterSendCheck.Size = new System.Drawing.Size(200, 20);
-            this.DeleteAfterSendCheck.Text = "SMTP uses TLS";
+            this.SmtpTlsCheck.Location = new System.Drawing.Point(340, 136);
+            this.SmtpTlsCheck.Name = "SmtpTlsCheck";
+            this.SmtpTlsCheck.Size = new System.Drawing.Size(200, 20);
+            this.SmtpTlsCheck.Text = "SMTP uses TLS";
             // 
-            // SaveCopyCheck
+            // SmtpNoEncryptionCheck
             // 
-            this.SaveCopyCheck.Location = new System.Drawing.Point(340, 164);
-            this.SaveCopyCheck.Name = "SaveCopyCheck";
-            this.SaveCopyCheck.Size = new System.Drawing.Size(200, 20);
-            this.SaveCopyCheck.Text = "SMTP without encryption";
+            this.SmtpNoEncryptionCheck.Location = new System.Drawing.Point(340, 164);
+            this.SmtpNoEncryptionCheck.Name = "SmtpNoEncryptionCheck";
+            this.SmtpNoEncryptionCheck.Size = new System.Drawing.Size(200, 20);
+            this.SmtpNoEncryptionCheck.Text = "SMTP without encryption";
             // 
-            // refreshButton
+            // testSmtpButton
             // 
-            this.refreshButton.Location = new System.Drawing.Point(340, 192);
-            this.refreshButton.Name = "refreshButton";
-            this.refreshButton.Size = new System.Drawing.Size(160, 23);
-            this.refreshButton.Text = "Test SMTP settings";
-            this.refreshButton.Click += new System.EventHandler(this.SendTestEmail);
+            this.testSmtpButton.Location = new System.Drawing.Point(340, 192);
+            this.testSmtpButton.Name = "testSmtpButton";
+            this.testSmtpButton.Size = new System.Drawing.Size(160, 23);
+            this.testSmtpButton.Text = "Test SMTP settings";
+            this.testSmtpButton.Click += new System.EventHandler(this.TestSmtpSettings);
             // 
-            // hostLabel
+            // imapServerLabel
             // 
-            this.hostLabel.Location = new System.Drawing.Point(12, 263);
-            this.hostLabel.Name = "hostLabel";
-            this.hostLabel.AutoSize = true;
-            this.hostLabel.Text = "IMAP server:";
+            this.imapServerLabel.Location = new System.Drawing.Point(12, 263);
+            this.imapServerLabel.Name = "imapServerLabel";
+            this.imapServerLabel.AutoSize = true;
+            this.imapServerLabel.Text = "IMAP server:";
             // 
-            // ServerAddressEdit
+            // ImapServerEdit
             // 
-            this.ServerAddressEdit.Location = new System.Drawing.Point(150, 260);
-            this.ServerAddressEdit.Name = "ServerAddressEdit";
-            this.ServerAddressEdit.Size = new System.Drawing.Size(170, 20);
+            this.ImapServerEdit.Location = new System.Drawing.Point(150, 260);
+            this.ImapServerEdit.Name = "ImapServerEdit";
+            this.ImapServerEdit.Size = new System.Drawing.Size(170, 20);
             // 
-            // noteLabel
+            // imapUserNameLabel
             // 
-            this.noteLabel.Location = new System.Drawing.Point(12, 291);
-            this.noteLabel.Name = "noteLabel";
-            this.noteLabel.AutoSize = true;
-            this.noteLabel.Text = "IMAP user name:";
+            this.imapUserNameLabel.Location = new System.Drawing.Point(12, 291);
+            this.imapUserNameLabel.Name = "imapUserNameLabel";
+            this.imapUserNameLabel.AutoSize = true;
+            this.imapUserNameLabel.Text = "IMAP user name:";
             // 
-            // SmtpUserName
+            // ImapUserNameEdit
             // 
-            this.SmtpUserName.Location = new System.Drawing.Point(150, 288);
-            this.SmtpUserName.Name = "SmtpUserName";
-            this.SmtpUserName.Size = new System.Drawing.Size(170, 20);
+            this.ImapUserNameEdit.Location = new System.Drawing.Point(150, 288);
+            this.ImapUserNameEdit.Name = "ImapUserNameEdit";
+            this.ImapUserNameEdit.Size = new System.Drawing.Size(170, 20);
             // 
-            // passwordLabel
+            // imapPasswordLabel
             // 
-            this.passwordLabel.Location = new System.Drawing.Point(12, 319);
-            this.passwordLabel.Name = "passwordLabel";
-            this.passwordLabel.AutoSize = true;
-            this.passwordLabel.Text = "IMAP password:";
+            this.imapPasswordLabel.Location = new System.Drawing.Point(12, 319);
+            this.imapPasswordLabel.Name = "imapPasswordLabel";
+            this.imapPasswordLabel.AutoSize = true;
+            this.imapPasswordLabel.Text = "IMAP password:";
             // 
-            // PasswordEdit
+            // ImapPasswordEdit
             // 
-            this.PasswordEdit.Location = new System.Drawing.Point(150, 316);
-            this.PasswordEdit.Name = "PasswordEdit";
-            this.PasswordEdit.Size = new System.Drawing.Size(170, 20);
-            this.PasswordEdit.Properties.UseSystemPasswordChar = true;
+            this.ImapPasswordEdit.Location = new System.Drawing.Point(150, 316);
+            this.ImapPasswordEdit.Name = "ImapPasswordEdit";
+            this.ImapPasswordEdit.Size = new System.Drawing.Size(170, 20);
+            this.ImapPasswordEdit.Properties.UseSystemPasswordChar = true;
             // 
-            // portLabel
+            // imapPortLabel
             // 
-            this.portLabel.Location = new System.Drawing.Point(12, 347);
-            this.portLabel.Name = "portLabel";
-            this.portLabel.AutoSize = true;
-            this.portLabel.Text = "IMAP port:";
+            this.imapPortLabel.Location = new System.Drawing.Point(12, 347);
+            this.imapPortLabel.Name = "imapPortLabel";
+            this.imapPortLabel.AutoSize = true;
+            this.imapPortLabel.Text = "IMAP port:";
             // 
-            // PortNumber
+            // ImapPortSpin
             // 
-            this.PortNumber.Location = new System.Drawing.Point(150, 344);
-            this.PortNumber.Name = "PortNumber";
-            this.PortNumber.Size = new System.Drawing.Size(80, 20);
+            this.ImapPortSpin.Location = new System.Drawing.Point(150, 344);
+            this.ImapPortSpin.Name = "ImapPortSpin";
+            this.ImapPortSpin.Size = new System.Drawing.Size(80, 20);
             // 
-            // RequiresAuthentication
+            // ImapSslCheck
             // 
-            this.RequiresAuthentication.Location = new System.Drawing.Point(340, 260);
-            this.RequiresAuthentication.Name = "RequiresAuthentication";
-            this.RequiresAuthentication.Size = new System.Drawing.Size(200, 20);
-            this.RequiresAuthentication.Text = "IMAP uses SSL";
+            this.ImapSslCheck.Location = new System.Drawing.Point(340, 260);
+            this.ImapSslCheck.Name = "ImapSslCheck";
+            this.ImapSslCheck.Size = new System.Drawing.Size(200, 20);
+            this.ImapSslCheck.Text = "IMAP uses SSL";
             // 
-            // EnableSsl
+            // ImapTlsCheck
             // 
-            this.EnableSsl.Location = new System.Drawing.Point(340, 288);
-            this.EnableSsl.Name = "EnableSsl";
-            this.EnableSsl.Size = new System.Drawing.Size(200, 20);
-            this.EnableSsl.Text = "IMAP uses TLS";
+            this.ImapTlsCheck.Location = new System.Drawing.Point(340, 288);
+            this.ImapTlsCheck.Name = "ImapTlsCheck";
+            this.ImapTlsCheck.Size = new System.Drawing.Size(200, 20);
+            this.ImapTlsCheck.Text = "IMAP uses TLS";
             // 
-            // ReadyCheck
+            // ImapNoEncryptionCheck
             // 
-            this.ReadyCheck.Location = new System.Drawing.Point(340, 316);
-            this.ReadyCheck.Name = "ReadyCheck";
-            this.ReadyCheck.Size = new System.Drawing.Size(200, 20);
-            this.ReadyCheck.Text = "IMAP without encryption";
+            this.ImapNoEncryptionCheck.Location = new System.Drawing.Point(340, 316);
+            this.ImapNoEncryptionCheck.Name = "ImapNoEncryptionCheck";
+            this.ImapNoEncryptionCheck.Size = new System.Drawing.Size(200, 20);
+            this.ImapNoEncryptionCheck.Text = "IMAP without encryption";
             // 
-            // testButton
+            // testImapButton
             // 
-            this.testButton.Location = new System.Drawing.Point(340, 344);
-            this.testButton.Name = "testButton";
-            this.testButton.Size = new System.Drawing.Size(160, 23);
-            this.testButton.Text = "Test IMAP settings";
-            this.testButton.Click += new System.EventHandler(this.TestEmailConnection);
+            this.testImapButton.Location = new System.Drawing.Point(340, 344);
+            this.testImapButton.Name = "testImapButton";
+            this.testImapButton.Size = new System.Drawing.Size(160, 23);
+            this.testImapButton.Text = "Test IMAP settings";
+            this.testImapButton.Click += new System.EventHandler(this.TestImapSettings);
             // 
             // historyTypeLabel
             // 
@@ -581,12 +581,12 @@ namespace Mailmerge4Act.Plugin
             this.HistoryTypeBox.Size = new System.Drawing.Size(200, 20);
             this.HistoryTypeBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             // 
-            // IsDefaultProfile
+            // DoNotCheckForUpdatesCheck
             // 
-            this.IsDefaultProfile.Location = new System.Drawing.Point(150, 40);
-            this.IsDefaultProfile.Name = "IsDefaultProfile";
-            this.IsDefaultProfile.Size = new System.Drawing.Size(250, 20);
-            this.IsDefaultProfile.Text = "Do not check for updates";
+            this.DoNotCheckForUpdatesCheck.Location = new System.Drawing.Point(150, 40);
+            this.DoNotCheckForUpdatesCheck.Name = "DoNotCheckForUpdatesCheck";
+            this.DoNotCheckForUpdatesCheck.Size = new System.Drawing.Size(250, 20);
+            this.DoNotCheckForUpdatesCheck.Text = "Do not check for updates";
             // 
             // saveButton
             // 
@@ -594,7 +594,7 @@ namespace Mailmerge4Act.Plugin
             this.saveButton.Name = "saveButton";
             this.saveButton.Size = new System.Drawing.Size(80, 23);
             this.saveButton.Text = "Save";
-            this.saveButton.Click += new System.EventHandler(this.SaveSettings2);
+            this.saveButton.Click += new System.EventHandler(this.SaveSettings);
             // 
             // cancelButton
             // 

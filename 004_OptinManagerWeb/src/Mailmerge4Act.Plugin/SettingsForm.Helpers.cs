@@ -23,7 +23,7 @@ namespace Mailmerge4Act.Plugin
     {
         private bool SameServerAsComboBox(EmailSettings o) => AreStringsEqual(ToLowerText(GetServerAddress(GetSmtpSettings(o))), ToLowerText(GetControlText(PresetComboBox)));
 
-        private bool SameServerAsTextBox(EmailSettings o) => AreStringsEqual(ToLowerText(GetServerAddress(GetSmtpSettings(o))), ToLowerText(GetControlText(EmailAddressEdit)));
+        private bool SameServerAsTextBox(EmailSettings o) => AreStringsEqual(ToLowerText(GetServerAddress(GetSmtpSettings(o))), ToLowerText(GetControlText(SmtpServerEdit)));
 
         internal static object GetCaption() => MailManager4Act.Lang.Strings.CAPTION_MailManager4Act;
 
@@ -183,7 +183,7 @@ namespace Mailmerge4Act.Plugin
 
         internal static void SetEmailDisplayName(object o, object x) => ((EmailSettings)o).DisplayName = (string)x;
 
-        internal static void SetEmailAddress2(object o, object x) => ((EmailSettings)o).EmailAddress = (string)x;
+        internal static void SetEmailSettingsAddress(object o, object x) => ((EmailSettings)o).EmailAddress = (string)x;
 
         internal static void SetRecordSentMessages(object o, bool x) => ((EmailSettings)o).RecordSentMessages = x;
 

@@ -9,7 +9,7 @@ namespace Mailmerge4Act.Plugin
 {
     public partial class SettingsForm : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        private void LoadSettingsToControls(object sender, EventArgs e)
+        private void LoadPresetToControls(object sender, EventArgs e)
         {
             if (IsEmptyString(GetControlText(PresetComboBox)))
             {
@@ -22,28 +22,28 @@ namespace Mailmerge4Act.Plugin
                 return;
             }
 
-            SetControlText(ServerAddressEdit, GetServerAddress(GetImapSettings(config)));
-            SetControlText(SmtpUserName, GetUsername(GetImapSettings(config)));
-            SetControlText(PasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetImapSettings(config))));
-            SetSpinValue(PortNumber, GetPort(GetImapSettings(config)));
-            SetChecked(RequiresAuthentication, GetUseSsl(GetImapSettings(config)));
-            SetChecked(EnableSsl, GetUseTls(GetImapSettings(config)));
-            SetChecked(ReadyCheck, !GetUseTls(GetImapSettings(config)) && !GetUseSsl(GetImapSettings(config)));
+            SetControlText(ImapServerEdit, GetServerAddress(GetImapSettings(config)));
+            SetControlText(ImapUserNameEdit, GetUsername(GetImapSettings(config)));
+            SetControlText(ImapPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetImapSettings(config))));
+            SetSpinValue(ImapPortSpin, GetPort(GetImapSettings(config)));
+            SetChecked(ImapSslCheck, GetUseSsl(GetImapSettings(config)));
+            SetChecked(ImapTlsCheck, GetUseTls(GetImapSettings(config)));
+            SetChecked(ImapNoEncryptionCheck, !GetUseTls(GetImapSettings(config)) && !GetUseSsl(GetImapSettings(config)));
 
-            SetControlText(EmailAddressEdit, GetServerAddress(GetSmtpSettings(config)));
-            SetControlText(DisplayNameEdit, GetUsername(GetSmtpSettings(config)));
-            SetControlText(OutgoingPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetSmtpSettings(config))));
-            SetSpinValue(RetryCount, GetPort(GetSmtpSettings(config)));
-            SetChecked(EnableLogging, GetUseSsl(GetSmtpSettings(config)));
-            SetChecked(DeleteAfterSendCheck, GetUseTls(GetSmtpSettings(config)));
+            SetControlText(SmtpServerEdit, GetServerAddress(GetSmtpSettings(config)));
+            SetControlText(SmtpUserNameEdit, GetUsername(GetSmtpSettings(config)));
+            SetControlText(SmtpPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetSmtpSettings(config))));
+            SetSpinValue(SmtpPortSpin, GetPort(GetSmtpSettings(config)));
+            SetChecked(SmtpSslCheck, GetUseSsl(GetSmtpSettings(config)));
+            SetChecked(SmtpTlsCheck, GetUseTls(GetSmtpSettings(config)));
             if (!GetUseTls(GetSmtpSettings(config)) && !GetUseSsl(GetSmtpSettings(config)))
             {
-                SetChecked(SaveCopyCheck, true);
+                SetChecked(SmtpNoEncryptionCheck, true);
             }
-            SetSpinValue(DelaySpin, GetNumberOfConnections(GetSmtpSettings(config)));
+            SetSpinValue(SmtpConnectionsSpin, GetNumberOfConnections(GetSmtpSettings(config)));
         }
 
-        private void SaveSettings(object sender, EventArgs e)
+        private void SavePreset(object sender, EventArgs e)
         {
             if (ShowMessageWithOptions(SavePresetPromptMessage(), GetCaption(), MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) != DialogResult.Yes)
@@ -58,24 +58,24 @@ namespace Mailmerge4Act.Plugin
                 Config.PresetSettings.Add(config);
             }
 
-            SetServerAddress(GetImapSettings(config), GetControlText(ServerAddressEdit));
-            SetUsername(GetImapSettings(config), GetControlText(SmtpUserName));
-            SetPassword(GetImapSettings(config), EncryptValue(new AESHelper(), GetControlText(PasswordEdit)));
-            SetPort(GetImapSettings(config), GetSpinValue(PortNumber));
-            SetUseSsl(GetImapSettings(config), GetChecked(RequiresAuthentication));
-            SetUseTls(GetImapSettings(config), GetChecked(EnableSsl));
+            SetServerAddress(GetImapSettings(config), GetControlText(ImapServerEdit));
+            SetUsername(GetImapSettings(config), GetControlText(ImapUserNameEdit));
+            SetPassword(GetImapSettings(config), EncryptValue(new AESHelper(), GetControlText(ImapPasswordEdit)));
+            SetPort(GetImapSettings(config), GetSpinValue(ImapPortSpin));
+            SetUseSsl(GetImapSettings(config), GetChecked(ImapSslCheck));
+            SetUseTls(GetImapSettings(config), GetChecked(ImapTlsCheck));
 
-            SetServerAddress(GetSmtpSettings(config), GetControlText(EmailAddressEdit));
-            SetUsername(GetSmtpSettings(config), GetControlText(DisplayNameEdit));
-            SetPassword(GetSmtpSettings(config), EncryptValue(new AESHelper(), GetControlText(OutgoingPasswordEdit)));
-            SetPort(GetSmtpSettings(config), GetSpinValue(RetryCount));
-            SetUseSsl(GetSmtpSettings(config), GetChecked(EnableLogging));
-            SetUseTls(GetSmtpSettings(config), GetChecked(DeleteAfterSendCheck));
-            SetNumberOfConnections(GetSmtpSettings(config), GetSpinValue(DelaySpin));
+            SetServerAddress(GetSmtpSettings(config), GetControlText(SmtpServerEdit));
+            SetUsername(GetSmtpSettings(config), GetControlText(SmtpUserNameEdit));
+            SetPassword(GetSmtpSettings(config), EncryptValue(new AESHelper(), GetControlText(SmtpPasswordEdit)));
+            SetPort(GetSmtpSettings(config), GetSpinValue(SmtpPortSpin));
+            SetUseSsl(GetSmtpSettings(config), GetChecked(SmtpSslCheck));
+            SetUseTls(GetSmtpSettings(config), GetChecked(SmtpTlsCheck));
+            SetNumberOfConnections(GetSmtpSettings(config), GetSpinValue(SmtpConnectionsSpin));
 
             //refresh the configuration list now
             RefreshPresetList();
-            SetControlText(PresetComboBox, GetControlText(EmailAddressEdit));
+            SetControlText(PresetComboBox, GetControlText(SmtpServerEdit));
         }
 
         private void RefreshPresetList()
@@ -121,7 +121,7 @@ namespace Mailmerge4Act.Plugin
         {
         }
 
-        private void ResetToDefaults(object sender, EventArgs e)
+        private void ClearSmtpSettings(object sender, EventArgs e)
         {
             if (ShowMessageWithOptions(ClearSmtpFieldsPromptMessage(), GetCaption(), MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) != DialogResult.Yes)
@@ -129,17 +129,17 @@ namespace Mailmerge4Act.Plugin
                 return;
             }
 
-            SetControlText(EmailAddressEdit, "");
-            SetControlText(DisplayNameEdit, "");
-            SetControlText(OutgoingPasswordEdit, "");
-            SetSpinValue(RetryCount, 25);
-            SetChecked(EnableLogging, false);
-            SetChecked(DeleteAfterSendCheck, false);
-            SetChecked(SaveCopyCheck, true);
-            SetSpinValue(DelaySpin, 1);
+            SetControlText(SmtpServerEdit, "");
+            SetControlText(SmtpUserNameEdit, "");
+            SetControlText(SmtpPasswordEdit, "");
+            SetSpinValue(SmtpPortSpin, 25);
+            SetChecked(SmtpSslCheck, false);
+            SetChecked(SmtpTlsCheck, false);
+            SetChecked(SmtpNoEncryptionCheck, true);
+            SetSpinValue(SmtpConnectionsSpin, 1);
         }
 
-        private void CreatePreset(object sender, EventArgs e)
+        private void CreateBriteVerifyField(object sender, EventArgs e)
         {
             if (ShowMessageWithOptions(GetLookupValue(476), GetCaption(), MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) != DialogResult.Yes)
@@ -154,7 +154,7 @@ namespace Mailmerge4Act.Plugin
                     if (ShowMessageWithOptions(GetLookupValue(800), GetCaption(), MessageBoxButtons.YesNo,
                             MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        SetControlText(TemplateComboBox, GetLookupValue(976));
+                        SetControlText(BriteVerifyFieldCombo, GetLookupValue(976));
                     }
                     return;
                 }
@@ -169,7 +169,7 @@ namespace Mailmerge4Act.Plugin
                 SetFieldAllowBlank(field, true);
                 CreateFrameworkField(Framework, field, RecordType.Contact);
                 LoadFields();
-                SetControlText(TemplateComboBox, GetLookupValue(976));
+                SetControlText(BriteVerifyFieldCombo, GetLookupValue(976));
                 ShowMessageBox(GetLookupValue(1020));
             }
             catch (Exception ex)

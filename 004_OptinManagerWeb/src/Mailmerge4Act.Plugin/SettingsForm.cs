@@ -71,33 +71,33 @@ namespace Mailmerge4Act.Plugin
 			{
 				UpgradeSchema(Config);
 				RefreshPresetList();
-				SetControlText(ProfileUserName, GetOptinUsername(Config));
-				SetControlText(ProfilePassword, DecryptValue(new AESHelper(), GetOptinPassword(Config)));
-				SetControlText(ProviderSelector, GetConfigFieldName(Config));
-				SetControlText(PresetNameEdit, GetConfigFieldValue(Config));
-				SetControlText(SenderEmail, GetEmailDisplayName(GetEmailSettings(Config)));
-				SetControlText(TemplatePath, GetEmailAddress(GetEmailSettings(Config)));
-				SetChecked(AutoSave, GetRecordSentMessages(GetEmailSettings(Config)));
-				SetSpinValue(DelaySpin, GetNumberOfConnections(GetSmtpSettings(GetEmailSettings(Config))));
-				SetControlText(ProfileNameInput, GetOptinValue(Config));
-				SetControlText(LicenseKeyInput, GetOptOutValue(Config));
+				SetControlText(OptinUserNameEdit, GetOptinUsername(Config));
+				SetControlText(OptinPasswordEdit, DecryptValue(new AESHelper(), GetOptinPassword(Config)));
+				SetControlText(PermissionFieldCombo, GetConfigFieldName(Config));
+				SetControlText(ExclusionValueEdit, GetConfigFieldValue(Config));
+				SetControlText(SenderNameEdit, GetEmailDisplayName(GetEmailSettings(Config)));
+				SetControlText(SenderEmailEdit, GetEmailAddress(GetEmailSettings(Config)));
+				SetChecked(RecordSentMessagesCheck, GetRecordSentMessages(GetEmailSettings(Config)));
+				SetSpinValue(SmtpConnectionsSpin, GetNumberOfConnections(GetSmtpSettings(GetEmailSettings(Config))));
+				SetControlText(OptinValueInput, GetOptinValue(Config));
+				SetControlText(OptOutValueInput, GetOptOutValue(Config));
 				SetControlText(AccountIdInput, Config.AccountID);
-				SetChecked(IsDefaultProfile, GetDoNotCheckForUpdates(Config));
+				SetChecked(DoNotCheckForUpdatesCheck, GetDoNotCheckForUpdates(Config));
 				AddMatchingHistoryTypes();
-				SetControlText(ServerAddressEdit, GetServerAddress(GetImapSettings(GetEmailSettings(Config))));
-				SetControlText(SmtpUserName, GetUsername(GetImapSettings(GetEmailSettings(Config))));
-				SetControlText(PasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetImapSettings(GetEmailSettings(Config)))));
-				SetSpinValue(PortNumber, GetPort(GetImapSettings(GetEmailSettings(Config))));
-				SetChecked(RequiresAuthentication, GetUseSsl(GetImapSettings(GetEmailSettings(Config))));
-				SetChecked(EnableSsl, GetUseTls(GetImapSettings(GetEmailSettings(Config))));
-				SetControlText(EmailAddressEdit, GetServerAddress(GetSmtpSettings(GetEmailSettings(Config))));
-				SetControlText(DisplayNameEdit, GetUsername(GetSmtpSettings(GetEmailSettings(Config))));
-				SetControlText(OutgoingPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetSmtpSettings(GetEmailSettings(Config)))));
-				SetSpinValue(RetryCount, GetPort(GetSmtpSettings(GetEmailSettings(Config))));
-				SetChecked(EnableLogging, GetUseSsl(GetSmtpSettings(GetEmailSettings(Config))));
-				SetChecked(DeleteAfterSendCheck, GetUseTls(GetSmtpSettings(GetEmailSettings(Config))));
-				SetSpinValue(DelaySpin, GetNumberOfConnections(GetSmtpSettings(GetEmailSettings(Config))));
-				SetControlText(TemplateComboBox, GetBvFieldName(GetBvIntegration(Config)));
+				SetControlText(ImapServerEdit, GetServerAddress(GetImapSettings(GetEmailSettings(Config))));
+				SetControlText(ImapUserNameEdit, GetUsername(GetImapSettings(GetEmailSettings(Config))));
+				SetControlText(ImapPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetImapSettings(GetEmailSettings(Config)))));
+				SetSpinValue(ImapPortSpin, GetPort(GetImapSettings(GetEmailSettings(Config))));
+				SetChecked(ImapSslCheck, GetUseSsl(GetImapSettings(GetEmailSettings(Config))));
+				SetChecked(ImapTlsCheck, GetUseTls(GetImapSettings(GetEmailSettings(Config))));
+				SetControlText(SmtpServerEdit, GetServerAddress(GetSmtpSettings(GetEmailSettings(Config))));
+				SetControlText(SmtpUserNameEdit, GetUsername(GetSmtpSettings(GetEmailSettings(Config))));
+				SetControlText(SmtpPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetSmtpSettings(GetEmailSettings(Config)))));
+				SetSpinValue(SmtpPortSpin, GetPort(GetSmtpSettings(GetEmailSettings(Config))));
+				SetChecked(SmtpSslCheck, GetUseSsl(GetSmtpSettings(GetEmailSettings(Config))));
+				SetChecked(SmtpTlsCheck, GetUseTls(GetSmtpSettings(GetEmailSettings(Config))));
+				SetSpinValue(SmtpConnectionsSpin, GetNumberOfConnections(GetSmtpSettings(GetEmailSettings(Config))));
+				SetControlText(BriteVerifyFieldCombo, GetBvFieldName(GetBvIntegration(Config)));
 				SetControlText(ApiSecret, DecryptValue(new AESHelper(), GetApiKey(GetBvIntegration(Config))));
 			}
 			catch (Exception exception)
@@ -134,19 +134,19 @@ namespace Mailmerge4Act.Plugin
 		private void LoadFields()
 		{
 			Fields = Framework.GetFields(RecordType.Contact);
-			ClearCollection(GetComboItems(GetComboProperties(ProviderSelector)));
-			ClearCollection(GetComboItems(GetComboProperties(TemplateComboBox)));
+			ClearCollection(GetComboItems(GetComboProperties(PermissionFieldCombo)));
+			ClearCollection(GetComboItems(GetComboProperties(BriteVerifyFieldCombo)));
 			foreach (global::AWAI.Framework.Classes.Field field in Fields)
 			{
 				if (AreStringsEqual(GetFieldType(field), FieldType.Character) || AreStringsEqual(GetFieldType(field), FieldType.Email) || AreStringsEqual(GetFieldType(field), FieldType.InitialCaps) || AreStringsEqual(GetFieldType(field), FieldType.Lowercase) || AreStringsEqual(GetFieldType(field), FieldType.Memo) || AreStringsEqual(GetFieldType(field), FieldType.Uppercase) || AreStringsEqual(GetFieldType(field), FieldType.Url) || AreStringsEqual(GetFieldType(field), FieldType.YesNo))
 				{
-					AddComboItem(GetComboItems(GetComboProperties(ProviderSelector)), GetFieldDisplayName(field));
-					AddComboItem(GetComboItems(GetComboProperties(TemplateComboBox)), GetFieldDisplayName(field));
+					AddComboItem(GetComboItems(GetComboProperties(PermissionFieldCombo)), GetFieldDisplayName(field));
+					AddComboItem(GetComboItems(GetComboProperties(BriteVerifyFieldCombo)), GetFieldDisplayName(field));
 				}
 			}
 		}
 
-		private void OnResetFieldsClick(object o, EventArgs x)
+		private void CreatePermissionField(object o, EventArgs x)
 		{
 			if (ShowMessageWithOptions(GetCreateFieldPrompt(), GetCaption(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
@@ -156,10 +156,10 @@ namespace Mailmerge4Act.Plugin
 					{
 						if (ShowMessageWithOptions(GetLookupValue(0), GetCaption(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 						{
-							SetControlText(ProviderSelector, GetLookupValue(168));
-							SetControlText(PresetNameEdit, GetDeniedCaption());
-							SetControlText(ProfileNameInput, GetAcceptedCaption());
-							SetControlText(LicenseKeyInput, GetDeniedCaption());
+							SetControlText(PermissionFieldCombo, GetLookupValue(168));
+							SetControlText(ExclusionValueEdit, GetDeniedCaption());
+							SetControlText(OptinValueInput, GetAcceptedCaption());
+							SetControlText(OptOutValueInput, GetDeniedCaption());
 						}
 					}
 					else
@@ -173,10 +173,10 @@ namespace Mailmerge4Act.Plugin
 						SetFieldLength(field, 10);
 						CreateFrameworkField(Framework, field, RecordType.Contact);
 						LoadFields();
-						SetControlText(ProviderSelector, GetEmailPermissionFieldName());
-						SetControlText(PresetNameEdit, GetDeniedCaption());
-						SetControlText(ProfileNameInput, GetAcceptedCaption());
-						SetControlText(LicenseKeyInput, GetDeniedCaption());
+						SetControlText(PermissionFieldCombo, GetEmailPermissionFieldName());
+						SetControlText(ExclusionValueEdit, GetDeniedCaption());
+						SetControlText(OptinValueInput, GetAcceptedCaption());
+						SetControlText(OptOutValueInput, GetDeniedCaption());
 						ShowMessageBox(GetFieldCreatedMessage());
 					}
 				}
@@ -227,67 +227,67 @@ namespace Mailmerge4Act.Plugin
 
 		private XtraTabPage serverTab;
 
-		private TextEdit ServerAddressEdit;
+		private TextEdit ImapServerEdit;
 
-		private LabelControl hostLabel;
+		private LabelControl imapServerLabel;
 
-		private TextEdit PasswordEdit;
+		private TextEdit ImapPasswordEdit;
 
-		private LabelControl passwordLabel;
+		private LabelControl imapPasswordLabel;
 
-		private TextEdit SmtpUserName;
+		private TextEdit ImapUserNameEdit;
 
-		private LabelControl portLabel;
+		private LabelControl imapPortLabel;
 
-		private TextEdit SenderEmail;
+		private TextEdit SenderNameEdit;
 
-		private LabelControl userLabel;
+		private LabelControl senderNameLabel;
 
-		private TextEdit TemplatePath;
+		private TextEdit SenderEmailEdit;
 
-		private LabelControl domainLabel;
+		private LabelControl senderEmailLabel;
 
-		private SpinEdit PortNumber;
+		private SpinEdit ImapPortSpin;
 
-		private CheckEdit EnableSsl;
+		private CheckEdit ImapTlsCheck;
 
-		private CheckEdit RequiresAuthentication;
+		private CheckEdit ImapSslCheck;
 
-		private CheckEdit ReadyCheck;
+		private CheckEdit ImapNoEncryptionCheck;
 
 		private LabelControl intervalLabel;
 
-		private LabelControl retryLabel;
+		private LabelControl smtpPortLabel;
 
-		private LabelControl noteLabel;
+		private LabelControl imapUserNameLabel;
 
-		private CheckEdit DeleteAfterSendCheck;
+		private CheckEdit SmtpTlsCheck;
 
-		private CheckEdit EnableLogging;
+		private CheckEdit SmtpSslCheck;
 
-		private CheckEdit SaveCopyCheck;
+		private CheckEdit SmtpNoEncryptionCheck;
 
-		private SpinEdit RetryCount;
+		private SpinEdit SmtpPortSpin;
 
-		private TextEdit OutgoingPasswordEdit;
+		private TextEdit SmtpPasswordEdit;
 
-		private LabelControl secretLabel;
+		private LabelControl smtpPasswordLabel;
 
-		private LabelControl keyLabel;
+		private LabelControl apiKeyLabel;
 
-		private TextEdit DisplayNameEdit;
+		private TextEdit SmtpUserNameEdit;
 
-		private LabelControl batchLabel;
+		private LabelControl smtpUserNameLabel;
 
-		private TextEdit EmailAddressEdit;
+		private TextEdit SmtpServerEdit;
 
-		private LabelControl suffixLabel;
+		private LabelControl smtpServerLabel;
 
-		private LabelControl limitLabel;
+		private LabelControl smtpConnectionsLabel;
 
-		private CheckEdit AutoSave;
+		private CheckEdit RecordSentMessagesCheck;
 
-		private SimpleButton testButton;
+		private SimpleButton testImapButton;
 
 		private SimpleButton closeButton;
 
@@ -301,7 +301,7 @@ namespace Mailmerge4Act.Plugin
 
 		private LinkLabel supportLink;
 
-		private LinkLabel websiteLink;
+		private LinkLabel validateAccountLink;
 
 		private TextBox AccountIdInput;
 
@@ -309,13 +309,13 @@ namespace Mailmerge4Act.Plugin
 
 		private GroupControl fieldsGroup;
 
-		private TextBox LicenseKeyInput;
+		private TextBox OptOutValueInput;
 
-		private TextBox ProfileNameInput;
+		private TextBox OptinValueInput;
 
-		private Label valueLabel;
+		private Label optOutValueLabel;
 
-		private Label nameLabel;
+		private Label optinValueLabel;
 
 		private Label typeLabel;
 
@@ -323,13 +323,13 @@ namespace Mailmerge4Act.Plugin
 
 		private ComboBoxEdit PresetComboBox;
 
-		private LabelControl fieldLabel;
+		private LabelControl presetLabel;
 
 		private SimpleButton removeButton;
 
 		private HyperlinkLabelControl docsLink;
 
-		private SpinEdit DelaySpin;
+		private SpinEdit SmtpConnectionsSpin;
 
 		private LabelControl maxLabel;
 
@@ -337,50 +337,50 @@ namespace Mailmerge4Act.Plugin
 
 		private TabPage AdvancedTab;
 
-		private SimpleButton browseButton;
+		private SimpleButton createBriteVerifyFieldButton;
 
 		private ComboBoxEdit HistoryTypeBox;
 
 		private LabelControl historyTypeLabel;
 
-		private SimpleButton refreshButton;
+		private SimpleButton testSmtpButton;
 
-		private TextEdit PresetNameEdit;
+		private TextEdit ExclusionValueEdit;
 
-		private LabelControl defaultValueLabel;
+		private LabelControl exclusionValueLabel;
 
 		private LabelControl defaultLabel;
 
-		private LabelControl typeFieldLabel;
+		private LabelControl permissionFieldLabel;
 
-		private ComboBoxEdit ProviderSelector;
+		private ComboBoxEdit PermissionFieldCombo;
 
-		private LabelControl comboLabel;
+		private LabelControl optinPasswordLabel;
 
-		private LabelControl captionLabel;
+		private LabelControl optinUserNameLabel;
 
-		private TextEdit ProfilePassword;
+		private TextEdit OptinPasswordEdit;
 
-		private TextEdit ProfileUserName;
+		private TextEdit OptinUserNameEdit;
 
-		private SimpleButton applyButton;
+		private SimpleButton savePresetButton;
 
 		private TabPage scheduleTab;
 
-		private CheckEdit IsDefaultProfile;
+		private CheckEdit DoNotCheckForUpdatesCheck;
 
 		private TabPage logTab;
 
 		private LabelControl logLabel;
 
-		private SimpleButton clearLogButton;
+		private SimpleButton clearSmtpButton;
 
 		private LabelControl scheduleLabel;
 
-		private ComboBoxEdit TemplateComboBox;
+		private ComboBoxEdit BriteVerifyFieldCombo;
 
 		private TextBox ApiSecret;
 
-		private LabelControl apiSecretLabel;
+		private LabelControl briteVerifyFieldLabel;
 	}
 }
