@@ -19,7 +19,7 @@ namespace Mailmerge4Act.Plugin {
                 SetOptinValue(Config, GetControlText(OptinValueInput));
                 SetOptOutValue(Config, GetControlText(OptOutValueInput));
                 Config.AccountID = (string)GetControlText(AccountIdInput);
-                SetHistoryTypeId(Config, GetTypeId((AWAI.Framework.Classes.HistoryType.HistoryType)GetSelectedItem(HistoryTypeBox)));
+                SetHistoryTypeId(Config, GetTypeId(GetSelectedItem(HistoryTypeBox)));
                 SetDoNotCheckForUpdates(Config, GetChecked(DoNotCheckForUpdatesCheck));
                 SetEmailDisplayName(GetEmailSettings(Config), GetControlText(SenderNameEdit));
                 SetEmailSettingsAddress(GetEmailSettings(Config), GetControlText(SenderEmailEdit));

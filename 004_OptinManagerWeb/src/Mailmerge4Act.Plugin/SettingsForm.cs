@@ -60,9 +60,7 @@ namespace Mailmerge4Act.Plugin
 		private void LoadHistoryTypes()
 		{
 			ClearCollection(GetComboItems(GetComboProperties(HistoryTypeBox)));
-			object obj = GetComboItems(GetComboProperties(HistoryTypeBox));
-			object[] historyTypes = (object[])ToHistoryTypeArray(Framework.GetHistoryTypes());
-			AddComboItems(obj, historyTypes);
+			AddComboItems(GetComboItems(GetComboProperties(HistoryTypeBox)), ToHistoryTypeArray(Framework.GetHistoryTypes()));
 		}
 
 		private void LoadConfigToControls()
