@@ -100,9 +100,9 @@ namespace OptinManagerWeb.Tests
         private bool Pick(string text)
         {
             Control<TextEdit>("searchEdit").Text = text;
-            Control<SimpleButton>("actionButton").PerformClick();
+            Control<SimpleButton>("refreshButton").PerformClick();
             Control<GridControl>("contactsGrid").Grid.SelectAll();
-            Control<SimpleButton>("moveDownButton").PerformClick();
+            Control<SimpleButton>("addSelectedButton").PerformClick();
             return true;
         }
 
@@ -168,7 +168,7 @@ namespace OptinManagerWeb.Tests
             framework.UpdateContact(dan.ID, dan);
             string log = null;
             var done = Run("optionsMenuItem", Opened, Next, () => Pick("Archer"), () => Pick("baker"), () => Pick("Dunn"), () => Pick("Ford"), () => Pick("Lane"),
-                () => Control<GridControl>("contactsGrid2").Grid.Rows.Count == 5 && Next(),
+                () => Control<GridControl>("selectedContactsGrid").Grid.Rows.Count == 5 && Next(),
                 () => Control<LabelControl>("recipientCountLabel").Text == "5" && Next(),
                 () => { log = Control<MemoEdit>("logMemo").Text; return Finished(); }, Finish);
             Assert.True(done());
@@ -214,22 +214,22 @@ namespace OptinManagerWeb.Tests
             var done = Run("optionsMenuItem", Opened, Next, () => Pick("Archer"), () => Pick("Baker"), () =>
             {
                 var left = Control<GridControl>("contactsGrid").Grid;
-                var right = Control<GridControl>("contactsGrid2").Grid;
+                var right = Control<GridControl>("selectedContactsGrid").Grid;
                 found = left.Rows.Count;
                 picked = right.Rows.Count;
                 right.ClearSelection();
                 right.Rows[0].Selected = true;
-                Control<SimpleButton>("moveUpButton").PerformClick();
+                Control<SimpleButton>("removeSelectedButton").PerformClick();
                 afterRemove = right.Rows.Count;
                 Control<TextEdit>("searchEdit").Text = "";
-                Control<SimpleButton>("actionButton").PerformClick();
-                Control<SimpleButton>("removeButton").PerformClick();
+                Control<SimpleButton>("refreshButton").PerformClick();
+                Control<SimpleButton>("addAllButton").PerformClick();
                 afterAddAll = right.Rows.Count;
-                Control<SimpleButton>("addButton").PerformClick();
+                Control<SimpleButton>("clearSelectedButton").PerformClick();
                 afterClear = right.Rows.Count;
-                Control<SimpleButton>("sendButton").PerformClick();
+                Control<SimpleButton>("nextPageButton").PerformClick();
                 nextPage = left.Rows.Count;
-                Control<SimpleButton>("cancelButton").PerformClick();
+                Control<SimpleButton>("previousPageButton").PerformClick();
                 previousPage = left.Rows.Count;
                 wizard.Close();
                 return true;
@@ -270,7 +270,7 @@ namespace OptinManagerWeb.Tests
             };
             Logger.GetInstance.LogAdded += cancel;
             done = Run("optionsMenuItem", Opened, () => { Control<RadioButton>("allContactsRadio").Checked = true; return Next(); }, Next,
-                () => Wizard.SelectedPage == Control<WizardPage>("groupPage"), () => { wizard.Close(); return true; });
+                () => Wizard.SelectedPage == Control<WizardPage>("recipientsPage"), () => { wizard.Close(); return true; });
             Assert.True(done());
 
             smtp.Messages.Clear();

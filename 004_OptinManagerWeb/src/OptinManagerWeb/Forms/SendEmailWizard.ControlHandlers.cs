@@ -87,21 +87,21 @@ namespace OptinManagerWeb.Forms
         /// </summary>
         /// <param name="o"></param>
         /// <param name="x"></param>
-        private void CollectSelectedContacts(object o, EventArgs x)
+        private void AddSelectedContacts(object o, EventArgs x)
         {
-            if (contactGrid.SelectedRowsCount > 0)
+            if (contactsGridView.SelectedRowsCount > 0)
             {
-                int[] array = contactGrid.GetSelectedRows();
+                int[] array = contactsGridView.GetSelectedRows();
                 for (int i = 0; i < array.Length; i++)
                 {
                     int rowHandle = array[i];
-                    AWAI.Framework.Classes.Contact field = (AWAI.Framework.Classes.Contact)contactGrid.GetRow(rowHandle);
-                    if (!selectedContacts.Contains(field))
+                    AWAI.Framework.Classes.Contact contact = (AWAI.Framework.Classes.Contact)contactsGridView.GetRow(rowHandle);
+                    if (!selectedContacts.Contains(contact))
                     {
-                        selectedContacts.Add(field);
+                        selectedContacts.Add(contact);
                     }
                 }
-                BindGroupContactsGrid();
+                BindSelectedContactsGrid();
             }
         }
 
@@ -110,15 +110,15 @@ namespace OptinManagerWeb.Forms
         /// </summary>
         /// <param name="o"></param>
         /// <param name="x"></param>
-        private void CollectGridRows(object o, EventArgs x)
+        private void RemoveSelectedContacts(object o, EventArgs x)
         {
-            if (contactsGridView.SelectedRowsCount > 0)
+            if (selectedContactsGridView.SelectedRowsCount > 0)
             {
-                foreach (int item in System.Linq.Enumerable.Reverse(contactsGridView.GetSelectedRows()))
+                foreach (int item in System.Linq.Enumerable.Reverse(selectedContactsGridView.GetSelectedRows()))
                 {
                     selectedContacts.RemoveAt(item);
                 }
-                BindGroupContactsGrid();
+                BindSelectedContactsGrid();
             }
         }
 
@@ -127,11 +127,11 @@ namespace OptinManagerWeb.Forms
         /// </summary>
         /// <param name="o"></param>
         /// <param name="x"></param>
-        private void LoadGroupContacts(object o, EventArgs x)
+        private void LoadGroups(object o, EventArgs x)
         {
             if (groupComboBox.Properties.Items.Count == 0)
             {
-                groupLabel.Visible = true;
+                loadingGroupsLabel.Visible = true;
                 Application.DoEvents();
                 try
                 {
@@ -144,7 +144,7 @@ namespace OptinManagerWeb.Forms
                 }
                 finally
                 {
-                    groupLabel.Visible = false;
+                    loadingGroupsLabel.Visible = false;
                 }
             }
             UpdateWizardPages(o, x);
@@ -155,10 +155,10 @@ namespace OptinManagerWeb.Forms
         /// </summary>
         /// <param name="o"></param>
         /// <param name="x"></param>
-        private void ProcessSelectedContacts(object o, EventArgs x)
+        private void ClearSelectedContacts(object o, EventArgs x)
         {
             selectedContacts.Clear();
-            BindGroupContactsGrid();
+            BindSelectedContactsGrid();
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace OptinManagerWeb.Forms
                     selectedContacts.Add(contact);
                 }
             }
-            BindGroupContactsGrid();
+            BindSelectedContactsGrid();
         }
 
         /// <summary>
@@ -211,10 +211,10 @@ namespace OptinManagerWeb.Forms
         /// <param name="x"></param>
         private void UpdateWizardPages(object o, EventArgs x)
         {
-            optionsPage.Visible = true;
+            contactsPage.Visible = true;
             if (currentListRadio.Checked || allContactsRadio.Checked || groupRadio.Checked)
             {
-                optionsPage.Visible = false;
+                contactsPage.Visible = false;
             }
         }
 

@@ -18,7 +18,7 @@ namespace OptinManagerWeb.Forms
             this.wizard = new DevExpress.XtraWizard.WizardControl();
             this.welcomePage = new DevExpress.XtraWizard.WelcomeWizardPage();
             this.sourcePage = new DevExpress.XtraWizard.WizardPage();
-            this.groupLabel = new DevExpress.XtraEditors.LabelControl();
+            this.loadingGroupsLabel = new DevExpress.XtraEditors.LabelControl();
             this.groupComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
             this.currentListRadio = new System.Windows.Forms.RadioButton();
             this.groupRadio = new System.Windows.Forms.RadioButton();
@@ -26,43 +26,43 @@ namespace OptinManagerWeb.Forms
             this.selectedContactsRadio = new System.Windows.Forms.RadioButton();
             this.instructionLabel = new DevExpress.XtraEditors.LabelControl();
             this.completionPage = new DevExpress.XtraWizard.CompletionWizardPage();
-            this.optionsPage = new DevExpress.XtraWizard.WizardPage();
-            this.groupHintLabel = new System.Windows.Forms.Label();
+            this.contactsPage = new DevExpress.XtraWizard.WizardPage();
+            this.searchingLabel = new System.Windows.Forms.Label();
             this.optionsGroup = new DevExpress.XtraEditors.GroupControl();
             this.dataLayout = new DevExpress.XtraDataLayout.DataLayoutControl();
-            this.sendButton = new DevExpress.XtraEditors.SimpleButton();
-            this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
-            this.addButton = new DevExpress.XtraEditors.SimpleButton();
-            this.removeButton = new DevExpress.XtraEditors.SimpleButton();
-            this.moveUpButton = new DevExpress.XtraEditors.SimpleButton();
-            this.moveDownButton = new DevExpress.XtraEditors.SimpleButton();
-            this.contactsGrid2 = new DevExpress.XtraGrid.GridControl();
-            this.contactsGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.nextPageButton = new DevExpress.XtraEditors.SimpleButton();
+            this.previousPageButton = new DevExpress.XtraEditors.SimpleButton();
+            this.clearSelectedButton = new DevExpress.XtraEditors.SimpleButton();
+            this.addAllButton = new DevExpress.XtraEditors.SimpleButton();
+            this.removeSelectedButton = new DevExpress.XtraEditors.SimpleButton();
+            this.addSelectedButton = new DevExpress.XtraEditors.SimpleButton();
+            this.selectedContactsGrid = new DevExpress.XtraGrid.GridControl();
+            this.selectedContactsGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.contactsGrid = new DevExpress.XtraGrid.GridControl();
-            this.contactGrid = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.contactsGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.rootLayoutGroup = new DevExpress.XtraLayout.LayoutControlGroup();
-            this.emailItem = new DevExpress.XtraLayout.LayoutControlItem();
-            this.subjectItem = new DevExpress.XtraLayout.LayoutControlItem();
-            this.fieldsItem = new DevExpress.XtraLayout.LayoutControlItem();
-            this.groupItem = new DevExpress.XtraLayout.LayoutControlItem();
-            this.sendItem = new DevExpress.XtraLayout.LayoutControlItem();
-            this.statusItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this.contactsGridItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this.selectedContactsGridItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this.addSelectedItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this.removeSelectedItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this.addAllItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this.clearSelectedItem = new DevExpress.XtraLayout.LayoutControlItem();
             this.spacerItem = new DevExpress.XtraLayout.EmptySpaceItem();
-            this.cancelItem = new DevExpress.XtraLayout.LayoutControlItem();
-            this.progressItem = new DevExpress.XtraLayout.LayoutControlItem();
-            this.actionButton = new DevExpress.XtraEditors.SimpleButton();
+            this.previousPageItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this.nextPageItem = new DevExpress.XtraLayout.LayoutControlItem();
+            this.refreshButton = new DevExpress.XtraEditors.SimpleButton();
             this.infoLabel = new DevExpress.XtraEditors.LabelControl();
             this.searchEdit = new DevExpress.XtraEditors.TextEdit();
-            this.groupPage = new DevExpress.XtraWizard.WizardPage();
+            this.recipientsPage = new DevExpress.XtraWizard.WizardPage();
             this.contactsPanel = new System.Windows.Forms.Panel();
             this.busyLabel = new System.Windows.Forms.Label();
             this.detailLabel = new DevExpress.XtraEditors.LabelControl();
-            this.groupContactsGrid = new DevExpress.XtraGrid.GridControl();
-            this.groupContactsGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.recipientsGrid = new DevExpress.XtraGrid.GridControl();
+            this.recipientsGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.recipientCountLabel = new DevExpress.XtraEditors.LabelControl();
             this.previewLabel = new DevExpress.XtraEditors.LabelControl();
             this.messageLabel = new DevExpress.XtraEditors.LabelControl();
-            this.finishPage = new DevExpress.XtraWizard.WizardPage();
+            this.sendingPage = new DevExpress.XtraWizard.WizardPage();
             this.progressBar = new DevExpress.XtraEditors.MarqueeProgressBarControl();
             this.logMemo = new DevExpress.XtraEditors.MemoEdit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControl)).BeginInit();
@@ -70,31 +70,31 @@ namespace OptinManagerWeb.Forms
             this.wizard.SuspendLayout();
             this.sourcePage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupComboBox.Properties)).BeginInit();
-            this.optionsPage.SuspendLayout();
+            this.contactsPage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.optionsGroup)).BeginInit();
             this.optionsGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataLayout)).BeginInit();
             this.dataLayout.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.contactsGrid2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contactsGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.selectedContactsGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.selectedContactsGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.contactsGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contactGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.contactsGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rootLayoutGroup)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emailItem)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.subjectItem)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.fieldsItem)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupItem)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.sendItem)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.statusItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.contactsGridItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.selectedContactsGridItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.addSelectedItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.removeSelectedItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.addAllItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.clearSelectedItem)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.spacerItem)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cancelItem)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.progressItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.previousPageItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nextPageItem)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.searchEdit.Properties)).BeginInit();
-            this.groupPage.SuspendLayout();
+            this.recipientsPage.SuspendLayout();
             this.contactsPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.groupContactsGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupContactsGridView)).BeginInit();
-            this.finishPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.recipientsGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.recipientsGridView)).BeginInit();
+            this.sendingPage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.progressBar.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.logMemo.Properties)).BeginInit();
             this.SuspendLayout();
@@ -128,18 +128,18 @@ namespace OptinManagerWeb.Forms
             this.wizard.Controls.Add(this.welcomePage);
             this.wizard.Controls.Add(this.sourcePage);
             this.wizard.Controls.Add(this.completionPage);
-            this.wizard.Controls.Add(this.optionsPage);
-            this.wizard.Controls.Add(this.groupPage);
-            this.wizard.Controls.Add(this.finishPage);
+            this.wizard.Controls.Add(this.contactsPage);
+            this.wizard.Controls.Add(this.recipientsPage);
+            this.wizard.Controls.Add(this.sendingPage);
             this.wizard.Dock = System.Windows.Forms.DockStyle.Fill;
             this.wizard.Location = new System.Drawing.Point(0, 27);
             this.wizard.Name = "wizard";
             this.wizard.Pages.AddRange(new DevExpress.XtraWizard.BaseWizardPage[] {
             this.welcomePage,
             this.sourcePage,
-            this.optionsPage,
-            this.groupPage,
-            this.finishPage,
+            this.contactsPage,
+            this.recipientsPage,
+            this.sendingPage,
             this.completionPage});
             this.wizard.Size = new System.Drawing.Size(904, 765);
             this.wizard.UseCancelButton = false;
@@ -155,7 +155,7 @@ namespace OptinManagerWeb.Forms
             // 
             // sourcePage
             // 
-            this.sourcePage.Controls.Add(this.groupLabel);
+            this.sourcePage.Controls.Add(this.loadingGroupsLabel);
             this.sourcePage.Controls.Add(this.groupComboBox);
             this.sourcePage.Controls.Add(this.currentListRadio);
             this.sourcePage.Controls.Add(this.groupRadio);
@@ -166,16 +166,16 @@ namespace OptinManagerWeb.Forms
             this.sourcePage.Name = "sourcePage";
             this.sourcePage.Size = new System.Drawing.Size(872, 620);
             this.sourcePage.Text = "Step 8";
-            this.sourcePage.Click += new System.EventHandler(this.HandleFormLoad);
+            this.sourcePage.Click += new System.EventHandler(this.HandleSourcePageClick);
             // 
-            // groupLabel
+            // loadingGroupsLabel
             // 
-            this.groupLabel.Location = new System.Drawing.Point(280, 104);
-            this.groupLabel.Name = "groupLabel";
-            this.groupLabel.Size = new System.Drawing.Size(49, 13);
-            this.groupLabel.TabIndex = 5;
-            this.groupLabel.Text = "Value First";
-            this.groupLabel.Visible = false;
+            this.loadingGroupsLabel.Location = new System.Drawing.Point(280, 104);
+            this.loadingGroupsLabel.Name = "loadingGroupsLabel";
+            this.loadingGroupsLabel.Size = new System.Drawing.Size(49, 13);
+            this.loadingGroupsLabel.TabIndex = 5;
+            this.loadingGroupsLabel.Text = "Value First";
+            this.loadingGroupsLabel.Visible = false;
             // 
             // groupComboBox
             // 
@@ -209,7 +209,7 @@ namespace OptinManagerWeb.Forms
             this.groupRadio.TabIndex = 2;
             this.groupRadio.Text = "By First Contact";
             this.groupRadio.UseVisualStyleBackColor = true;
-            this.groupRadio.CheckedChanged += new System.EventHandler(this.LoadGroupContacts);
+            this.groupRadio.CheckedChanged += new System.EventHandler(this.LoadGroups);
             // 
             // allContactsRadio
             // 
@@ -250,27 +250,27 @@ namespace OptinManagerWeb.Forms
             this.completionPage.Size = new System.Drawing.Size(687, 655);
             this.completionPage.Text = "";
             // 
-            // optionsPage
+            // contactsPage
             // 
-            this.optionsPage.Controls.Add(this.groupHintLabel);
-            this.optionsPage.Controls.Add(this.optionsGroup);
-            this.optionsPage.Controls.Add(this.actionButton);
-            this.optionsPage.Controls.Add(this.infoLabel);
-            this.optionsPage.Controls.Add(this.searchEdit);
-            this.optionsPage.DescriptionText = "";
-            this.optionsPage.Name = "optionsPage";
-            this.optionsPage.Size = new System.Drawing.Size(872, 620);
-            this.optionsPage.Text = "Step 7";
+            this.contactsPage.Controls.Add(this.searchingLabel);
+            this.contactsPage.Controls.Add(this.optionsGroup);
+            this.contactsPage.Controls.Add(this.refreshButton);
+            this.contactsPage.Controls.Add(this.infoLabel);
+            this.contactsPage.Controls.Add(this.searchEdit);
+            this.contactsPage.DescriptionText = "";
+            this.contactsPage.Name = "contactsPage";
+            this.contactsPage.Size = new System.Drawing.Size(872, 620);
+            this.contactsPage.Text = "Step 7";
             // 
-            // groupHintLabel
+            // searchingLabel
             // 
-            this.groupHintLabel.AutoSize = true;
-            this.groupHintLabel.Location = new System.Drawing.Point(153, 277);
-            this.groupHintLabel.Name = "groupHintLabel";
-            this.groupHintLabel.Size = new System.Drawing.Size(56, 13);
-            this.groupHintLabel.TabIndex = 10;
-            this.groupHintLabel.Text = "Value First";
-            this.groupHintLabel.Visible = false;
+            this.searchingLabel.AutoSize = true;
+            this.searchingLabel.Location = new System.Drawing.Point(153, 277);
+            this.searchingLabel.Name = "searchingLabel";
+            this.searchingLabel.Size = new System.Drawing.Size(56, 13);
+            this.searchingLabel.TabIndex = 10;
+            this.searchingLabel.Text = "Value First";
+            this.searchingLabel.Visible = false;
             // 
             // optionsGroup
             // 
@@ -286,13 +286,13 @@ namespace OptinManagerWeb.Forms
             // 
             // dataLayout
             // 
-            this.dataLayout.Controls.Add(this.sendButton);
-            this.dataLayout.Controls.Add(this.cancelButton);
-            this.dataLayout.Controls.Add(this.addButton);
-            this.dataLayout.Controls.Add(this.removeButton);
-            this.dataLayout.Controls.Add(this.moveUpButton);
-            this.dataLayout.Controls.Add(this.moveDownButton);
-            this.dataLayout.Controls.Add(this.contactsGrid2);
+            this.dataLayout.Controls.Add(this.nextPageButton);
+            this.dataLayout.Controls.Add(this.previousPageButton);
+            this.dataLayout.Controls.Add(this.clearSelectedButton);
+            this.dataLayout.Controls.Add(this.addAllButton);
+            this.dataLayout.Controls.Add(this.removeSelectedButton);
+            this.dataLayout.Controls.Add(this.addSelectedButton);
+            this.dataLayout.Controls.Add(this.selectedContactsGrid);
             this.dataLayout.Controls.Add(this.contactsGrid);
             this.dataLayout.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataLayout.Location = new System.Drawing.Point(2, 20);
@@ -304,80 +304,103 @@ namespace OptinManagerWeb.Forms
             this.dataLayout.TabIndex = 6;
             this.dataLayout.Text = "dataLayout";
             // 
-            // sendButton
+            // nextPageButton
             // 
-            this.sendButton.Location = new System.Drawing.Point(196, 490);
-            this.sendButton.Name = "sendButton";
-            this.sendButton.Size = new System.Drawing.Size(181, 22);
-            this.sendButton.StyleController = this.dataLayout;
-            this.sendButton.TabIndex = 9;
-            this.sendButton.Text = "Check Send Mail validation (not added or duplicated emails)";
-            this.sendButton.Click += new System.EventHandler(this.OnNextPage);
+            this.nextPageButton.Location = new System.Drawing.Point(196, 490);
+            this.nextPageButton.Name = "nextPageButton";
+            this.nextPageButton.Size = new System.Drawing.Size(181, 22);
+            this.nextPageButton.StyleController = this.dataLayout;
+            this.nextPageButton.TabIndex = 9;
+            this.nextPageButton.Text = "Check Send Mail validation (not added or duplicated emails)";
+            this.nextPageButton.Click += new System.EventHandler(this.OnNextPage);
             // 
-            // cancelButton
+            // previousPageButton
             // 
-            this.cancelButton.Location = new System.Drawing.Point(12, 490);
-            this.cancelButton.Name = "cancelButton";
-            this.cancelButton.Size = new System.Drawing.Size(180, 22);
-            this.cancelButton.StyleController = this.dataLayout;
-            this.cancelButton.TabIndex = 7;
-            this.cancelButton.Text = "Export Selected Lead-Activity Pairs as CSV";
-            this.cancelButton.Click += new System.EventHandler(this.OnPreviousPage);
+            this.previousPageButton.Location = new System.Drawing.Point(12, 490);
+            this.previousPageButton.Name = "previousPageButton";
+            this.previousPageButton.Size = new System.Drawing.Size(180, 22);
+            this.previousPageButton.StyleController = this.dataLayout;
+            this.previousPageButton.TabIndex = 7;
+            this.previousPageButton.Text = "Export Selected Lead-Activity Pairs as CSV";
+            this.previousPageButton.Click += new System.EventHandler(this.OnPreviousPage);
             // 
-            // addButton
+            // clearSelectedButton
             // 
-            this.addButton.Location = new System.Drawing.Point(381, 90);
-            this.addButton.Name = "addButton";
-            this.addButton.Size = new System.Drawing.Size(30, 22);
-            this.addButton.StyleController = this.dataLayout;
-            this.addButton.TabIndex = 6;
-            this.addButton.Text = "+";
-            this.addButton.Click += new System.EventHandler(this.ProcessSelectedContacts);
+            this.clearSelectedButton.Location = new System.Drawing.Point(381, 90);
+            this.clearSelectedButton.Name = "clearSelectedButton";
+            this.clearSelectedButton.Size = new System.Drawing.Size(30, 22);
+            this.clearSelectedButton.StyleController = this.dataLayout;
+            this.clearSelectedButton.TabIndex = 6;
+            this.clearSelectedButton.Text = "+";
+            this.clearSelectedButton.Click += new System.EventHandler(this.ClearSelectedContacts);
             // 
-            // removeButton
+            // addAllButton
             // 
-            this.removeButton.Location = new System.Drawing.Point(381, 64);
-            this.removeButton.Name = "removeButton";
-            this.removeButton.Size = new System.Drawing.Size(30, 22);
-            this.removeButton.StyleController = this.dataLayout;
-            this.removeButton.TabIndex = 6;
-            this.removeButton.Text = "< <";
-            this.removeButton.Click += new System.EventHandler(this.AddAllContacts);
+            this.addAllButton.Location = new System.Drawing.Point(381, 64);
+            this.addAllButton.Name = "addAllButton";
+            this.addAllButton.Size = new System.Drawing.Size(30, 22);
+            this.addAllButton.StyleController = this.dataLayout;
+            this.addAllButton.TabIndex = 6;
+            this.addAllButton.Text = "< <";
+            this.addAllButton.Click += new System.EventHandler(this.AddAllContacts);
             // 
-            // moveUpButton
+            // removeSelectedButton
             // 
-            this.moveUpButton.Location = new System.Drawing.Point(381, 38);
-            this.moveUpButton.Name = "moveUpButton";
-            this.moveUpButton.Size = new System.Drawing.Size(30, 22);
-            this.moveUpButton.StyleController = this.dataLayout;
-            this.moveUpButton.TabIndex = 6;
-            this.moveUpButton.Text = "<";
-            this.moveUpButton.Click += new System.EventHandler(this.CollectGridRows);
+            this.removeSelectedButton.Location = new System.Drawing.Point(381, 38);
+            this.removeSelectedButton.Name = "removeSelectedButton";
+            this.removeSelectedButton.Size = new System.Drawing.Size(30, 22);
+            this.removeSelectedButton.StyleController = this.dataLayout;
+            this.removeSelectedButton.TabIndex = 6;
+            this.removeSelectedButton.Text = "<";
+            this.removeSelectedButton.Click += new System.EventHandler(this.RemoveSelectedContacts);
             // 
-            // moveDownButton
+            // addSelectedButton
             // 
-            this.moveDownButton.Location = new System.Drawing.Point(381, 12);
-            this.moveDownButton.Name = "moveDownButton";
-            this.moveDownButton.Size = new System.Drawing.Size(30, 22);
-            this.moveDownButton.StyleController = this.dataLayout;
-            this.moveDownButton.TabIndex = 6;
-            this.moveDownButton.Text = ">";
-            this.moveDownButton.Click += new System.EventHandler(this.CollectSelectedContacts);
+            this.addSelectedButton.Location = new System.Drawing.Point(381, 12);
+            this.addSelectedButton.Name = "addSelectedButton";
+            this.addSelectedButton.Size = new System.Drawing.Size(30, 22);
+            this.addSelectedButton.StyleController = this.dataLayout;
+            this.addSelectedButton.TabIndex = 6;
+            this.addSelectedButton.Text = ">";
+            this.addSelectedButton.Click += new System.EventHandler(this.AddSelectedContacts);
             // 
-            // contactsGrid2
+            // selectedContactsGrid
             // 
-            this.contactsGrid2.Location = new System.Drawing.Point(415, 12);
-            this.contactsGrid2.MainView = this.contactsGridView;
-            this.contactsGrid2.MenuManager = this.ribbonControl;
-            this.contactsGrid2.Name = "contactsGrid2";
-            this.contactsGrid2.Size = new System.Drawing.Size(408, 500);
-            this.contactsGrid2.TabIndex = 5;
-            this.contactsGrid2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.selectedContactsGrid.Location = new System.Drawing.Point(415, 12);
+            this.selectedContactsGrid.MainView = this.selectedContactsGridView;
+            this.selectedContactsGrid.MenuManager = this.ribbonControl;
+            this.selectedContactsGrid.Name = "selectedContactsGrid";
+            this.selectedContactsGrid.Size = new System.Drawing.Size(408, 500);
+            this.selectedContactsGrid.TabIndex = 5;
+            this.selectedContactsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.selectedContactsGridView});
+            // 
+            // selectedContactsGridView
+            // 
+            this.selectedContactsGridView.GridControl = this.selectedContactsGrid;
+            this.selectedContactsGridView.Name = "selectedContactsGridView";
+            this.selectedContactsGridView.OptionsBehavior.ReadOnly = true;
+            this.selectedContactsGridView.OptionsCustomization.AllowGroup = false;
+            this.selectedContactsGridView.OptionsMenu.EnableColumnMenu = false;
+            this.selectedContactsGridView.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.selectedContactsGridView.OptionsSelection.MultiSelect = true;
+            this.selectedContactsGridView.OptionsView.ColumnAutoWidth = false;
+            this.selectedContactsGridView.OptionsView.ShowGroupPanel = false;
+            // 
+            // contactsGrid
+            // 
+            this.contactsGrid.Location = new System.Drawing.Point(12, 12);
+            this.contactsGrid.MainView = this.contactsGridView;
+            this.contactsGrid.MenuManager = this.ribbonControl;
+            this.contactsGrid.Name = "contactsGrid";
+            this.contactsGrid.Size = new System.Drawing.Size(365, 474);
+            this.contactsGrid.TabIndex = 4;
+            this.contactsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.contactsGridView});
             // 
             // contactsGridView
             // 
-            this.contactsGridView.GridControl = this.contactsGrid2;
+            this.contactsGridView.GridControl = this.contactsGrid;
             this.contactsGridView.Name = "contactsGridView";
             this.contactsGridView.OptionsBehavior.ReadOnly = true;
             this.contactsGridView.OptionsCustomization.AllowGroup = false;
@@ -387,103 +410,80 @@ namespace OptinManagerWeb.Forms
             this.contactsGridView.OptionsView.ColumnAutoWidth = false;
             this.contactsGridView.OptionsView.ShowGroupPanel = false;
             // 
-            // contactsGrid
-            // 
-            this.contactsGrid.Location = new System.Drawing.Point(12, 12);
-            this.contactsGrid.MainView = this.contactGrid;
-            this.contactsGrid.MenuManager = this.ribbonControl;
-            this.contactsGrid.Name = "contactsGrid";
-            this.contactsGrid.Size = new System.Drawing.Size(365, 474);
-            this.contactsGrid.TabIndex = 4;
-            this.contactsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.contactGrid});
-            // 
-            // contactGrid
-            // 
-            this.contactGrid.GridControl = this.contactsGrid;
-            this.contactGrid.Name = "contactGrid";
-            this.contactGrid.OptionsBehavior.ReadOnly = true;
-            this.contactGrid.OptionsCustomization.AllowGroup = false;
-            this.contactGrid.OptionsMenu.EnableColumnMenu = false;
-            this.contactGrid.OptionsSelection.EnableAppearanceFocusedCell = false;
-            this.contactGrid.OptionsSelection.MultiSelect = true;
-            this.contactGrid.OptionsView.ColumnAutoWidth = false;
-            this.contactGrid.OptionsView.ShowGroupPanel = false;
-            // 
             // rootLayoutGroup
             // 
             this.rootLayoutGroup.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
             this.rootLayoutGroup.GroupBordersVisible = false;
             this.rootLayoutGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
-            this.emailItem,
-            this.subjectItem,
-            this.fieldsItem,
-            this.groupItem,
-            this.sendItem,
-            this.statusItem,
+            this.contactsGridItem,
+            this.selectedContactsGridItem,
+            this.addSelectedItem,
+            this.removeSelectedItem,
+            this.addAllItem,
+            this.clearSelectedItem,
             this.spacerItem,
-            this.cancelItem,
-            this.progressItem});
+            this.previousPageItem,
+            this.nextPageItem});
             this.rootLayoutGroup.Name = "Root";
             this.rootLayoutGroup.Size = new System.Drawing.Size(835, 524);
             this.rootLayoutGroup.TextVisible = false;
             // 
-            // emailItem
+            // contactsGridItem
             // 
-            this.emailItem.Control = this.contactsGrid;
-            this.emailItem.Location = new System.Drawing.Point(0, 0);
-            this.emailItem.Name = "emailItem";
-            this.emailItem.Size = new System.Drawing.Size(369, 478);
-            this.emailItem.TextSize = new System.Drawing.Size(0, 0);
-            this.emailItem.TextVisible = false;
+            this.contactsGridItem.Control = this.contactsGrid;
+            this.contactsGridItem.Location = new System.Drawing.Point(0, 0);
+            this.contactsGridItem.Name = "contactsGridItem";
+            this.contactsGridItem.Size = new System.Drawing.Size(369, 478);
+            this.contactsGridItem.TextSize = new System.Drawing.Size(0, 0);
+            this.contactsGridItem.TextVisible = false;
             // 
-            // subjectItem
+            // selectedContactsGridItem
             // 
-            this.subjectItem.Control = this.contactsGrid2;
-            this.subjectItem.Location = new System.Drawing.Point(403, 0);
-            this.subjectItem.Name = "subjectItem";
-            this.subjectItem.Size = new System.Drawing.Size(412, 504);
-            this.subjectItem.TextSize = new System.Drawing.Size(0, 0);
-            this.subjectItem.TextVisible = false;
+            this.selectedContactsGridItem.Control = this.selectedContactsGrid;
+            this.selectedContactsGridItem.Location = new System.Drawing.Point(403, 0);
+            this.selectedContactsGridItem.Name = "selectedContactsGridItem";
+            this.selectedContactsGridItem.Size = new System.Drawing.Size(412, 504);
+            this.selectedContactsGridItem.TextSize = new System.Drawing.Size(0, 0);
+            this.selectedContactsGridItem.TextVisible = false;
             // 
-            // fieldsItem
+            // addSelectedItem
             // 
-            this.fieldsItem.Control = this.moveDownButton;
-            this.fieldsItem.Location = new System.Drawing.Point(369, 0);
-            this.fieldsItem.MaxSize = new System.Drawing.Size(34, 26);
-            this.fieldsItem.MinSize = new System.Drawing.Size(34, 26);
-            this.fieldsItem.Name = "fieldsItem";
-            this.fieldsItem.Size = new System.Drawing.Size(34, 26);
-            this.fieldsItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-            this.fieldsItem.TextSize = new System.Drawing.Size(0, 0);
-            this.fieldsItem.TextVisible = false;
+            this.addSelectedItem.Control = this.addSelectedButton;
+            this.addSelectedItem.Location = new System.Drawing.Point(369, 0);
+            this.addSelectedItem.MaxSize = new System.Drawing.Size(34, 26);
+            this.addSelectedItem.MinSize = new System.Drawing.Size(34, 26);
+            this.addSelectedItem.Name = "addSelectedItem";
+            this.addSelectedItem.Size = new System.Drawing.Size(34, 26);
+            this.addSelectedItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.addSelectedItem.TextSize = new System.Drawing.Size(0, 0);
+            this.addSelectedItem.TextVisible = false;
             // 
-            // groupItem
+            // removeSelectedItem
             // 
-            this.groupItem.Control = this.moveUpButton;
-            this.groupItem.Location = new System.Drawing.Point(369, 26);
-            this.groupItem.Name = "groupItem";
-            this.groupItem.Size = new System.Drawing.Size(34, 26);
-            this.groupItem.TextSize = new System.Drawing.Size(0, 0);
-            this.groupItem.TextVisible = false;
+            this.removeSelectedItem.Control = this.removeSelectedButton;
+            this.removeSelectedItem.Location = new System.Drawing.Point(369, 26);
+            this.removeSelectedItem.Name = "removeSelectedItem";
+            this.removeSelectedItem.Size = new System.Drawing.Size(34, 26);
+            this.removeSelectedItem.TextSize = new System.Drawing.Size(0, 0);
+            this.removeSelectedItem.TextVisible = false;
             // 
-            // sendItem
+            // addAllItem
             // 
-            this.sendItem.Control = this.removeButton;
-            this.sendItem.Location = new System.Drawing.Point(369, 52);
-            this.sendItem.Name = "sendItem";
-            this.sendItem.Size = new System.Drawing.Size(34, 26);
-            this.sendItem.TextSize = new System.Drawing.Size(0, 0);
-            this.sendItem.TextVisible = false;
+            this.addAllItem.Control = this.addAllButton;
+            this.addAllItem.Location = new System.Drawing.Point(369, 52);
+            this.addAllItem.Name = "addAllItem";
+            this.addAllItem.Size = new System.Drawing.Size(34, 26);
+            this.addAllItem.TextSize = new System.Drawing.Size(0, 0);
+            this.addAllItem.TextVisible = false;
             // 
-            // statusItem
+            // clearSelectedItem
             // 
-            this.statusItem.Control = this.addButton;
-            this.statusItem.Location = new System.Drawing.Point(369, 78);
-            this.statusItem.Name = "statusItem";
-            this.statusItem.Size = new System.Drawing.Size(34, 26);
-            this.statusItem.TextSize = new System.Drawing.Size(0, 0);
-            this.statusItem.TextVisible = false;
+            this.clearSelectedItem.Control = this.clearSelectedButton;
+            this.clearSelectedItem.Location = new System.Drawing.Point(369, 78);
+            this.clearSelectedItem.Name = "clearSelectedItem";
+            this.clearSelectedItem.Size = new System.Drawing.Size(34, 26);
+            this.clearSelectedItem.TextSize = new System.Drawing.Size(0, 0);
+            this.clearSelectedItem.TextVisible = false;
             // 
             // spacerItem
             // 
@@ -496,32 +496,32 @@ namespace OptinManagerWeb.Forms
             this.spacerItem.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.spacerItem.TextSize = new System.Drawing.Size(0, 0);
             // 
-            // cancelItem
+            // previousPageItem
             // 
-            this.cancelItem.Control = this.cancelButton;
-            this.cancelItem.Location = new System.Drawing.Point(0, 478);
-            this.cancelItem.Name = "cancelItem";
-            this.cancelItem.Size = new System.Drawing.Size(184, 26);
-            this.cancelItem.TextSize = new System.Drawing.Size(0, 0);
-            this.cancelItem.TextVisible = false;
+            this.previousPageItem.Control = this.previousPageButton;
+            this.previousPageItem.Location = new System.Drawing.Point(0, 478);
+            this.previousPageItem.Name = "previousPageItem";
+            this.previousPageItem.Size = new System.Drawing.Size(184, 26);
+            this.previousPageItem.TextSize = new System.Drawing.Size(0, 0);
+            this.previousPageItem.TextVisible = false;
             // 
-            // progressItem
+            // nextPageItem
             // 
-            this.progressItem.Control = this.sendButton;
-            this.progressItem.Location = new System.Drawing.Point(184, 478);
-            this.progressItem.Name = "progressItem";
-            this.progressItem.Size = new System.Drawing.Size(185, 26);
-            this.progressItem.TextSize = new System.Drawing.Size(0, 0);
-            this.progressItem.TextVisible = false;
+            this.nextPageItem.Control = this.nextPageButton;
+            this.nextPageItem.Location = new System.Drawing.Point(184, 478);
+            this.nextPageItem.Name = "nextPageItem";
+            this.nextPageItem.Size = new System.Drawing.Size(185, 26);
+            this.nextPageItem.TextSize = new System.Drawing.Size(0, 0);
+            this.nextPageItem.TextVisible = false;
             // 
-            // actionButton
+            // refreshButton
             // 
-            this.actionButton.Location = new System.Drawing.Point(612, 18);
-            this.actionButton.Name = "actionButton";
-            this.actionButton.Size = new System.Drawing.Size(61, 23);
-            this.actionButton.TabIndex = 2;
-            this.actionButton.Text = "Refresh";
-            this.actionButton.Click += new System.EventHandler(this.RefreshList);
+            this.refreshButton.Location = new System.Drawing.Point(612, 18);
+            this.refreshButton.Name = "refreshButton";
+            this.refreshButton.Size = new System.Drawing.Size(61, 23);
+            this.refreshButton.TabIndex = 2;
+            this.refreshButton.Text = "Refresh";
+            this.refreshButton.Click += new System.EventHandler(this.RefreshList);
             // 
             // infoLabel
             // 
@@ -540,21 +540,21 @@ namespace OptinManagerWeb.Forms
             this.searchEdit.TabIndex = 0;
             this.searchEdit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HandleEnterKey);
             // 
-            // groupPage
+            // recipientsPage
             // 
-            this.groupPage.Controls.Add(this.contactsPanel);
-            this.groupPage.Controls.Add(this.previewLabel);
-            this.groupPage.Controls.Add(this.messageLabel);
-            this.groupPage.DescriptionText = "";
-            this.groupPage.Name = "groupPage";
-            this.groupPage.Size = new System.Drawing.Size(872, 620);
-            this.groupPage.Text = "Step 3";
+            this.recipientsPage.Controls.Add(this.contactsPanel);
+            this.recipientsPage.Controls.Add(this.previewLabel);
+            this.recipientsPage.Controls.Add(this.messageLabel);
+            this.recipientsPage.DescriptionText = "";
+            this.recipientsPage.Name = "recipientsPage";
+            this.recipientsPage.Size = new System.Drawing.Size(872, 620);
+            this.recipientsPage.Text = "Step 3";
             // 
             // contactsPanel
             // 
             this.contactsPanel.Controls.Add(this.busyLabel);
             this.contactsPanel.Controls.Add(this.detailLabel);
-            this.contactsPanel.Controls.Add(this.groupContactsGrid);
+            this.contactsPanel.Controls.Add(this.recipientsGrid);
             this.contactsPanel.Controls.Add(this.recipientCountLabel);
             this.contactsPanel.Location = new System.Drawing.Point(3, 62);
             this.contactsPanel.Name = "contactsPanel";
@@ -578,31 +578,31 @@ namespace OptinManagerWeb.Forms
             this.detailLabel.TabIndex = 8;
             this.detailLabel.Text = "";
             // 
-            // groupContactsGrid
+            // recipientsGrid
             // 
-            this.groupContactsGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.recipientsGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupContactsGrid.Location = new System.Drawing.Point(6, 40);
-            this.groupContactsGrid.MainView = this.groupContactsGridView;
-            this.groupContactsGrid.MenuManager = this.ribbonControl;
-            this.groupContactsGrid.Name = "groupContactsGrid";
-            this.groupContactsGrid.Size = new System.Drawing.Size(857, 512);
-            this.groupContactsGrid.TabIndex = 6;
-            this.groupContactsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.groupContactsGridView});
+            this.recipientsGrid.Location = new System.Drawing.Point(6, 40);
+            this.recipientsGrid.MainView = this.recipientsGridView;
+            this.recipientsGrid.MenuManager = this.ribbonControl;
+            this.recipientsGrid.Name = "recipientsGrid";
+            this.recipientsGrid.Size = new System.Drawing.Size(857, 512);
+            this.recipientsGrid.TabIndex = 6;
+            this.recipientsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.recipientsGridView});
             // 
-            // groupContactsGridView
+            // recipientsGridView
             // 
-            this.groupContactsGridView.GridControl = this.groupContactsGrid;
-            this.groupContactsGridView.Name = "groupContactsGridView";
-            this.groupContactsGridView.OptionsBehavior.ReadOnly = true;
-            this.groupContactsGridView.OptionsCustomization.AllowGroup = false;
-            this.groupContactsGridView.OptionsMenu.EnableColumnMenu = false;
-            this.groupContactsGridView.OptionsSelection.EnableAppearanceFocusedCell = false;
-            this.groupContactsGridView.OptionsSelection.MultiSelect = true;
-            this.groupContactsGridView.OptionsView.ColumnAutoWidth = false;
-            this.groupContactsGridView.OptionsView.ShowGroupPanel = false;
+            this.recipientsGridView.GridControl = this.recipientsGrid;
+            this.recipientsGridView.Name = "recipientsGridView";
+            this.recipientsGridView.OptionsBehavior.ReadOnly = true;
+            this.recipientsGridView.OptionsCustomization.AllowGroup = false;
+            this.recipientsGridView.OptionsMenu.EnableColumnMenu = false;
+            this.recipientsGridView.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.recipientsGridView.OptionsSelection.MultiSelect = true;
+            this.recipientsGridView.OptionsView.ColumnAutoWidth = false;
+            this.recipientsGridView.OptionsView.ShowGroupPanel = false;
             // 
             // recipientCountLabel
             // 
@@ -628,17 +628,17 @@ namespace OptinManagerWeb.Forms
             this.messageLabel.TabIndex = 7;
             this.messageLabel.Text = "3. Please enter the start date in CCYY-MM-DD:";
             // 
-            // finishPage
+            // sendingPage
             // 
-            this.finishPage.AllowBack = false;
-            this.finishPage.AllowCancel = false;
-            this.finishPage.AllowNext = false;
-            this.finishPage.Controls.Add(this.progressBar);
-            this.finishPage.Controls.Add(this.logMemo);
-            this.finishPage.DescriptionText = "";
-            this.finishPage.Name = "finishPage";
-            this.finishPage.Size = new System.Drawing.Size(872, 620);
-            this.finishPage.Text = "Step 2";
+            this.sendingPage.AllowBack = false;
+            this.sendingPage.AllowCancel = false;
+            this.sendingPage.AllowNext = false;
+            this.sendingPage.Controls.Add(this.progressBar);
+            this.sendingPage.Controls.Add(this.logMemo);
+            this.sendingPage.DescriptionText = "";
+            this.sendingPage.Name = "sendingPage";
+            this.sendingPage.Size = new System.Drawing.Size(872, 620);
+            this.sendingPage.Text = "Step 2";
             // 
             // progressBar
             // 
@@ -682,34 +682,34 @@ namespace OptinManagerWeb.Forms
             this.sourcePage.ResumeLayout(false);
             this.sourcePage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupComboBox.Properties)).EndInit();
-            this.optionsPage.ResumeLayout(false);
-            this.optionsPage.PerformLayout();
+            this.contactsPage.ResumeLayout(false);
+            this.contactsPage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.optionsGroup)).EndInit();
             this.optionsGroup.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataLayout)).EndInit();
             this.dataLayout.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.contactsGrid2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contactsGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.selectedContactsGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.selectedContactsGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.contactsGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contactGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.contactsGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rootLayoutGroup)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.emailItem)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.subjectItem)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.fieldsItem)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupItem)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.sendItem)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.statusItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.contactsGridItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.selectedContactsGridItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.addSelectedItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.removeSelectedItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.addAllItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.clearSelectedItem)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.spacerItem)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cancelItem)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.progressItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.previousPageItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nextPageItem)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.searchEdit.Properties)).EndInit();
-            this.groupPage.ResumeLayout(false);
-            this.groupPage.PerformLayout();
+            this.recipientsPage.ResumeLayout(false);
+            this.recipientsPage.PerformLayout();
             this.contactsPanel.ResumeLayout(false);
             this.contactsPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.groupContactsGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupContactsGridView)).EndInit();
-            this.finishPage.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.recipientsGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.recipientsGridView)).EndInit();
+            this.sendingPage.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.progressBar.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.logMemo.Properties)).EndInit();
             this.ResumeLayout(false);

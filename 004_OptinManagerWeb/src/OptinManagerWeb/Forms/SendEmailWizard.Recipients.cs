@@ -66,15 +66,15 @@ namespace OptinManagerWeb.Forms
                     using (HttpResponseMessage response = client.GetAsync(url).Result)
                     using (HttpContent content = response.Content)
                     {
-                        var ff = content.ReadAsStringAsync().Result;
-                        if(ff.StartsWith("Error:") || !response.IsSuccessStatusCode)
+                        var responseText = content.ReadAsStringAsync().Result;
+                        if(responseText.StartsWith("Error:") || !response.IsSuccessStatusCode)
                         {
-                            this.logger.Log(ff, LogLevel.ERROR);
+                            this.logger.Log(responseText, LogLevel.ERROR);
                             return false;
                         }
                         else
                         {
-                            var myResult = JsonConvert.DeserializeObject<OptinManagerWeb.Classes.BVResponse>(ff);
+                            var myResult = JsonConvert.DeserializeObject<OptinManagerWeb.Classes.BVResponse>(responseText);
                             ContactMerge.ContactFieldAccessor.SetContactField(contact, verifyStatusField, myResult.Status);
 
                             contact.RecordManager = null;
@@ -84,36 +84,36 @@ namespace OptinManagerWeb.Forms
                     }
                     }
             }
-            var cs = this.Framework.GetContactByID(recipient.ID);
+            var contactRecord = this.Framework.GetContactByID(recipient.ID);
 
-            Chilkat.MailMan mm = new Chilkat.MailMan();
-            mm.SmtpHost = this.config.EmailSettings.SMTPSettings.ServerAddress;
-            mm.SmtpUsername = this.config.EmailSettings.SMTPSettings.Username;
-            mm.SmtpPassword = new AESHelper().Decrypt(this.config.EmailSettings.SMTPSettings.Password);
-            mm.SmtpPort = (int)this.config.EmailSettings.SMTPSettings.Port;
-            mm.SmtpSsl = this.config.EmailSettings.SMTPSettings.UseSSL;
-            mm.StartTLS = this.config.EmailSettings.SMTPSettings.UseTLS;
-            mm.UnlockComponent("CHILKAT_UNLOCK_CODE");
+            Chilkat.MailMan mailMan = new Chilkat.MailMan();
+            mailMan.SmtpHost = this.config.EmailSettings.SMTPSettings.ServerAddress;
+            mailMan.SmtpUsername = this.config.EmailSettings.SMTPSettings.Username;
+            mailMan.SmtpPassword = new AESHelper().Decrypt(this.config.EmailSettings.SMTPSettings.Password);
+            mailMan.SmtpPort = (int)this.config.EmailSettings.SMTPSettings.Port;
+            mailMan.SmtpSsl = this.config.EmailSettings.SMTPSettings.UseSSL;
+            mailMan.StartTLS = this.config.EmailSettings.SMTPSettings.UseTLS;
+            mailMan.UnlockComponent("CHILKAT_UNLOCK_CODE");
 
-            mm.VerifySmtpLogin();
-            if (!mm.VerifySmtpConnection() || !mm.VerifySmtpLogin())
+            mailMan.VerifySmtpLogin();
+            if (!mailMan.VerifySmtpConnection() || !mailMan.VerifySmtpLogin())
             {
-                this.logger.Log(mm.VerifySmtpConnection() + " Could not login to mail " + mm.SmtpHost + " with account ", LogLevel.ERROR);
+                this.logger.Log(mailMan.VerifySmtpConnection() + " Could not login to mail " + mailMan.SmtpHost + " with account ", LogLevel.ERROR);
                 return false;
             }
 
             string template = Classes.TemplateHelper.ReadTemplateFromFile();
 
-            this.logger.Log("Sending contact " + cs);
-            var verifyStatusField2 = this.fields.FirstOrDefault(MatchesDisplayNameToConfiguredValue);
-            if (!String.IsNullOrEmpty(cs.EntityRecord.GetFieldValue(verifyStatusField2)))
+            this.logger.Log("Sending contact " + contactRecord);
+            var permissionField = this.fields.FirstOrDefault(MatchesDisplayNameToConfiguredValue);
+            if (!String.IsNullOrEmpty(contactRecord.EntityRecord.GetFieldValue(permissionField)))
             {
                 this.logger.Log("Omitting contact as it is blacklisted", LogLevel.WARNING);
                 return false;
             }
 
-            string emailAddress = cs.EmailAddress;
-            string messageBody = Classes.TemplateHelper.GetMessageBody(template, cs, this.config.AccountID, this.config.HyperlinkText, this.fields);
+            string emailAddress = contactRecord.EmailAddress;
+            string messageBody = Classes.TemplateHelper.GetMessageBody(template, contactRecord, this.config.AccountID, this.config.HyperlinkText, this.fields);
 
             messageBody = messageBody + "<br><br>" + this.config.ClosingText;
 
@@ -133,20 +133,20 @@ namespace OptinManagerWeb.Forms
 
             email.From = this.config.EmailSettings.DisplayName + " <" + this.config.EmailSettings.EmailAddress + ">";
             email.Subject = subject;
-            email.AddTo(cs.FullName, emailAddress);
+            email.AddTo(contactRecord.FullName, emailAddress);
 
             email.FromAddress = this.config.EmailSettings.EmailAddress;
 
-            var ret = mm.SendEmail(email);
+            var sent = mailMan.SendEmail(email);
 
-            mm.CloseSmtpConnection();
-            if (!ret)
+            mailMan.CloseSmtpConnection();
+            if (!sent)
             {
-                this.logger.Log("Email send failed: " + mm.LastErrorText);
+                this.logger.Log("Email send failed: " + mailMan.LastErrorText);
             }
             else
             {
-                RecordContactHistory(cs);
+                RecordContactHistory(contactRecord);
                 return true;
             }
             return false;
@@ -162,8 +162,7 @@ namespace OptinManagerWeb.Forms
                 comment += "Email: " + contact.EmailAddress + "\r\n";
                 comment += "Sent: " + DateTime.Now + "\r\n";
 
-                HistoryType historyType = null;
-                historyType = this.Framework.GetSystemHistoryTypeByID(16);
+                HistoryType historyType = this.Framework.GetSystemHistoryTypeByID(16);
                 History history = new History()
                 {
                     HistoryTypeID = historyType.ID,
@@ -239,7 +238,7 @@ namespace OptinManagerWeb.Forms
         {
             try
             {
-                this.groupHintLabel.Visible = true;
+                this.searchingLabel.Visible = true;
                 Application.DoEvents();
                 string v = this.searchEdit.Text.Trim();
                 this.logger.Log("Search Selected");
@@ -276,14 +275,14 @@ namespace OptinManagerWeb.Forms
             }
             finally
             {
-                this.groupHintLabel.Visible = false;
+                this.searchingLabel.Visible = false;
             }
         }
         private void BindRecipientsGrid()
         {
-            this.groupContactsGridView.OptionsBehavior.AutoPopulateColumns = false;
-            this.groupContactsGrid.DataSource = null;
-            this.groupContactsGrid.DataSource = this.selectedContacts;
+            this.recipientsGridView.OptionsBehavior.AutoPopulateColumns = false;
+            this.recipientsGrid.DataSource = null;
+            this.recipientsGrid.DataSource = this.selectedContacts;
             if (this.selectedContacts != null)
             {
                 this.recipientCountLabel.Text = this.selectedContacts.Count.ToString();
@@ -297,17 +296,17 @@ namespace OptinManagerWeb.Forms
         #region __ BindContactsGrid
         private void BindContactsGrid()
         {
-            this.contactGrid.OptionsBehavior.AutoPopulateColumns = false;
+            this.contactsGridView.OptionsBehavior.AutoPopulateColumns = false;
             this.contactsGrid.DataSource = null;
             this.contactsGrid.DataSource = this.contacts;
         }
         #endregion
-        #region __ BindGroupContactsGrid
-        private void BindGroupContactsGrid()
+        #region __ BindSelectedContactsGrid
+        private void BindSelectedContactsGrid()
         {
-            this.contactsGridView.OptionsBehavior.AutoPopulateColumns = false;
-            this.contactsGrid2.DataSource = null;
-            this.contactsGrid2.DataSource = this.selectedContacts;
+            this.selectedContactsGridView.OptionsBehavior.AutoPopulateColumns = false;
+            this.selectedContactsGrid.DataSource = null;
+            this.selectedContactsGrid.DataSource = this.selectedContacts;
         }
         #endregion
         private void ConfigureGridColumns(GridView view)

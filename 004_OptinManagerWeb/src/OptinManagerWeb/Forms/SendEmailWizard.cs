@@ -55,45 +55,45 @@ namespace OptinManagerWeb.Forms
 		private LabelControl instructionLabel;
 		private CompletionWizardPage completionPage;
 		private RadioButton currentListRadio;
-		private WizardPage optionsPage;
-		private SimpleButton actionButton;
+		private WizardPage contactsPage;
+		private SimpleButton refreshButton;
 		private LabelControl infoLabel;
 		private TextEdit searchEdit;
 		private GroupControl optionsGroup;
 		private DataLayoutControl dataLayout;
-		private SimpleButton addButton;
-		private SimpleButton removeButton;
-		private SimpleButton moveUpButton;
-		private SimpleButton moveDownButton;
-		private GridControl contactsGrid2;
-		private GridView contactsGridView;
+		private SimpleButton clearSelectedButton;
+		private SimpleButton addAllButton;
+		private SimpleButton removeSelectedButton;
+		private SimpleButton addSelectedButton;
+		private GridControl selectedContactsGrid;
+		private GridView selectedContactsGridView;
 		private GridControl contactsGrid;
-		private GridView contactGrid;
+		private GridView contactsGridView;
 		private LayoutControlGroup rootLayoutGroup;
-		private LayoutControlItem emailItem;
-		private LayoutControlItem subjectItem;
-		private LayoutControlItem fieldsItem;
-		private LayoutControlItem groupItem;
-		private LayoutControlItem sendItem;
-		private LayoutControlItem statusItem;
+		private LayoutControlItem contactsGridItem;
+		private LayoutControlItem selectedContactsGridItem;
+		private LayoutControlItem addSelectedItem;
+		private LayoutControlItem removeSelectedItem;
+		private LayoutControlItem addAllItem;
+		private LayoutControlItem clearSelectedItem;
 		private EmptySpaceItem spacerItem;
-		private SimpleButton sendButton;
-		private SimpleButton cancelButton;
-		private LayoutControlItem cancelItem;
-		private LayoutControlItem progressItem;
+		private SimpleButton nextPageButton;
+		private SimpleButton previousPageButton;
+		private LayoutControlItem previousPageItem;
+		private LayoutControlItem nextPageItem;
 		private ComboBoxEdit groupComboBox;
-		private LabelControl groupLabel;
-		private Label groupHintLabel;
-		private WizardPage groupPage;
-		private GridControl groupContactsGrid;
-		private GridView groupContactsGridView;
+		private LabelControl loadingGroupsLabel;
+		private Label searchingLabel;
+		private WizardPage recipientsPage;
+		private GridControl recipientsGrid;
+		private GridView recipientsGridView;
 		private Label busyLabel;
 		private LabelControl recipientCountLabel;
 		private LabelControl detailLabel;
 		private LabelControl messageLabel;
 		private Panel contactsPanel;
 		private LabelControl previewLabel;
-		private WizardPage finishPage;
+		private WizardPage sendingPage;
 		private MemoEdit logMemo;
 		private MarqueeProgressBarControl progressBar;
 
@@ -114,7 +114,7 @@ namespace OptinManagerWeb.Forms
 
 		#region Events
 
-		private void HandleFormLoad(object sender, EventArgs args)
+		private void HandleSourcePageClick(object sender, EventArgs args)
 		{
 		}
 
@@ -135,8 +135,8 @@ namespace OptinManagerWeb.Forms
 				LogMessage(this.logger, "Setting record per page");
 				this.Framework.SetRecordsPerPage(Constants.RecordsPerPage);
 				this.BindContactsGrid();
-				this.BindGroupContactsGrid();
-				this.ConfigureGridColumns(this.groupContactsGridView);
+				this.BindSelectedContactsGrid();
+				this.ConfigureGridColumns(this.recipientsGridView);
 				this.BindRecipientsGrid();
 				LogMessage(this.logger, "Causing contact load");
 				this.Framework.ContactFieldsToSelect = new List<FieldSelection>()
@@ -170,18 +170,18 @@ namespace OptinManagerWeb.Forms
 		{
 			try
 			{
-				if (args.Page == this.optionsPage && args.Direction == Direction.Forward)
+				if (args.Page == this.contactsPage && args.Direction == Direction.Forward)
 				{
 					if (!this.sendStarted)
 					{
-						this.ConfigureGridColumns(this.contactGrid);
 						this.ConfigureGridColumns(this.contactsGridView);
+						this.ConfigureGridColumns(this.selectedContactsGridView);
 						this.sendStarted = true;
 					}
 
 					this.SearchContacts();
 				}
-				else if (args.Page == this.groupPage && args.Direction == Direction.Forward)
+				else if (args.Page == this.recipientsPage && args.Direction == Direction.Forward)
 				{
 					this.contactsPanel.Visible = true;
 					this.messageLabel.Text = GetRecipientsListHeader();
@@ -201,7 +201,7 @@ namespace OptinManagerWeb.Forms
 
 					this.RefreshRecipients();
 				}
-				else if (args.Page == this.finishPage && args.Direction == Direction.Forward)
+				else if (args.Page == this.sendingPage && args.Direction == Direction.Forward)
 				{
 					this.InitializeWorker();
 				}
