@@ -38,7 +38,7 @@ namespace MailManager4Act.Config
         public ConfigurationItem LoadConfig()
         {
             FileStream fs = null;
-            ConfigurationItem configig;
+            ConfigurationItem config;
             try
             {
                 if (!File.Exists(m_ConfigFileName))
@@ -57,13 +57,13 @@ namespace MailManager4Act.Config
                         }
                     }
 
-                    configig = JsonConvert.DeserializeObject<ConfigurationItem>(jsonStr);
+                    config = JsonConvert.DeserializeObject<ConfigurationItem>(jsonStr);
                 }
             }
             catch (Exception ex)
             {
                 Logger.GetInstance.Log(MailManager4Act.Lang.Strings.Global_Error_Title + ex.Message, LogLevel.Error);
-                configig = null;
+                config = null;
             }
             finally
             {
@@ -77,7 +77,7 @@ namespace MailManager4Act.Config
                 catch { }
             }
 
-            return configig;
+            return config;
         }
 
         /// <summary>

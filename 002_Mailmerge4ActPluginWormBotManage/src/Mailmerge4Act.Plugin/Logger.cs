@@ -17,29 +17,29 @@ namespace Mailmerge4Act.Plugin
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                LogHandler variable = _LogAdded;
+                LogHandler current = _LogAdded;
                 LogHandler oldValue, newValue;
                 do
                 {
-                    oldValue = variable;
+                    oldValue = current;
                     newValue = (LogHandler)Delegate.Combine(oldValue, value);
-                    variable = System.Threading.Interlocked.CompareExchange(ref _LogAdded, newValue, oldValue);
+                    current = System.Threading.Interlocked.CompareExchange(ref _LogAdded, newValue, oldValue);
                 }
-                while (variable != oldValue);
+                while (current != oldValue);
             }
 
             [MethodImpl (MethodImplOptions.NoInlining)]
             remove
             {
-                LogHandler variable = _LogAdded;
+                LogHandler current = _LogAdded;
                 LogHandler oldValue, newValue;
                 do
                 {
-                    oldValue = variable;
+                    oldValue = current;
                     newValue = (LogHandler)Delegate.Remove(oldValue, value);
-                    variable = System.Threading.Interlocked.CompareExchange(ref _LogAdded, newValue, oldValue);
+                    current = System.Threading.Interlocked.CompareExchange(ref _LogAdded, newValue, oldValue);
                 }
-                while (variable != oldValue);
+                while (current != oldValue);
             }
         }
 
@@ -65,7 +65,7 @@ namespace Mailmerge4Act.Plugin
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RegenLogFile()
         {
-            string file_path = "";
+            string header = "";
             try
             {
                 if (!System.IO.Directory.Exists(logFolderPath))
@@ -73,14 +73,14 @@ namespace Mailmerge4Act.Plugin
                     System.IO.Directory.CreateDirectory(logFolderPath);
                 }
 
-                log_file_path = logFolderPath + @"\" + "WormLogFile_" + SetLogFilePath();
+                log_file_path = logFolderPath + @"\" + "WormLogFile_" + GetLogFileName();
 
                 if (!System.IO.File.Exists(log_file_path))
                 {
                     System.IO.File.Create(log_file_path).Close();
-                    file_path += CAPTION_MailManager4Act;
-                    System.IO.File.WriteAllText(log_file_path, file_path);
-                    ReMakeLogFile();
+                    header += CAPTION_MailManager4Act;
+                    System.IO.File.WriteAllText(log_file_path, header);
+                    DeleteOldLogFiles();
                 }
 
                 System.IO.File.AppendAllText(log_file_path, Environment.NewLine);
@@ -90,7 +90,7 @@ namespace Mailmerge4Act.Plugin
         }
 
         [MethodImpl (MethodImplOptions.NoInlining)]
-        private void ReMakeLogFile()
+        private void DeleteOldLogFiles()
         {
             var file_list = Directory.GetFiles(logFolderPath);
 
@@ -111,7 +111,7 @@ namespace Mailmerge4Act.Plugin
         }
 
         [MethodImpl (MethodImplOptions.NoInlining)]
-        private string SetLogFilePath()
+        private string GetLogFileName()
         {
             string log_file_name = "";
 
@@ -140,24 +140,24 @@ namespace Mailmerge4Act.Plugin
                 time = DateTime.Now;
                 log = "[" + level.ToString() + "]" + "  ";
 
-                string str = "[" + time.ToShortDateString() + " " + time.ToLongTimeString() + "]" + " ";
+                string timestamp = "[" + time.ToShortDateString() + " " + time.ToLongTimeString() + "]" + " ";
 
-                using (System.IO.StreamWriter sr = new System.IO.StreamWriter(log_file_path, true))
+                using (System.IO.StreamWriter writer = new System.IO.StreamWriter(log_file_path, true))
                 {
-                    sr.WriteLine(str + log + text);
+                    writer.WriteLine(timestamp + log + text);
                 }
 
                 if (level == LogLevel.INFO)
                 {
-                    LogHandler h1 = _LogAdded;
-                    if (h1 != null)
-                        h1(text);
+                    LogHandler handler = _LogAdded;
+                    if (handler != null)
+                        handler(text);
                 }
                 else
                 {
-                    LogHandler h1 = _LogAdded;
-                    if (h1 != null)
-                        h1(log + text);
+                    LogHandler handler = _LogAdded;
+                    if (handler != null)
+                        handler(log + text);
                 }
             }
             catch { }
