@@ -9,8 +9,8 @@ namespace ContactMerge
     {
         internal static object FormatValueForType(object fieldType, object value)
         {
-            if (FieldTypeEquals(fieldType, AWAI.Framework.Classes.FieldType.Character) || FieldTypeEquals(fieldType, AWAI.Framework.Classes.FieldType.Memo) || FieldTypeEquals(fieldType, AWAI.Framework.Classes.FieldType.Url) || FieldTypeEquals(fieldType, AWAI.Framework.Classes.FieldType.Lowercase) || FieldTypeEquals(fieldType, AWAI.Framework.Classes.FieldType.Uppercase)
-                || FieldTypeEquals(fieldType, AWAI.Framework.Classes.FieldType.Phone) || FieldTypeEquals(fieldType, AWAI.Framework.Classes.FieldType.InitialCaps) || FieldTypeEquals(fieldType, AWAI.Framework.Classes.FieldType.Email))
+            if (TextEquals(fieldType, AWAI.Framework.Classes.FieldType.Character) || TextEquals(fieldType, AWAI.Framework.Classes.FieldType.Memo) || TextEquals(fieldType, AWAI.Framework.Classes.FieldType.Url) || TextEquals(fieldType, AWAI.Framework.Classes.FieldType.Lowercase) || TextEquals(fieldType, AWAI.Framework.Classes.FieldType.Uppercase)
+                || TextEquals(fieldType, AWAI.Framework.Classes.FieldType.Phone) || TextEquals(fieldType, AWAI.Framework.Classes.FieldType.InitialCaps) || TextEquals(fieldType, AWAI.Framework.Classes.FieldType.Email))
             {
                 if (value == null)
                     return null;
@@ -72,7 +72,7 @@ namespace ContactMerge
             }
             foreach (string key in ((System.Collections.Generic.Dictionary<string, object>)(((AWAI.Framework.Classes.Contact)contact).CustomFields)).Keys)
             {
-                if (FieldTypeEquals(ToLowerText(key), ToLowerText(propertyName)))
+                if (TextEquals(ToLowerText(key), ToLowerText(propertyName)))
                 {
                     object customValue = ((System.Collections.Generic.Dictionary<string, object>)(((AWAI.Framework.Classes.Contact)contact).CustomFields))[key];
                     if (customValue != null)
@@ -84,7 +84,7 @@ namespace ContactMerge
             return "";
         }
 
-        internal static bool FieldTypeEquals(object left, object right)
+        internal static bool TextEquals(object left, object right)
         {
             return (((string)left) == ((string)right));
         }
