@@ -44,32 +44,32 @@ namespace MailManager4Act.Config
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal byte[] EncryptBytes(byte[] c)
+        internal byte[] EncryptBytes(byte[] data)
         {
-            return Transform(c, this._encryptorTransform);
+            return Transform(data, this._encryptorTransform);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal byte[] DecryptBytes(byte[] c)
+        internal byte[] DecryptBytes(byte[] data)
         {
-            return Transform(c, this._decryptorTransform);
+            return Transform(data, this._decryptorTransform);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal byte[] Transform(byte[] c, ICryptoTransform o)
+        internal byte[] Transform(byte[] data, ICryptoTransform transform)
         {
-            MemoryStream memoryStream1 = new MemoryStream();
-            CryptoStream cryptoStream1 = new CryptoStream(memoryStream1, o, CryptoStreamMode.Write);
+            MemoryStream memoryStream = new MemoryStream();
+            CryptoStream cryptoStream = new CryptoStream(memoryStream, transform, CryptoStreamMode.Write);
             try
             {
-                cryptoStream1.Write(c, 0, c.Length);
+                cryptoStream.Write(data, 0, data.Length);
             }
             finally
             {
-                if (cryptoStream1 != null)
-                    cryptoStream1.Dispose();
+                if (cryptoStream != null)
+                    cryptoStream.Dispose();
             }
-            return memoryStream1.ToArray();
+            return memoryStream.ToArray();
         }
 	}
 }

@@ -1,8 +1,3 @@
-using MailManager4Act.Lang;
-using System;
-using System.Net;
-using System.Windows.Forms;
-
 namespace MailManager4Act.Config
 {
     using System;
