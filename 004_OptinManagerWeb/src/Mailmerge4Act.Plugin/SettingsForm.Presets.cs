@@ -16,31 +16,31 @@ namespace Mailmerge4Act.Plugin
                 return;
             }
 
-            var config = Config.PresetSettings.FirstOrDefault(SameServerAsComboBox);
-            if (config == null)
+            var preset = Config.PresetSettings.FirstOrDefault(SameServerAsComboBox);
+            if (preset == null)
             {
                 return;
             }
 
-            SetControlText(ImapServerEdit, GetServerAddress(GetImapSettings(config)));
-            SetControlText(ImapUserNameEdit, GetUsername(GetImapSettings(config)));
-            SetControlText(ImapPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetImapSettings(config))));
-            SetSpinValue(ImapPortSpin, GetPort(GetImapSettings(config)));
-            SetChecked(ImapSslCheck, GetUseSsl(GetImapSettings(config)));
-            SetChecked(ImapTlsCheck, GetUseTls(GetImapSettings(config)));
-            SetChecked(ImapNoEncryptionCheck, !GetUseTls(GetImapSettings(config)) && !GetUseSsl(GetImapSettings(config)));
+            SetControlText(ImapServerEdit, GetServerAddress(GetImapSettings(preset)));
+            SetControlText(ImapUserNameEdit, GetUsername(GetImapSettings(preset)));
+            SetControlText(ImapPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetImapSettings(preset))));
+            SetSpinValue(ImapPortSpin, GetPort(GetImapSettings(preset)));
+            SetChecked(ImapSslCheck, GetUseSsl(GetImapSettings(preset)));
+            SetChecked(ImapTlsCheck, GetUseTls(GetImapSettings(preset)));
+            SetChecked(ImapNoEncryptionCheck, !GetUseTls(GetImapSettings(preset)) && !GetUseSsl(GetImapSettings(preset)));
 
-            SetControlText(SmtpServerEdit, GetServerAddress(GetSmtpSettings(config)));
-            SetControlText(SmtpUserNameEdit, GetUsername(GetSmtpSettings(config)));
-            SetControlText(SmtpPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetSmtpSettings(config))));
-            SetSpinValue(SmtpPortSpin, GetPort(GetSmtpSettings(config)));
-            SetChecked(SmtpSslCheck, GetUseSsl(GetSmtpSettings(config)));
-            SetChecked(SmtpTlsCheck, GetUseTls(GetSmtpSettings(config)));
-            if (!GetUseTls(GetSmtpSettings(config)) && !GetUseSsl(GetSmtpSettings(config)))
+            SetControlText(SmtpServerEdit, GetServerAddress(GetSmtpSettings(preset)));
+            SetControlText(SmtpUserNameEdit, GetUsername(GetSmtpSettings(preset)));
+            SetControlText(SmtpPasswordEdit, DecryptValue(new AESHelper(), GetPassword(GetSmtpSettings(preset))));
+            SetSpinValue(SmtpPortSpin, GetPort(GetSmtpSettings(preset)));
+            SetChecked(SmtpSslCheck, GetUseSsl(GetSmtpSettings(preset)));
+            SetChecked(SmtpTlsCheck, GetUseTls(GetSmtpSettings(preset)));
+            if (!GetUseTls(GetSmtpSettings(preset)) && !GetUseSsl(GetSmtpSettings(preset)))
             {
                 SetChecked(SmtpNoEncryptionCheck, true);
             }
-            SetSpinValue(SmtpConnectionsSpin, GetNumberOfConnections(GetSmtpSettings(config)));
+            SetSpinValue(SmtpConnectionsSpin, GetNumberOfConnections(GetSmtpSettings(preset)));
         }
 
         private void SavePreset(object sender, EventArgs e)
@@ -51,27 +51,27 @@ namespace Mailmerge4Act.Plugin
                 return;
             }
 
-            var config = Config.PresetSettings.FirstOrDefault(SameServerAsTextBox);
-            if (config == null)
+            var preset = Config.PresetSettings.FirstOrDefault(SameServerAsTextBox);
+            if (preset == null)
             {
-                config = new EmailSettings();
-                Config.PresetSettings.Add(config);
+                preset = new EmailSettings();
+                Config.PresetSettings.Add(preset);
             }
 
-            SetServerAddress(GetImapSettings(config), GetControlText(ImapServerEdit));
-            SetUsername(GetImapSettings(config), GetControlText(ImapUserNameEdit));
-            SetPassword(GetImapSettings(config), EncryptValue(new AESHelper(), GetControlText(ImapPasswordEdit)));
-            SetPort(GetImapSettings(config), GetSpinValue(ImapPortSpin));
-            SetUseSsl(GetImapSettings(config), GetChecked(ImapSslCheck));
-            SetUseTls(GetImapSettings(config), GetChecked(ImapTlsCheck));
+            SetServerAddress(GetImapSettings(preset), GetControlText(ImapServerEdit));
+            SetUsername(GetImapSettings(preset), GetControlText(ImapUserNameEdit));
+            SetPassword(GetImapSettings(preset), EncryptValue(new AESHelper(), GetControlText(ImapPasswordEdit)));
+            SetPort(GetImapSettings(preset), GetSpinValue(ImapPortSpin));
+            SetUseSsl(GetImapSettings(preset), GetChecked(ImapSslCheck));
+            SetUseTls(GetImapSettings(preset), GetChecked(ImapTlsCheck));
 
-            SetServerAddress(GetSmtpSettings(config), GetControlText(SmtpServerEdit));
-            SetUsername(GetSmtpSettings(config), GetControlText(SmtpUserNameEdit));
-            SetPassword(GetSmtpSettings(config), EncryptValue(new AESHelper(), GetControlText(SmtpPasswordEdit)));
-            SetPort(GetSmtpSettings(config), GetSpinValue(SmtpPortSpin));
-            SetUseSsl(GetSmtpSettings(config), GetChecked(SmtpSslCheck));
-            SetUseTls(GetSmtpSettings(config), GetChecked(SmtpTlsCheck));
-            SetNumberOfConnections(GetSmtpSettings(config), GetSpinValue(SmtpConnectionsSpin));
+            SetServerAddress(GetSmtpSettings(preset), GetControlText(SmtpServerEdit));
+            SetUsername(GetSmtpSettings(preset), GetControlText(SmtpUserNameEdit));
+            SetPassword(GetSmtpSettings(preset), EncryptValue(new AESHelper(), GetControlText(SmtpPasswordEdit)));
+            SetPort(GetSmtpSettings(preset), GetSpinValue(SmtpPortSpin));
+            SetUseSsl(GetSmtpSettings(preset), GetChecked(SmtpSslCheck));
+            SetUseTls(GetSmtpSettings(preset), GetChecked(SmtpTlsCheck));
+            SetNumberOfConnections(GetSmtpSettings(preset), GetSpinValue(SmtpConnectionsSpin));
 
             //refresh the configuration list now
             RefreshPresetList();
